@@ -14,8 +14,6 @@ using System.Configuration;
 using GallaVex.Models;
 using NORBERIO.ViewModels;
 using GallaVex.ViewModels;
-using GallaVex.Controllers;
-using NORBERIO.AdoClasses;
 using System.Net.Mail;
 using System.Drawing;
 using System.Drawing.Imaging;

@@ -354,5 +354,12 @@ namespace OBLELIN.Models
         /// </summary>
         public int Srno { get; set; }
         public string IsDockType { get; set; }
+        public string ddmmyydockdt { get; set; }
+        public string DOCTYP { get; set; }
+        public string risktype { get; set; }
+        public string flagpermit { get; set; }
+        public string flagmultipickup { get; set; }
+        public string flagmultidelivery { get; set; }
+        public string flaghdayadded { get; set; }
     }
 }

@@ -137,6 +137,10 @@ namespace OBLELIN.Models
         public decimal SGSTAmount { get; set; }
         public decimal UTGSTRate { get; set; }
         public decimal UTGSTAmount { get; set; }
+        public string edd { get; set; }
+        public string billedat { get; set; }
+        public string staxregno { get; set; }
+        public string codamt { get; set; }
 
     }
 }

@@ -1,0 +1,6 @@
+namespace GallaVex.Models
+{
+    public class LANNEDOR_FLEET_CHECKLIST_MST
+    {
+    }
+}

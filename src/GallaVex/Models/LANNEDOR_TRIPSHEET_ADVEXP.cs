@@ -1,0 +1,7 @@
+namespace GallaVex.Models
+{
+    public class LANNEDOR_TRIPSHEET_ADVEXP
+    {
+        public string ADate { get; set; }
+    }
+}

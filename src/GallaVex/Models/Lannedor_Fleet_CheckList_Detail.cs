@@ -1,0 +1,6 @@
+namespace GallaVex.Models
+{
+    public class Lannedor_Fleet_CheckList_Detail
+    {
+    }
+}

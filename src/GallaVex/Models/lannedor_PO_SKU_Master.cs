@@ -1,0 +1,6 @@
+namespace GallaVex.Models
+{
+    public class lannedor_PO_SKU_Master
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GallaVex.Models
+{
+    public class lannedor_custcontract_servicecharges
+    {
+        public string gstpaidby { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace GallaVex.Models
+{
+    public class vw_dockets_for_drs_updation_New
+    {
+        public string Delivery_Control_Loc { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace GallaVex.ViewModels
+{
+    public class POBillEntry
+    {
+    }
+}

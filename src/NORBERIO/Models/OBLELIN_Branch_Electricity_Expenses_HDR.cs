@@ -1,0 +1,6 @@
+namespace NORBERIO.Models
+{
+    public class OBLELIN_Branch_Electricity_Expenses_HDR
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace NORBERIO.Models
+{
+    public class OBLELIN_Branch_Office_Expenses_Other_HDR
+    {
+    }
+}

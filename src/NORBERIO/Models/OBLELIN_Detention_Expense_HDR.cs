@@ -1,0 +1,6 @@
+namespace NORBERIO.Models
+{
+    public class OBLELIN_Detention_Expense_HDR
+    {
+    }
+}

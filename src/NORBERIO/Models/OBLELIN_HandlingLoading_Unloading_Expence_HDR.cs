@@ -1,0 +1,6 @@
+namespace NORBERIO.Models
+{
+    public class OBLELIN_HandlingLoading_Unloading_Expence_HDR
+    {
+    }
+}

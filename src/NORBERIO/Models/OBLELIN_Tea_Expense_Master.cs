@@ -1,0 +1,6 @@
+namespace NORBERIO.Models
+{
+    public class OBLELIN_Tea_Expense_Master
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace NORBERIO.Models
+{
+    public class OBLELIN_Tripsheet_Disputed_Amount_HDR
+    {
+    }
+}

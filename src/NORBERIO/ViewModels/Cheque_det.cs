@@ -1,0 +1,6 @@
+namespace NORBERIO.ViewModels
+{
+    public class Cheque_det
+    {
+    }
+}

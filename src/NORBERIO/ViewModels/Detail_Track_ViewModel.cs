@@ -1,0 +1,6 @@
+namespace NORBERIO.ViewModels
+{
+    public class Detail_Track_ViewModel
+    {
+    }
+}

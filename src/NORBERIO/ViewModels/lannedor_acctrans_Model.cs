@@ -1,0 +1,6 @@
+namespace NORBERIO.ViewModels
+{
+    public class lannedor_acctrans_Model
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace NORBERIO.ViewModels
+{
+    public class vw_DRS_Summary
+    {
+    }
+}

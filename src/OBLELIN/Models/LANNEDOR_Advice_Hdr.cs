@@ -1,0 +1,6 @@
+namespace OBLELIN.Models
+{
+    public class LANNEDOR_Advice_Hdr
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace OBLELIN.Models
+{
+    public class Lannedor_Account_Details
+    {
+    }
+}

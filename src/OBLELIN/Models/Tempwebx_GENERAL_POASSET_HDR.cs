@@ -1,0 +1,6 @@
+namespace OBLELIN.Models
+{
+    public class Tempwebx_GENERAL_POASSET_HDR
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace OBLELIN.Models
+{
+    public class lannedor_GENERAL_POASSET_HDR
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace OBLELIN.Models
+{
+    public class lannedor_GENERAL_WorkASSET_HDR
+    {
+    }
+}

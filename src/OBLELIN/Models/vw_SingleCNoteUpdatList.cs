@@ -1,0 +1,6 @@
+namespace OBLELIN.Models
+{
+    public class vw_SingleCNoteUpdatList
+    {
+    }
+}

@@ -48,7 +48,7 @@ namespace NORBERIO.Classes
         }
 
         /// <summary>
-        /// The first column of the first row as text; empty where there is no row or the value is NULL.
+        /// The first column of the first row as text: null where there is no row, empty where the value is NULL.
         /// </summary>
         public string executeScalerQuery(string query)
         {
@@ -56,7 +56,8 @@ namespace NORBERIO.Classes
             using (SqlCommand cmd = new SqlCommand(query, con))
             {
                 con.Open();
-                return Convert.ToString(cmd.ExecuteScalar());
+                object value = cmd.ExecuteScalar();
+                return value == null ? null : value.ToString();
             }
         }
 

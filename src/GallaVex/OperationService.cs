@@ -661,7 +661,7 @@ namespace GallaVex
             }
             catch (Exception ex)
             {
-                ckeys.Status = "EXC_MIN_FRT";
+                ckeys.FlagProceed = "EXC_MIN_FRT";
                 ckeys.Description = "Exeption in ExecuteContractMinimumFreight" + ex.Message.Replace('\n', '_');
             }
             return ckeys;

@@ -13,7 +13,6 @@ namespace GallaVex.Models
         public string FlagProrata { get; set; }
         public string FlagProceed { get; set; }
         public string Description { get; set; }
-        public string Status { get; set; }
         public string MinFreightType { get; set; }
         public string MinFreightBase { get; set; }
         public double MinFreightBaseRate { get; set; }

@@ -1814,7 +1814,7 @@ namespace GallaVex
 
         public List<lannedor_acctrans_Model> GetAccountTranCreaditList(string transTable, string Bankcode, string Fromdate, string Todate, string TranType, string ChequeNo, string compayCode)
         {
-            string query = "exec USP_Bank_Reconsilation_Module '" + Bankcode + "','" + Fromdate + "','" + Todate + "','" + transTable + "','Debit','" + TranType +"','" + ChequeNo +"','"+ compayCode +"'";
+            string query = "exec USP_Bank_Reconsilation_Module '" + Bankcode + "','" + Fromdate + "','" + Todate + "','" + transTable + "','Credit','" + TranType +"','" + ChequeNo +"','"+ compayCode +"'";
             DataTable dt = GF.GetDataTableFromSP(query);
             List<lannedor_acctrans_Model> lstasset = DataRowToObject.CreateListFromTable<lannedor_acctrans_Model>(dt);
             return lstasset;
@@ -1892,7 +1892,7 @@ namespace GallaVex
         public DataTable AddOctroiBill(string BillType, string OctroiBill, string Finyear)
         {
             DataTable dt = new DataTable();
-            DataTable dt1 = new DataTable();
+            DataTable dt1 = new DataTable("Table");
             string query = "";
             string Finalized = "";
             if (BillType == "1")
@@ -1914,7 +1914,7 @@ namespace GallaVex
                 int id = GF.SaveRequestServices(query1.Replace("'", "''"), "Octroi_Bill_Finalized", "", "");
                 dt1 = GF.GetDataTableFromSP(query1);
             }
-            return dt;
+            return dt1;
         }
         #endregion
 

@@ -117,7 +117,7 @@ namespace GallaVex.Tests
             Assert.True(File.Exists(s.AppData("lannedor_trip_rutmas.xml")));
             s.Rows("lannedor_trip_rutmas", new { RUTCD = "R03", RUTNM = "Pune-Surat" });
             Assert.Equal(2, s.Fleet.GetTripRutMstDetails().Count);
-            Assert.Single(s.Journal().Split('\n').Where(l => l.StartsWith("select * from lannedor_trip_rutmas")));
+            Assert.Single(s.Journal().Split('\n'), l => l.StartsWith("select * from lannedor_trip_rutmas"));
         }
 
         [Fact]

@@ -5,6 +5,9 @@
 // sp_executesql), transaction manager requests and attention. It answers from JSON row files:
 // NAME.json in the data folder holds the rows the real server would answer for the procedure,
 // table or view NAME (an array of row objects, or an array of such arrays for several result sets).
+// A statement is about the name after its first FROM, INTO or UPDATE outside parentheses (where there is
+// none, as in `FROM (sub-select) C`, the first one anywhere); a SELECT with none of them is named by its
+// first column's name (`SELECT ... AS name`, `SELECT name = ...`).
 // It does NOT run T-SQL or the stored procedures' logic: a SELECT is only narrowed by simple
 // `col = value` equalities of its WHERE clause, INSERT/UPDATE/DELETE change nothing and report one
 // row, and output parameters take their value from the first row of the first result set.
@@ -270,6 +273,8 @@ namespace SqlServerStandIn
         static readonly Regex LeadRx = new Regex(@"^\s*" + Name + @"\s*(?:N?'|;|$)", I);
         static readonly HashSet<string> Keywords = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "SELECT", "INSERT", "UPDATE", "DELETE", "WITH", "DECLARE", "SET", "IF", "BEGIN", "MERGE", "TRUNCATE", "CREATE", "ALTER", "DROP", "PRINT", "RETURN" };
         static readonly Regex TargetRx = new Regex(@"\b(?:FROM|INTO|UPDATE)\s+" + Name, I);
+        // A SELECT with no FROM, INTO or UPDATE is named by its first column: `name = ...`, `... AS name` or `... name`.
+        static readonly Regex FirstColumnRx = new Regex(@"^\s*SELECT\s+(?:DISTINCT\s+)?(?:TOP\s+\d+\s+)?(?:\[?(?<1>\w+)\]?\s*=|[^,]*?\b(?:AS\s+)?\[?(?<1>\w+)\]?\s*(?:,|;|$))", I);
         static readonly Regex WhereRx = new Regex(@"\bWHERE\b", I), EndRx = new Regex(@"\b(?:ORDER|GROUP)\s+BY\b", I), AndRx = new Regex(@"\bAND\b", I);
         static readonly Regex CondRx = new Regex(
             @"^\s*(?:(?:\[[^\]]*\]|\w+)\.)?(?:\[([A-Za-z_][^\]]*)\]|([A-Za-z_]\w*))\s*=\s*(?:N?'((?:[^']|'')*)'|(-?\d+(?:\.\d+)?)|@(\w+))\s*;?\s*$", I);
@@ -289,20 +294,22 @@ namespace SqlServerStandIn
                 case "DELETE": dml = 0xC4; return null;
                 case "UPDATE": dml = 0xC5; return null;
             }
-            m = TargetRx.Match(quotesOut);
+            m = TargetRx.Match(topLevel);
+            if (!m.Success) m = TargetRx.Match(quotesOut);
+            if (!m.Success) m = FirstColumnRx.Match(topLevel);
             List<ResultSet> sets = m.Success ? Load(t.Substring(m.Groups[1].Index, m.Groups[1].Length)) : null;
             if (sets != null) foreach (var s in sets) Filter(s, t, topLevel, pars);
             return sets;
         }
 
-        // Blanks quoted text (and, with parens, everything inside parentheses) so keywords are found at top level only.
+        // Blanks quoted text (and, with parens, everything inside parentheses but an opening one) so keywords are found at top level only.
         static string Mask(string s, bool parens)
         {
             var b = new StringBuilder(s.Length);
             int depth = 0; bool quoted = false;
             foreach (char c in s)
             {
-                bool blank = quoted || c == '\'' || (parens && (depth > 0 || c == '(' || c == ')'));
+                bool blank = quoted || c == '\'' || (parens && (depth > 0 || c == ')'));
                 if (c == '\'') quoted = !quoted;
                 else if (!quoted && parens && c == '(') depth++;
                 else if (!quoted && parens && c == ')' && depth > 0) depth--;

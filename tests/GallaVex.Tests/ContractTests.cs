@@ -18,7 +18,7 @@ namespace GallaVex.Tests
         [Fact]
         public void C1_CustomerContractListMapsTheCustomersHeaders()
         {
-            s.Rows("lannedor_custhdr",
+            s.Rows("lannedor_custcontract_hdr",
                 new { Name = "Arvo Traders", Custcode = "CU0417", ContractId = Cn, Status = "Active", Nstartdate = "01 Apr 2023", Image_Path = "img/41.pdf" },
                 new { Name = "Arvo Traders", Custcode = "CU0417", ContractId = "CN0000000057", Status = "InActive", Nstartdate = "01 Apr 2024", Image_Path = "img/57.pdf" },
                 new { Name = "Belco", Custcode = "CU0999", ContractId = "CN0000000060", Status = "Active", Nstartdate = "01 Jan 2024", Image_Path = "img/60.pdf" });
@@ -180,7 +180,7 @@ namespace GallaVex.Tests
         [Fact]
         public void C11_SundryFtlByRegionShowsZoneNamesForAllModesAndTypes()
         {
-            s.Rows("lannedor_master_general", new { contractid = Cn, loc_reg = "R", from_loccode = "North", to_loccode = "West" });
+            s.Rows("lannedor_custcontract_frtmatrix_ftlslabhdr", new { contractid = Cn, loc_reg = "R", from_loccode = "North", to_loccode = "West" });
             Assert.Equal("West", s.Contract.ListSundryFTL("R", "A", Cn, "A", "No", "We").Single().to_loccode);
             string zone = "(SELECT codedesc FROM lannedor_master_general WHERE codetype='ZONE' AND codeid=";
             Assert.Contains("SELECT CAST(srno AS int) AS srno," + zone + "from_loccode) AS from_loccode,CAST(srno AS int) AS srno," + zone + "to_loccode) AS to_loccode,ftl1_trip_rate as rate", s.Journal());
@@ -204,7 +204,7 @@ namespace GallaVex.Tests
             s.Contract.InsertODASlabHDR(Cn, "W", 150.75m, "ESS2", "11", "25");
             string sql = "Insert into LANNEDOR_CUSTCONTRACT_ODAMATRIX_DISTHDR (contractid,  matrix_type, MIN_ODACHRG, ess_code, ess_from, ess_to) VALUES ('" + Cn + "','W','150.75', 'ESS2', 11, 25)";
             Assert.Contains(sql, s.Journal());
-            Assert.Contains("@Request='" + sql.Replace("'", "''''"), s.Journal());
+            Assert.Contains("@Request='" + sql.Replace("'", "''"), s.Journal());
             s.Rows("LANNEDOR_CUSTCONTRACT_ODAMATRIX_DISTHDR",
                 new { ContractId = Cn, matrix_type = "W", MIN_ODACHRG = 150.75, ESS_code = "ESS2", ESS_from = 11, ESS_to = 25 },
                 new { ContractId = Cn, matrix_type = "W", MIN_ODACHRG = 210.0, ESS_code = "ESS3", ESS_from = 26, ESS_to = 60 });

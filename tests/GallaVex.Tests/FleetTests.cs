@@ -45,8 +45,16 @@ namespace GallaVex.Tests
             Assert.Equal("TS/MUM/0042", dt.Rows[0]["TripSheetNo"]);
             string journal = s.Journal();
             Assert.Contains("exec Usp_Operationally_TripOpen_NewPortal 'ravi','<Trip Veh=\"MH04AB1234\"/>','<Drv/>','<Chk/>','<Adv/>','<Fuel/>','<Rut/>','MUM'", journal);
-            Assert.Contains("@Request='exec Usp_Operationally_TripOpen_NewPortal ''''ravi'''',", journal);
+            Assert.Contains("@Request='exec Usp_Operationally_TripOpen_NewPortal ''ravi'',", journal);
             Assert.Contains("@ServiceName='TripOpen'", journal);
+        }
+
+        [Fact]
+        public void F2_FinancialYearIsTheFunctionsAnswer()
+        {
+            s.Rows("FINANCIAL_YEAR", new { FINANCIAL_YEAR = "2024-2025" });
+            Assert.Equal("2024-2025", s.Fleet.FineYear("15 Jul 2024"));
+            Assert.Contains("SELECT DBO.FINANCIAL_YEAR('15 Jul 2024') AS FINANCIAL_YEAR", s.Journal());
         }
 
         [Fact]

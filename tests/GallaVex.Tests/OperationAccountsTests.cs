@@ -43,7 +43,7 @@ namespace GallaVex.Tests
             DataTable dt = s.Operation.InsertmanualDebitCreditVoucher("<V n='1'/>", "<A a='2'/>");
             Assert.Equal("VR0042", dt.Rows[0]["VoucherNo"]);
             Assert.Contains("exec usp_Generate_ManualAccountDetails_Ver4_NewPortal '<V n='1'/>','<A a='2'/>'", s.Journal());
-            Assert.Contains("@Request='exec usp_Generate_ManualAccountDetails_Ver4_NewPortal ''''<V n=''''1''''/>'''',", s.Journal());
+            Assert.Contains("@Request='exec usp_Generate_ManualAccountDetails_Ver4_NewPortal ''<V n=''1''/>'',", s.Journal());
         }
 
         [Fact]

@@ -33,6 +33,18 @@ namespace GallaVex.Tests
         }
 
         [Fact]
+        public void O33_THCEditDetailIsReadFromTheSummaryNotItsContractTypeName()
+        {
+            s.Rows("lannedor_THC_SUMMARY",
+                new { THCNO = "THC55", pcamt = 9000.0, ADVAMT = 2500.0, CONTTYP = "02", CONTTYP_Name = "02 : Market", Financial_Edit = "Y" },
+                new { THCNO = "THC56", pcamt = 7000.0, ADVAMT = 0.0, CONTTYP = "01", CONTTYP_Name = "01 : Own", Financial_Edit = "" });
+            s.Rows("Lannedor_Master_General", new { CodeType = "VCTYP", CodeId = "02", CodeDesc = "Market" });
+            var d = s.Operation.GetTHCEditDetail("THC55").Single();
+            Assert.Equal(new[] { "9000", "2500", "02 : Market", "Y" }, new[] { d.pcamt, d.ADVAMT, d.CONTTYP_Name, d.Financial_Edit });
+            Assert.Contains("from Lannedor_Master_General where CodeType='VCTYP' and CodeID=CONTTYP),'') from lannedor_THC_SUMMARY where thcno='THC55'", s.Journal());
+        }
+
+        [Fact]
         public void O33_StandardContractAmountOfRouteElseZero()
         {
             s.Rows("lannedor_rutmas", new { rutcd = "R9", STDAMT = 4500.5 });

@@ -82,6 +82,14 @@ namespace GallaVex.Tests
             Assert.Contains("exec [USP_Get_GCDestination] 'P'", s.Journal());
         }
 
+        [Fact]
+        public void O5_ServerDateIsTheServersAnswer()
+        {
+            s.Rows("date", new { date = "13/12/2026" });
+            Assert.Equal("13/12/2026", s.Operation.GetServerDate());
+            Assert.Contains("SELECT TOP 1 date=CONVERT(VARCHAR,GETDATE(),103)", s.Journal());
+        }
+
         static ContractKeys Keys()
         {
             return new ContractKeys { ContractID = "CT77", TransMode = "2", FlagProceed = "NT" };

@@ -67,14 +67,14 @@ namespace NORBERIO.Classes
         }
 
         /// <summary>
-        /// Keeps the text of a request that a service is about to run, with the service's name; gives the rows saved.
+        /// Keeps the text of a request that a service is about to run (handed in with its apostrophes doubled), with the service's name; gives the rows saved.
         /// </summary>
         public int SaveRequestServices(string Request, string ServiceName, string UserName, string LocCode)
         {
             using (SqlConnection con = new SqlConnection(GetConnstr()))
             using (SqlCommand cmd = new SqlCommand("INSERT INTO RequestServices (Request, ServiceName, UserName, LocCode, EntryDate) VALUES (@Request, @ServiceName, @UserName, @LocCode, GETDATE())", con))
             {
-                cmd.Parameters.AddWithValue("@Request", Request);
+                cmd.Parameters.AddWithValue("@Request", Request.Replace("''", "'"));
                 cmd.Parameters.AddWithValue("@ServiceName", ServiceName);
                 cmd.Parameters.AddWithValue("@UserName", UserName);
                 cmd.Parameters.AddWithValue("@LocCode", LocCode);

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Xunit;
 
@@ -52,6 +53,20 @@ namespace GallaVex.Tests
             Assert.Equal(new[] { "50000", "99999" }, list.Select(m => m.slabto));
             Assert.Equal("0.05", list[1].fovrate);
             Assert.Contains("SELECT risktype,slabfrom,slabto,fovrate,ratetype FROM lannedor_custcontract_fovmatrix WHERE contractid='" + Cn + "' AND risktype='O'", s.Journal());
+        }
+
+        [Fact]
+        public void C3_HandlingChargesAreSavedAndReadBackWithTheirValues()
+        {
+            s.Contract.InsertHandlingChrge(Cn, "L", "P", "C", "W", 2.5m, 10m, 25m, 500m, "ravi", new DateTime(2024, 3, 5));
+            Assert.Contains("INSERT INTO OBLELIN_HandlingCharge_Contarct(ContractId,Type,ContractType,LoadingBy,RateType,Rate,Wt_Pkg,TotalCharge,MaxAmount,EntryBy,EntryDate) VALUES('" + Cn + "','L','P','C','W',2.5,10,25,500,'ravi','", s.Journal());
+            s.Rows("OBLELIN_HandlingCharge_Contarct",
+                new { ContractId = Cn, Type = "L", ContractType = "P", LoadingBy = "C", RateType = "W", Rate = 2.5, Wt_Pkg = 10, TotalCharge = 25, MaxAmount = 500, EntryBy = "ravi" },
+                new { ContractId = Cn, Type = "U", ContractType = "P", LoadingBy = "V", RateType = "F", Rate = 90, Wt_Pkg = 0, TotalCharge = 90, MaxAmount = 0, EntryBy = "ravi" });
+            var h = s.Contract.GetHandlingChrge(Cn, "L").Single();
+            Assert.Equal(new[] { Cn, "L", "P", "C", "W", "ravi" }, new[] { h.ContractId, h.Type, h.ContractType, h.LoadingBy, h.RateType, h.EntryBy });
+            Assert.Equal(new[] { 2.5m, 10m, 25m, 500m }, new[] { h.Rate, h.Wt_Pkg, h.TotalCharge, h.MaxAmount });
+            Assert.Contains("SELECT * FROM OBLELIN_HandlingCharge_Contarct WHERE ContractId='" + Cn + "' AND Type='L'", s.Journal());
         }
 
         static object Charge(string code, string name)

@@ -13,5 +13,7 @@ namespace GallaVex.Models
         public string use_rate_type { get; set; }
         public string basedon { get; set; }
         public string slab_type { get; set; }
+        public string contractid { get; set; }
+        public string chargetype { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.ServiceModel;
 using NORBERIO.Classes;
@@ -57,8 +58,8 @@ namespace GallaVex
         #region Get/Set Customer Code
         public List<lannedor_custcontract_hdr> GetCustCont(string Name, string contractType)
         {
-            string sql = "exec sp_GetLike_GetCustomer '" + Name + "','" + contractType + "'";
-            return DataRowToObject.CreateListFromTable<lannedor_custcontract_hdr>(GF.GetDataTableFromSP(sql));
+            string sql = "exec sp_GetLike_GetCustomer @Name,@contractType";
+            return DataRowToObject.CreateListFromTable<lannedor_custcontract_hdr>(GF.GetDataTableFromSP(sql, new SqlParameter("@Name", Name), new SqlParameter("@contractType", contractType)));
         }
 
         public DataTable GetCustContName(string CoustomerCode, string contractID)
@@ -67,8 +68,8 @@ namespace GallaVex
             sql+="CONVERT(VARCHAR,contract_effectdate,106) AS startdate,";
             sql+="CONVERT(VARCHAR,contract_eddate,106) AS enddate,";
             sql+="contract_type,contracttype=(SELECT codedesc FROM lannedor_master_general WHERE codetype='PAYTYP' AND codeid=contract_type)";
-            sql += " FROM lannedor_custcontract_hdr WHERE custcode='" + CoustomerCode + "'AND  contractid='" + contractID + "'";            
-            return GF.GetDataTableFromSP(sql);
+            sql += " FROM lannedor_custcontract_hdr WHERE custcode=@CoustomerCode AND  contractid=@contractID";
+            return GF.GetDataTableFromSP(sql, new SqlParameter("@CoustomerCode", CoustomerCode), new SqlParameter("@contractID", contractID));
         }
 
         public List<lannedor_custcontract_hdr> GetCustContList(string CoustomerCode)
@@ -77,27 +78,28 @@ namespace GallaVex
             sql+="CONVERT(VARCHAR,Contract_Stdate,106) AS Nstartdate,";
             sql+="CONVERT(VARCHAR,contract_eddate,106) AS Nenddate,Image_Path,";
             sql += "Contract_Type=(SELECT codedesc FROM lannedor_master_general WHERE codetype='PAYTYP' AND codeid=contract_type),contracttype=(SELECT codedesc FROM lannedor_master_general WHERE codetype='PAYTYP' AND codeid=contract_type)";
-            sql += " FROM lannedor_custcontract_hdr WHERE custcode='" + CoustomerCode + "'";
+            sql += " FROM lannedor_custcontract_hdr WHERE custcode=@CoustomerCode";
 
             string strsql = sql;
-            DataTable dt = GF.GetDataTableFromSP(strsql);
+            DataTable dt = GF.GetDataTableFromSP(strsql, new SqlParameter("@CoustomerCode", CoustomerCode));
             List<lannedor_custcontract_hdr> lstp = DataRowToObject.CreateListFromTable<lannedor_custcontract_hdr>(dt);
             return lstp;
         }
 
         public List<lannedor_custcontract_hdr> GetCustomerCodeList(string CoustomerCode)
         {
-            string sql = "SELECT Contract_Stdate,Contract_Eddate,Contract_Effectdate,* FROM lannedor_custcontract_hdr WHERE contractid='" + CoustomerCode + "'";
+            string sql = "SELECT Contract_Stdate,Contract_Eddate,Contract_Effectdate,* FROM lannedor_custcontract_hdr WHERE contractid=@CoustomerCode";
 
             string strsql = sql;
-            return DataRowToObject.CreateListFromTable<lannedor_custcontract_hdr>(GF.GetDataTableFromSP(strsql));
+            return DataRowToObject.CreateListFromTable<lannedor_custcontract_hdr>(GF.GetDataTableFromSP(strsql, new SqlParameter("@CoustomerCode", CoustomerCode)));
         }
 
         public DataTable UpdateCustomerCode(string CoustomerCode,string XML)
         {
-            string sql = "exec Usp_Update_lannedor_custcontract_hdr '" + CoustomerCode + "','" + XML.Trim() + "'";
-            int req = GF.SaveRequestServices(sql.Replace("'", "''"), "UpdateCustomerCode",  "", "");
-            DataTable dt = GF.GetDataTableFromSP(sql);
+            string sql = "exec Usp_Update_lannedor_custcontract_hdr @CoustomerCode,@XML";
+            SqlParameter[] parameters = { new SqlParameter("@CoustomerCode", CoustomerCode), new SqlParameter("@XML", XML.Trim()) };
+            int req = GF.SaveRequestServices(sql.Replace("'", "''"), "UpdateCustomerCode",  "", "", parameters);
+            DataTable dt = GF.GetDataTableFromSP(sql, parameters);
             return dt;
         }
 
@@ -166,27 +168,29 @@ namespace GallaVex
         public DataTable DeleteCustContMatrix(string Contractid, string Risktype)
         {
             string sql = "DELETE FROM lannedor_custcontract_fovmatrix WHERE ";
-            sql = sql + " contractid='" + Contractid + "'";
-            sql = sql + " AND risktype='" + Risktype + "'";
+            sql = sql + " contractid=@Contractid";
+            sql = sql + " AND risktype=@Risktype";
 
-            return GF.GetDataTableFromSP(sql);
+            return GF.GetDataTableFromSP(sql, new SqlParameter("@Contractid", Contractid), new SqlParameter("@Risktype", Risktype));
         }
 
         public DataTable InsertCustContMatrix(string Contractid, string Risktype, decimal SlabFrom, decimal SlabTo, decimal FOVRate, string RateType)
         {
             string sql = "INSERT INTO lannedor_custcontract_fovmatrix(contractid,risktype,slabfrom,slabto,fovrate,ratetype)";
-            sql = sql + " VALUES('" + Contractid + "',";
-            sql = sql + "'" + Risktype + "'," + SlabFrom + "," + SlabTo + ",";
-            sql = sql + "" + FOVRate + ",'" + RateType + "')";
-            int req = GF.SaveRequestServices(sql.Replace("'", "''"), "InsertCustContMatrix", "", "");
-            return GF.GetDataTableFromSP(sql);
+            sql = sql + " VALUES(@Contractid,";
+            sql = sql + "@Risktype,@SlabFrom,@SlabTo,";
+            sql = sql + "@FOVRate,@RateType)";
+            SqlParameter[] parameters = { new SqlParameter("@Contractid", Contractid), new SqlParameter("@Risktype", Risktype), new SqlParameter("@SlabFrom", SlabFrom),
+                new SqlParameter("@SlabTo", SlabTo), new SqlParameter("@FOVRate", FOVRate), new SqlParameter("@RateType", RateType) };
+            int req = GF.SaveRequestServices(sql.Replace("'", "''"), "InsertCustContMatrix", "", "", parameters);
+            return GF.GetDataTableFromSP(sql, parameters);
         }
 
         public List<lannedor_custcontract_fovmatrix> GetMatrixList(string Contractid, string Risktype)
         {
             string sql = "SELECT risktype,slabfrom,slabto,fovrate,ratetype FROM lannedor_custcontract_fovmatrix";
-            sql = sql + " WHERE contractid='" + Contractid + "' AND risktype='" + Risktype + "'";
-            DataTable dt = GF.GetDataTableFromSP(sql);
+            sql = sql + " WHERE contractid=@Contractid AND risktype=@Risktype";
+            DataTable dt = GF.GetDataTableFromSP(sql, new SqlParameter("@Contractid", Contractid), new SqlParameter("@Risktype", Risktype));
             List<lannedor_custcontract_fovmatrix> lstp = DataRowToObject.CreateListFromTable<lannedor_custcontract_fovmatrix>(dt);
             return lstp;
         }
@@ -204,10 +208,13 @@ namespace GallaVex
         public DataTable InsertHandlingChrge(string Contractid, string Type, string ContractType, string LoadingBy, string RateType, decimal Rate, decimal Wt_Pkg, decimal TotalCharge, decimal MaxAmount, string username, DateTime date)
         {
             string sql = "INSERT INTO OBLELIN_HandlingCharge_Contarct(ContractId,Type,ContractType,LoadingBy,RateType,Rate,Wt_Pkg,TotalCharge,MaxAmount,EntryBy,EntryDate)";
-            sql = sql + " VALUES('" + Contractid + "',";
-            sql = sql + "'" + Type + "','" + ContractType + "','" + LoadingBy + "','" + RateType + "'," + Rate + "," + Wt_Pkg + "," + TotalCharge + "," + MaxAmount + ",'" + username + "','" + date + "')";
-            int req = GF.SaveRequestServices(sql.Replace("'", "''"), "InsertHandlingChrge", "", "");
-            return GF.GetDataTableFromSP(sql);
+            sql = sql + " VALUES(@Contractid,";
+            sql = sql + "@Type,@ContractType,@LoadingBy,@RateType,@Rate,@Wt_Pkg,@TotalCharge,@MaxAmount,@username,@date)";
+            SqlParameter[] parameters = { new SqlParameter("@Contractid", Contractid), new SqlParameter("@Type", Type), new SqlParameter("@ContractType", ContractType),
+                new SqlParameter("@LoadingBy", LoadingBy), new SqlParameter("@RateType", RateType), new SqlParameter("@Rate", Rate), new SqlParameter("@Wt_Pkg", Wt_Pkg),
+                new SqlParameter("@TotalCharge", TotalCharge), new SqlParameter("@MaxAmount", MaxAmount), new SqlParameter("@username", username), new SqlParameter("@date", date) };
+            int req = GF.SaveRequestServices(sql.Replace("'", "''"), "InsertHandlingChrge", "", "", parameters);
+            return GF.GetDataTableFromSP(sql, parameters);
         }
 
         public List<lannedor_HandlingCharge> GetHandlingChrge(string Contractid, string Type)
@@ -469,7 +476,7 @@ namespace GallaVex
             sql = sql + " WHERE contractid='" + ContractID + "'";
             sql = sql + " AND basedon1='" + BasedOn1 + "' AND basecode1='" + BaseCode1 + "'";
             sql = sql + " AND basedon2='" + BasedOn2 + "' AND basecode2='" + BaseCode2 + "'";
-            if (MatrixType.CompareTo("R") == 0)
+            if (MatrixType == "R")
             {
                 sql = sql + " AND (SELECT codeid FROM lannedor_master_general WHERE codetype='ZONE' AND codeid=from_loccode) LIKE '" + From + "%'";
                 sql = sql + " AND (SELECT codeid FROM lannedor_master_general WHERE codetype='ZONE' AND codeid=TO_loccode) LIKE '" + To + "%'";
@@ -590,10 +597,10 @@ namespace GallaVex
         public List<Lannedor_Master_General> Getcontactpay(string CustCode)
         {
             string str = "";
-            str = "declare @a varchar(max),@b varchar(max) SELECT @b=(Char(39)+ REPLACE (custcat,',',''',''') + Char(39)) FROM lannedor_custhdr WHERE custcd='" + CustCode + "' ";
+            str = "declare @a varchar(max),@b varchar(max) SELECT @b=(Char(39)+ REPLACE (custcat,',',''',''') + Char(39)) FROM lannedor_custhdr WHERE custcd=@CustCode ";
             str += " select @a='select CodeId,CodeDesc from lannedor_master_general where codetype=''PAYTYP'' AND codeID IN (' + @b + ')' exec( @a)";
 
-            DataTable dt = GF.GetDataTableFromSP(str);
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@CustCode", CustCode));
             List<Lannedor_Master_General> lstp = DataRowToObject.CreateListFromTable<Lannedor_Master_General>(dt);
             return lstp;
         }
@@ -664,12 +671,14 @@ namespace GallaVex
             sql = "INSERT INTO lannedor_custcontract_hdr";
             sql = sql + "(contractid,custcode,contract_type,";
             sql = sql + "Contract_Eddate,Contract_Stdate,Contract_Effectdate,activeflag)";
-            sql = sql + " VALUES('" + ContarctID + "','" + custcode + "',";
-            sql = sql + "'" + Paybas + "','" + enddate + "',";
-            sql = sql + "'" + startdate + "',";
-            sql = sql + "'" + startdate + "','Y')"; 
-            int req = GF.SaveRequestServices(sql.Replace("'", "''"), "AddNewContract", "", "");
-            return GF.GetDataTableFromSP(sql);
+            sql = sql + " VALUES(@ContarctID,@custcode,";
+            sql = sql + "@Paybas,@enddate,";
+            sql = sql + "@startdate,";
+            sql = sql + "@startdate,'Y')";
+            SqlParameter[] parameters = { new SqlParameter("@ContarctID", ContarctID), new SqlParameter("@custcode", custcode), new SqlParameter("@Paybas", Paybas),
+                new SqlParameter("@enddate", enddate), new SqlParameter("@startdate", startdate) };
+            int req = GF.SaveRequestServices(sql.Replace("'", "''"), "AddNewContract", "", "", parameters);
+            return GF.GetDataTableFromSP(sql, parameters);
 
         }
         #endregion
@@ -699,9 +708,9 @@ namespace GallaVex
             string flag = "";
             try
             {
-                string strValues = "SELECT ISNULL(defaultvalue,'Y') AS defaultvalue FROM lannedor_rules_docket WHERE code='" + code + "'";
+                string strValues = "SELECT ISNULL(defaultvalue,'Y') AS defaultvalue FROM lannedor_rules_docket WHERE code=@code";
                 
-                    DataTable dtData = GF.GetDataTableFromSP(strValues);
+                    DataTable dtData = GF.GetDataTableFromSP(strValues, new SqlParameter("@code", code));
                     return flag = dtData.Rows[0]["defaultvalue"].ToString();
                
                 

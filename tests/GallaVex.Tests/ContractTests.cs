@@ -29,7 +29,19 @@ namespace GallaVex.Tests
             Assert.Equal("01 Apr 2023", list[0].Nstartdate);
             Assert.Equal("img/41.pdf", list[0].Image_Path);
             Assert.Contains("CONVERT(VARCHAR,contract_eddate,106) AS Nenddate,Image_Path,Contract_Type=", s.Journal());
-            Assert.Contains(" FROM lannedor_custcontract_hdr WHERE custcode='CU0417'", s.Journal());
+            Assert.Contains(" FROM lannedor_custcontract_hdr WHERE custcode=@CoustomerCode -- @CoustomerCode='CU0417'", s.Journal());
+        }
+
+        [Fact]
+        public void C1_NamesAndXmlWithApostrophesGoAsParameters()
+        {
+            s.Rows("sp_GetLike_GetCustomer", new { Custcode = "CU0417", ContractId = Cn });
+            Assert.Equal(Cn, s.Contract.GetCustCont("D'Souza", "TBB").Single().ContractId);
+            s.Contract.UpdateCustomerCode("CU0417", "<Hdr Name=\"D'Souza Traders\"/>");
+            string journal = s.Journal();
+            Assert.Contains("exec sp_GetLike_GetCustomer @Name,@contractType -- @Name='D''Souza', @contractType='TBB'", journal);
+            Assert.Contains("exec Usp_Update_lannedor_custcontract_hdr @CoustomerCode,@XML -- @CoustomerCode='CU0417', @XML='<Hdr Name=\"D''Souza Traders\"/>'", journal);
+            Assert.Contains("@Request='exec Usp_Update_lannedor_custcontract_hdr @CoustomerCode,@XML -- @CoustomerCode=''CU0417'', @XML=''<Hdr Name=\"D''''Souza Traders\"/>'''", journal);
         }
 
         [Fact]
@@ -52,19 +64,25 @@ namespace GallaVex.Tests
             var list = s.Contract.GetMatrixList(Cn, "O");
             Assert.Equal(new[] { "50000", "99999" }, list.Select(m => m.slabto));
             Assert.Equal("0.05", list[1].fovrate);
-            Assert.Contains("SELECT risktype,slabfrom,slabto,fovrate,ratetype FROM lannedor_custcontract_fovmatrix WHERE contractid='" + Cn + "' AND risktype='O'", s.Journal());
+            s.Contract.DeleteCustContMatrix(Cn, "O");
+            s.Contract.InsertCustContMatrix(Cn, "O", 0m, 50000m, 0.1m, "%");
+            string journal = s.Journal();
+            Assert.Contains("SELECT risktype,slabfrom,slabto,fovrate,ratetype FROM lannedor_custcontract_fovmatrix WHERE contractid=@Contractid AND risktype=@Risktype -- @Contractid='" + Cn + "', @Risktype='O'", journal);
+            Assert.Contains("DELETE FROM lannedor_custcontract_fovmatrix WHERE  contractid=@Contractid AND risktype=@Risktype -- @Contractid='" + Cn + "', @Risktype='O'", journal);
+            Assert.Contains("VALUES(@Contractid,@Risktype,@SlabFrom,@SlabTo,@FOVRate,@RateType) -- @Contractid='" + Cn + "', @Risktype='O', @SlabFrom=0, @SlabTo=50000, @FOVRate=0.1, @RateType='%'", journal);
         }
 
         [Fact]
         public void C3_HandlingChargesAreSavedAndReadBackWithTheirValues()
         {
-            s.Contract.InsertHandlingChrge(Cn, "L", "P", "C", "W", 2.5m, 10m, 25m, 500m, "ravi", new DateTime(2024, 3, 5));
-            Assert.Contains("INSERT INTO OBLELIN_HandlingCharge_Contarct(ContractId,Type,ContractType,LoadingBy,RateType,Rate,Wt_Pkg,TotalCharge,MaxAmount,EntryBy,EntryDate) VALUES('" + Cn + "','L','P','C','W',2.5,10,25,500,'ravi','", s.Journal());
+            s.Contract.InsertHandlingChrge(Cn, "L", "P", "C", "W", 2.5m, 10m, 25m, 500m, "d'souza", new DateTime(2024, 3, 5));
+            Assert.Contains("INSERT INTO OBLELIN_HandlingCharge_Contarct(ContractId,Type,ContractType,LoadingBy,RateType,Rate,Wt_Pkg,TotalCharge,MaxAmount,EntryBy,EntryDate) VALUES(@Contractid,@Type,@ContractType,@LoadingBy,@RateType,@Rate,@Wt_Pkg,@TotalCharge,@MaxAmount,@username,@date)"
+                + " -- @Contractid='" + Cn + "', @Type='L', @ContractType='P', @LoadingBy='C', @RateType='W', @Rate=2.5, @Wt_Pkg=10, @TotalCharge=25, @MaxAmount=500, @username='d''souza', @date='2024-03-05 00:00:00.000'", s.Journal());
             s.Rows("OBLELIN_HandlingCharge_Contarct",
-                new { ContractId = Cn, Type = "L", ContractType = "P", LoadingBy = "C", RateType = "W", Rate = 2.5, Wt_Pkg = 10, TotalCharge = 25, MaxAmount = 500, EntryBy = "ravi" },
+                new { ContractId = Cn, Type = "L", ContractType = "P", LoadingBy = "C", RateType = "W", Rate = 2.5, Wt_Pkg = 10, TotalCharge = 25, MaxAmount = 500, EntryBy = "d'souza" },
                 new { ContractId = Cn, Type = "U", ContractType = "P", LoadingBy = "V", RateType = "F", Rate = 90, Wt_Pkg = 0, TotalCharge = 90, MaxAmount = 0, EntryBy = "ravi" });
             var h = s.Contract.GetHandlingChrge(Cn, "L").Single();
-            Assert.Equal(new[] { Cn, "L", "P", "C", "W", "ravi" }, new[] { h.ContractId, h.Type, h.ContractType, h.LoadingBy, h.RateType, h.EntryBy });
+            Assert.Equal(new[] { Cn, "L", "P", "C", "W", "d'souza" }, new[] { h.ContractId, h.Type, h.ContractType, h.LoadingBy, h.RateType, h.EntryBy });
             Assert.Equal(new[] { 2.5m, 10m, 25m, 500m }, new[] { h.Rate, h.Wt_Pkg, h.TotalCharge, h.MaxAmount });
             Assert.Contains("SELECT * FROM OBLELIN_HandlingCharge_Contarct WHERE ContractId='" + Cn + "' AND Type='L'", s.Journal());
         }
@@ -155,7 +173,7 @@ namespace GallaVex.Tests
             var list = s.Contract.Getcontactpay("CU0417");
             Assert.Equal(new[] { "P01", "P02" }, list.Select(g => g.CodeId));
             Assert.Equal("TBB", list[1].CodeDesc);
-            Assert.Contains("declare @a varchar(max),@b varchar(max) SELECT @b=(Char(39)+ REPLACE (custcat,',',''',''') + Char(39)) FROM lannedor_custhdr WHERE custcd='CU0417'  select @a='select CodeId,CodeDesc from lannedor_master_general where codetype=''PAYTYP'' AND codeID IN (' + @b + ')' exec( @a)", s.Journal());
+            Assert.Contains("declare @a varchar(max),@b varchar(max) SELECT @b=(Char(39)+ REPLACE (custcat,',',''',''') + Char(39)) FROM lannedor_custhdr WHERE custcd=@CustCode  select @a='select CodeId,CodeDesc from lannedor_master_general where codetype=''PAYTYP'' AND codeID IN (' + @b + ')' exec( @a) -- @CustCode='CU0417'", s.Journal());
         }
 
         [Fact]
@@ -210,7 +228,15 @@ namespace GallaVex.Tests
             s.Rows("lannedor_rules_docket", new { code = "FLAG_FTL_RATE", defaultvalue = "N" });
             Assert.Equal("N", s.Contract.GetDefaultValue("FLAG_FTL_RATE"));
             Assert.Equal("", s.Contract.GetDefaultValue("FLAG_UNKNOWN"));
-            Assert.Contains("SELECT ISNULL(defaultvalue,'Y') AS defaultvalue FROM lannedor_rules_docket WHERE code='FLAG_UNKNOWN'", s.Journal());
+            Assert.Contains("SELECT ISNULL(defaultvalue,'Y') AS defaultvalue FROM lannedor_rules_docket WHERE code=@code -- @code='FLAG_UNKNOWN'", s.Journal());
+        }
+
+        [Fact]
+        public void C11_NewContractHeaderTakesItsValuesAsParameters()
+        {
+            s.Contract.AddNewContract("CU0417", "P02", "01 Apr 2024", "31 Mar 2025", Cn);
+            Assert.Contains("(contractid,custcode,contract_type,Contract_Eddate,Contract_Stdate,Contract_Effectdate,activeflag) VALUES(@ContarctID,@custcode,@Paybas,@enddate,@startdate,@startdate,'Y')"
+                + " -- @ContarctID='" + Cn + "', @custcode='CU0417', @Paybas='P02', @enddate='31 Mar 2025', @startdate='01 Apr 2024'", s.Journal());
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Xml.Serialization;
 
 namespace NORBERIO.Classes
@@ -22,59 +23,76 @@ namespace NORBERIO.Classes
         /// <summary>
         /// The first result set of the SQL text; the table is named, so that it can travel over the wire.
         /// </summary>
-        public DataTable GetDataTableFromSP(string query)
+        public DataTable GetDataTableFromSP(string query, params SqlParameter[] parameters)
         {
-            DataSet ds = GetDataSetFromSP(query);
+            DataSet ds = GetDataSetFromSP(query, parameters);
             return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable("Table");
         }
 
-        public DataTable getdatetablefromQuery(string query)
+        public DataTable getdatetablefromQuery(string query, params SqlParameter[] parameters)
         {
-            return GetDataTableFromSP(query);
+            return GetDataTableFromSP(query, parameters);
         }
 
         /// <summary>
         /// Every result set of the SQL text, in the order the server sends them.
         /// </summary>
-        public DataSet GetDataSetFromSP(string query)
+        public DataSet GetDataSetFromSP(string query, params SqlParameter[] parameters)
         {
             DataSet ds = new DataSet();
             using (SqlConnection con = new SqlConnection(GetConnstr()))
-            using (SqlDataAdapter da = new SqlDataAdapter(query, con))
+            using (SqlDataAdapter da = new SqlDataAdapter(Command(query, con, parameters)))
             {
                 da.Fill(ds);
+                da.SelectCommand.Parameters.Clear();
             }
             return ds;
         }
 
         /// <summary>
+        /// The SQL text with its values as parameters; a null value goes as '', as it did inside the text.
+        /// </summary>
+        static SqlCommand Command(string query, SqlConnection con, SqlParameter[] parameters)
+        {
+            SqlCommand cmd = new SqlCommand(query, con);
+            foreach (SqlParameter p in parameters)
+                cmd.Parameters.Add(p).Value = p.Value ?? "";
+            return cmd;
+        }
+
+        /// <summary>
         /// The first column of the first row as text: null where there is no row, empty where the value is NULL.
         /// </summary>
-        public string executeScalerQuery(string query)
+        public string executeScalerQuery(string query, params SqlParameter[] parameters)
         {
             using (SqlConnection con = new SqlConnection(GetConnstr()))
-            using (SqlCommand cmd = new SqlCommand(query, con))
+            using (SqlCommand cmd = Command(query, con, parameters))
             {
                 con.Open();
                 object value = cmd.ExecuteScalar();
+                cmd.Parameters.Clear();
                 return value == null ? null : value.ToString();
             }
         }
 
-        public int SaveRequestServices(string Request, string ServiceName)
+        public int SaveRequestServices(string Request, string ServiceName, params SqlParameter[] parameters)
         {
-            return SaveRequestServices(Request, ServiceName, "", "");
+            return SaveRequestServices(Request, ServiceName, "", "", parameters);
         }
 
         /// <summary>
-        /// Keeps the text of a request that a service is about to run (handed in with its apostrophes doubled), with the service's name; gives the rows saved.
+        /// Keeps the text of a request that a service is about to run (handed in with its apostrophes doubled), and the values of
+        /// its parameters after it, with the service's name; gives the rows saved.
         /// </summary>
-        public int SaveRequestServices(string Request, string ServiceName, string UserName, string LocCode)
+        public int SaveRequestServices(string Request, string ServiceName, string UserName, string LocCode, params SqlParameter[] parameters)
         {
+            Request = Request.Replace("''", "'");
+            if (parameters.Length > 0)
+                Request += " -- " + string.Join(", ", parameters.Select(p => p.ParameterName + "='" + Convert.ToString(p.Value).Replace("'", "''") + "'"));
             using (SqlConnection con = new SqlConnection(GetConnstr()))
             using (SqlCommand cmd = new SqlCommand("INSERT INTO RequestServices (Request, ServiceName, UserName, LocCode, EntryDate) VALUES (@Request, @ServiceName, @UserName, @LocCode, GETDATE())", con))
             {
-                cmd.Parameters.AddWithValue("@Request", Request.Replace("''", "'"));
+                cmd.Parameters.AddWithValue("@Request", Request);
                 cmd.Parameters.AddWithValue("@ServiceName", ServiceName);
                 cmd.Parameters.AddWithValue("@UserName", UserName);
                 cmd.Parameters.AddWithValue("@LocCode", LocCode);

@@ -32,15 +32,15 @@ namespace GallaVex
         }
         public List<GallaVex.Models.LANNEDOR_FLEET_DRIVERMST> GetValidDriverList(string driverName, string BranCode, string Flag, string VechicalNo)
         {
-            string str = "exec USP_VALID_Driver '" + driverName + "','" + BranCode + "','" + Flag + "','" + VechicalNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "exec USP_VALID_Driver @driverName,@BranCode,@Flag,@VechicalNo";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@driverName", driverName), new SqlParameter("@BranCode", BranCode), new SqlParameter("@Flag", Flag), new SqlParameter("@VechicalNo", VechicalNo));
             List<GallaVex.Models.LANNEDOR_FLEET_DRIVERMST> _Driver = DataRowToObject.CreateListFromTable<GallaVex.Models.LANNEDOR_FLEET_DRIVERMST>(dt);
             return _Driver;
         }
         public List<lannedor_VEHICLE_HDR> GetValidDriverList(string driverName, string BranCode, string VendorType)
         {
-            string str = "exec USP_VALID_VEHICLE '" + driverName + "','" + BranCode + "','" + VendorType + "'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "exec USP_VALID_VEHICLE @driverName,@BranCode,@VendorType";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@driverName", driverName), new SqlParameter("@BranCode", BranCode), new SqlParameter("@VendorType", VendorType));
             List<lannedor_VEHICLE_HDR> _Vechicalno = DataRowToObject.CreateListFromTable<lannedor_VEHICLE_HDR>(dt);
             return _Vechicalno;
         }
@@ -54,8 +54,8 @@ namespace GallaVex
 
         public DataTable GetVechicalKM(string VechicalNo)
         {
-            string str = "Select ISNULL(current_KM_Read,0) as current_KM_Read  from lannedor_vehicle_hdr  where vehno='" + VechicalNo.Trim() + "'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "Select ISNULL(current_KM_Read,0) as current_KM_Read  from lannedor_vehicle_hdr  where vehno=@VechicalNo";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@VechicalNo", VechicalNo.Trim()));
             return dt;
 
         }
@@ -85,8 +85,9 @@ namespace GallaVex
 
         public DataTable Insert_Lannedor_Fleet_Drivermst_Attached(int Driver_Id, string Driver_Name, string License_No, DateTime Valdity_dt, string Manual_Driver_Code, string ActiveFlag, string EntryBy)
         {
-            string str = "exec Usp_Insert_Lannedor_Fleet_Drivermst_Attached '" + Driver_Id + "','" + Driver_Name + "','" + License_No + "','" + Valdity_dt + "','" + Manual_Driver_Code + "','" + ActiveFlag + "','" + EntryBy + "'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "exec Usp_Insert_Lannedor_Fleet_Drivermst_Attached @Driver_Id,@Driver_Name,@License_No,@Valdity_dt,@Manual_Driver_Code,@ActiveFlag,@EntryBy";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@Driver_Id", Driver_Id), new SqlParameter("@Driver_Name", Driver_Name), new SqlParameter("@License_No", License_No),
+                new SqlParameter("@Valdity_dt", Valdity_dt), new SqlParameter("@Manual_Driver_Code", Manual_Driver_Code), new SqlParameter("@ActiveFlag", ActiveFlag), new SqlParameter("@EntryBy", EntryBy));
             return dt;
         }
 
@@ -100,9 +101,11 @@ namespace GallaVex
 
         public DataTable Insert_TripOpen(string username, string XML, string XML1, string XML2, string XML3, string XML4, string XML5, string BaseLocationCode)
         {
-            string str = "exec Usp_Operationally_TripOpen_NewPortal '" + username + "','" + XML + "','" + XML1 + "','" + XML2 + "','" + XML3 + "','" + XML4 + "','" + XML5 + "','" + BaseLocationCode + "'";
-            int count = GF.SaveRequestServices(str.Replace("'", "''"), "TripOpen");
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "exec Usp_Operationally_TripOpen_NewPortal @username,@XML,@XML1,@XML2,@XML3,@XML4,@XML5,@BaseLocationCode";
+            SqlParameter[] parameters = { new SqlParameter("@username", username), new SqlParameter("@XML", XML), new SqlParameter("@XML1", XML1), new SqlParameter("@XML2", XML2),
+                new SqlParameter("@XML3", XML3), new SqlParameter("@XML4", XML4), new SqlParameter("@XML5", XML5), new SqlParameter("@BaseLocationCode", BaseLocationCode) };
+            int count = GF.SaveRequestServices(str.Replace("'", "''"), "TripOpen", parameters);
+            DataTable dt = GF.GetDataTableFromSP(str, parameters);
             return dt;
         }
 
@@ -577,16 +580,16 @@ namespace GallaVex
 
         public List<Lannedor_Master_General> Get_DriverList(string Search)
         {
-            string str = "Select Manual_Driver_Code as CodeId,Driver_Name as CodeDesc from LANNEDOR_FLEET_DRIVERMST where ActiveFlag='Y' and Driver_Name like '%" + Search + "%' order by Driver_Name ";
-            DataTable dt = GF.getdatetablefromQuery(str);
+            string str = "Select Manual_Driver_Code as CodeId,Driver_Name as CodeDesc from LANNEDOR_FLEET_DRIVERMST where ActiveFlag='Y' and Driver_Name like '%' + @Search + '%' order by Driver_Name ";
+            DataTable dt = GF.getdatetablefromQuery(str, new SqlParameter("@Search", Search));
             List<Lannedor_Master_General> cc = DataRowToObject.CreateListFromTable<Lannedor_Master_General>(dt);
             return cc;
         }
 
         public List<lannedor_VEHICLE_HDR> Get_VehicleList(string Search, string baselocation)
         {
-            string str = "USP_VALID_VEHICLE '" + Search + "','" + baselocation + "','05'";
-            DataTable dt = GF.getdatetablefromQuery(str);
+            string str = "USP_VALID_VEHICLE @Search,@baselocation,'05'";
+            DataTable dt = GF.getdatetablefromQuery(str, new SqlParameter("@Search", Search), new SqlParameter("@baselocation", baselocation));
             List<lannedor_VEHICLE_HDR> cc = DataRowToObject.CreateListFromTable<lannedor_VEHICLE_HDR>(dt);
             return cc;
         }
@@ -868,18 +871,20 @@ namespace GallaVex
 
         public DataTable Insert_Docu_Type(string DOCU_TYPE, string DECS, string APPLICABLE_STATE, int RENEW_AUTH_ID, string COST_CAPTURED, string ACTIVE_FLAG)
         {
-            string str = "exec usp_Insert_Docu_Type '','" + DOCU_TYPE + "','" + DECS + "','" + APPLICABLE_STATE + "'," +
-                         "'" + RENEW_AUTH_ID + "','" + COST_CAPTURED + "','" + ACTIVE_FLAG + "' ";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "exec usp_Insert_Docu_Type '',@DOCU_TYPE,@DECS,@APPLICABLE_STATE," +
+                         "@RENEW_AUTH_ID,@COST_CAPTURED,@ACTIVE_FLAG ";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@DOCU_TYPE", DOCU_TYPE), new SqlParameter("@DECS", DECS), new SqlParameter("@APPLICABLE_STATE", APPLICABLE_STATE),
+                new SqlParameter("@RENEW_AUTH_ID", RENEW_AUTH_ID), new SqlParameter("@COST_CAPTURED", COST_CAPTURED), new SqlParameter("@ACTIVE_FLAG", ACTIVE_FLAG));
             return dt;
         }
 
         public DataTable Update_Docu_Type(int DOCU_TYPE_ID, string DOCU_TYPE, string DECS, string APPLICABLE_STATE, int RENEW_AUTH_ID, string COST_CAPTURED, string ACTIVE_FLAG)
         {
-            string str = "UPDATE LANNEDOR_FLEET_DOCU_TYPE_MST SET DOCU_TYPE='" + DOCU_TYPE + "',DECS='" + DECS + "',APPLICABLE_STATE='" + APPLICABLE_STATE + "'," +
-                         "RENEW_AUTH_ID='" + RENEW_AUTH_ID + "',COST_CAPTURED='" + COST_CAPTURED + "',ACTIVE_FLAG='" + ACTIVE_FLAG + "' " +
-                         "WHERE DOCU_TYPE_ID='" + DOCU_TYPE_ID + "'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "UPDATE LANNEDOR_FLEET_DOCU_TYPE_MST SET DOCU_TYPE=@DOCU_TYPE,DECS=@DECS,APPLICABLE_STATE=@APPLICABLE_STATE," +
+                         "RENEW_AUTH_ID=@RENEW_AUTH_ID,COST_CAPTURED=@COST_CAPTURED,ACTIVE_FLAG=@ACTIVE_FLAG " +
+                         "WHERE DOCU_TYPE_ID=@DOCU_TYPE_ID";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@DOCU_TYPE", DOCU_TYPE), new SqlParameter("@DECS", DECS), new SqlParameter("@APPLICABLE_STATE", APPLICABLE_STATE),
+                new SqlParameter("@RENEW_AUTH_ID", RENEW_AUTH_ID), new SqlParameter("@COST_CAPTURED", COST_CAPTURED), new SqlParameter("@ACTIVE_FLAG", ACTIVE_FLAG), new SqlParameter("@DOCU_TYPE_ID", DOCU_TYPE_ID));
             return dt;
         }
         #endregion
@@ -943,26 +948,44 @@ namespace GallaVex
             if (DVM.WFDM.Driver_Id != 0)
                 flag = "U";
 
-            string sql = "EXEC usp_Driver_InsertUpdate" +
-            "'" + DVM.WFDM.Driver_Id + "','" + flag + "','" + DVM.WFDM.Driver_Name + "','" + DVM.WFDM.Manual_Driver_Code + "'," +
-               "'" + DVM.WFDM.DFather_Name + "','" + DVM.WFDM.VEHNO + "','" + DVM.WFDM.License_No + "','" + GF.FormateDate(DVM.WFDM.Valdity_dt) + "'," +
-               "'" + DVM.WFDM.ActiveFlag + "','" + DVM.WFDM.Issue_By_RTO + "','" + DVM.WFDM.Name_Of_bank + "','" + DVM.WFDM.Bank_AC_Number + "','" + DVM.WFDM.IFSC_Code + "'," +
-               "'" + DVM.WFDM.Driver_Location + "','" + DVM.WFDM.Mobileno + "','" + DVM.WFDM.P_Address + "'," +
-               "'" + DVM.WFDM.P_City + "','" + DVM.WFDM.P_Pincode + "','" + DVM.WFDM.C_Address + "','" + DVM.WFDM.C_City + "'," +
-               "'" + DVM.WFDM.C_Pincode + "','" + DVM.WFDM.D_category + "','" + GF.FormateDate(DVM.WFDM.D_DOB) + "'," +
-               "'" + DVM.WFDM.D_Ethnicity_Id + "','" + GF.FormateDate(DVM.WFDM.D_Lic_Initial_Issuance_Date) + "'," +
-               "'" + GF.FormateDate(DVM.WFDM.D_Lic_Current_Issuance_Date) + "','" + DVM.WFDDD.License_Verified + "'," +
-               "'" + DVM.WFDDD.Address_Verified + "','" + GF.FormateDate(DVM.WFDDD.License_Verified_Dt) + "'," +
-               "'" + array[10] + "','" + DVM.WFDDD.Electricity_Bill_YN + "','" + array[0] + "'," +
-               "'" + DVM.WFDDD.Telephone_Bill_YN + "','" + array[1] + "','" + DVM.WFDDD.BankAcc_YN + "','" + array[2] + "'," +
-               "'" + DVM.WFDDD.Passport_YN + "','" + array[3] + "','" + DVM.WFDDD.Rationcard_YN + "','" + array[4] + "'," +
-               "'" + DVM.WFDDD.ID_Passport_YN + "','" + array[6] + "','" + DVM.WFDDD.Driving_lic_YN + "'," +
-               "'" + array[7] + "','" + DVM.WFDDD.VoterId_YN + "','" + array[8] + "','" + DVM.WFDDD.PAN_YN + "'," +
-               "'" + array[9] + "','" + DVM.WFDM.Guarantor_Name + "','" + DVM.WFDDD.Thumb_Impression_YN + "'," +
-               "'" + array[11] + "','" + DVM.WFDDD.Driver_Registration_Form_YN + "','" + array[5] + "','" + DVM.WFDM.EntryBy + "'," +
-               "'" + DVM.WFDM.UpdatedBy + "',''";
-            int count = GF.SaveRequestServices(sql.Replace("'", "''"), "AddEditDriver");
-            return GF.GetDataTableFromSP(sql);
+            string sql = "EXEC usp_Driver_InsertUpdate " +
+            "@Driver_Id,@flag,@Driver_Name,@Manual_Driver_Code," +
+               "@DFather_Name,@VEHNO,@License_No,@Valdity_dt," +
+               "@ActiveFlag,@Issue_By_RTO,@Name_Of_bank,@Bank_AC_Number,@IFSC_Code," +
+               "@Driver_Location,@Mobileno,@P_Address," +
+               "@P_City,@P_Pincode,@C_Address,@C_City," +
+               "@C_Pincode,@D_category,@D_DOB," +
+               "@D_Ethnicity_Id,@D_Lic_Initial_Issuance_Date," +
+               "@D_Lic_Current_Issuance_Date,@License_Verified," +
+               "@Address_Verified,@License_Verified_Dt," +
+               "@array10,@Electricity_Bill_YN,@array0," +
+               "@Telephone_Bill_YN,@array1,@BankAcc_YN,@array2," +
+               "@Passport_YN,@array3,@Rationcard_YN,@array4," +
+               "@ID_Passport_YN,@array6,@Driving_lic_YN," +
+               "@array7,@VoterId_YN,@array8,@PAN_YN," +
+               "@array9,@Guarantor_Name,@Thumb_Impression_YN," +
+               "@array11,@Driver_Registration_Form_YN,@array5,@EntryBy," +
+               "@UpdatedBy,''";
+            SqlParameter[] parameters = { new SqlParameter("@Driver_Id", DVM.WFDM.Driver_Id), new SqlParameter("@flag", flag), new SqlParameter("@Driver_Name", DVM.WFDM.Driver_Name),
+                new SqlParameter("@Manual_Driver_Code", DVM.WFDM.Manual_Driver_Code), new SqlParameter("@DFather_Name", DVM.WFDM.DFather_Name), new SqlParameter("@VEHNO", DVM.WFDM.VEHNO),
+                new SqlParameter("@License_No", DVM.WFDM.License_No), new SqlParameter("@Valdity_dt", GF.FormateDate(DVM.WFDM.Valdity_dt)), new SqlParameter("@ActiveFlag", DVM.WFDM.ActiveFlag),
+                new SqlParameter("@Issue_By_RTO", DVM.WFDM.Issue_By_RTO), new SqlParameter("@Name_Of_bank", DVM.WFDM.Name_Of_bank), new SqlParameter("@Bank_AC_Number", DVM.WFDM.Bank_AC_Number),
+                new SqlParameter("@IFSC_Code", DVM.WFDM.IFSC_Code), new SqlParameter("@Driver_Location", DVM.WFDM.Driver_Location), new SqlParameter("@Mobileno", DVM.WFDM.Mobileno),
+                new SqlParameter("@P_Address", DVM.WFDM.P_Address), new SqlParameter("@P_City", DVM.WFDM.P_City), new SqlParameter("@P_Pincode", DVM.WFDM.P_Pincode),
+                new SqlParameter("@C_Address", DVM.WFDM.C_Address), new SqlParameter("@C_City", DVM.WFDM.C_City), new SqlParameter("@C_Pincode", DVM.WFDM.C_Pincode),
+                new SqlParameter("@D_category", DVM.WFDM.D_category), new SqlParameter("@D_DOB", GF.FormateDate(DVM.WFDM.D_DOB)), new SqlParameter("@D_Ethnicity_Id", DVM.WFDM.D_Ethnicity_Id),
+                new SqlParameter("@D_Lic_Initial_Issuance_Date", GF.FormateDate(DVM.WFDM.D_Lic_Initial_Issuance_Date)), new SqlParameter("@D_Lic_Current_Issuance_Date", GF.FormateDate(DVM.WFDM.D_Lic_Current_Issuance_Date)),
+                new SqlParameter("@License_Verified", DVM.WFDDD.License_Verified), new SqlParameter("@Address_Verified", DVM.WFDDD.Address_Verified), new SqlParameter("@License_Verified_Dt", GF.FormateDate(DVM.WFDDD.License_Verified_Dt)),
+                new SqlParameter("@array10", array[10]), new SqlParameter("@Electricity_Bill_YN", DVM.WFDDD.Electricity_Bill_YN), new SqlParameter("@array0", array[0]),
+                new SqlParameter("@Telephone_Bill_YN", DVM.WFDDD.Telephone_Bill_YN), new SqlParameter("@array1", array[1]), new SqlParameter("@BankAcc_YN", DVM.WFDDD.BankAcc_YN), new SqlParameter("@array2", array[2]),
+                new SqlParameter("@Passport_YN", DVM.WFDDD.Passport_YN), new SqlParameter("@array3", array[3]), new SqlParameter("@Rationcard_YN", DVM.WFDDD.Rationcard_YN), new SqlParameter("@array4", array[4]),
+                new SqlParameter("@ID_Passport_YN", DVM.WFDDD.ID_Passport_YN), new SqlParameter("@array6", array[6]), new SqlParameter("@Driving_lic_YN", DVM.WFDDD.Driving_lic_YN),
+                new SqlParameter("@array7", array[7]), new SqlParameter("@VoterId_YN", DVM.WFDDD.VoterId_YN), new SqlParameter("@array8", array[8]), new SqlParameter("@PAN_YN", DVM.WFDDD.PAN_YN),
+                new SqlParameter("@array9", array[9]), new SqlParameter("@Guarantor_Name", DVM.WFDM.Guarantor_Name), new SqlParameter("@Thumb_Impression_YN", DVM.WFDDD.Thumb_Impression_YN),
+                new SqlParameter("@array11", array[11]), new SqlParameter("@Driver_Registration_Form_YN", DVM.WFDDD.Driver_Registration_Form_YN), new SqlParameter("@array5", array[5]),
+                new SqlParameter("@EntryBy", DVM.WFDM.EntryBy), new SqlParameter("@UpdatedBy", DVM.WFDM.UpdatedBy) };
+            int count = GF.SaveRequestServices(sql.Replace("'", "''"), "AddEditDriver", parameters);
+            return GF.GetDataTableFromSP(sql, parameters);
         }
         #endregion
 
@@ -1067,12 +1090,15 @@ namespace GallaVex
         public DataTable DocumentEntrysubmit(string RENEWAL_AUTU_NAME, string DOCUMENT_NO, DateTime START_DT, DateTime EXPRITY_DT, decimal REMINDER_IN_DAYS, string APPLICABLE_STATE, string DOCU_COST, string REMARKS, string FILENAME, string BaseUserName, string ENTER_BY, int vehicleno, string Flag, int DOCU_TYPE_ID, int DOCU_ID)
         {
 
-            string str = "exec usp_LANNEDOR_FLEET_DOCUMENT_DET_Insert_NewPortal '" + RENEWAL_AUTU_NAME + "', '" + DOCUMENT_NO + "','" + START_DT + "'," +
-                 "'" + EXPRITY_DT + "','" + REMINDER_IN_DAYS + "','" + APPLICABLE_STATE + "', '" + DOCU_COST + "','" + REMARKS + "'," +
-                 "'" + FILENAME + "','" + BaseUserName + "'," +
+            string str = "exec usp_LANNEDOR_FLEET_DOCUMENT_DET_Insert_NewPortal @RENEWAL_AUTU_NAME, @DOCUMENT_NO,@START_DT," +
+                 "@EXPRITY_DT,@REMINDER_IN_DAYS,@APPLICABLE_STATE, @DOCU_COST,@REMARKS," +
+                 "@FILENAME,@BaseUserName," +
 
-                 "'" + ENTER_BY + "','" + vehicleno + "', '" + Flag + "','" + DOCU_TYPE_ID + "','" + DOCU_ID + "'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+                 "@ENTER_BY,@vehicleno, @Flag,@DOCU_TYPE_ID,@DOCU_ID";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@RENEWAL_AUTU_NAME", RENEWAL_AUTU_NAME), new SqlParameter("@DOCUMENT_NO", DOCUMENT_NO), new SqlParameter("@START_DT", START_DT),
+                new SqlParameter("@EXPRITY_DT", EXPRITY_DT), new SqlParameter("@REMINDER_IN_DAYS", REMINDER_IN_DAYS), new SqlParameter("@APPLICABLE_STATE", APPLICABLE_STATE), new SqlParameter("@DOCU_COST", DOCU_COST),
+                new SqlParameter("@REMARKS", REMARKS), new SqlParameter("@FILENAME", FILENAME), new SqlParameter("@BaseUserName", BaseUserName), new SqlParameter("@ENTER_BY", ENTER_BY),
+                new SqlParameter("@vehicleno", vehicleno), new SqlParameter("@Flag", Flag), new SqlParameter("@DOCU_TYPE_ID", DOCU_TYPE_ID), new SqlParameter("@DOCU_ID", DOCU_ID));
             return dt;
         }
 
@@ -1408,35 +1434,39 @@ namespace GallaVex
 
         public DataTable InsertInToLANNEDOR_VENDORBILL_PAYDET(string voucherNo, decimal CurrentAmt, Double pendamt, string BILLNO)
         {
-            string str = "INSERT INTO [LANNEDOR_VENDORBILL_PAYDET] SELECT [BILLNO],[BILLSF],[BRCD],[BILLDT],[VENDORCODE],[VENDORNAME],[VENDORBILLDT],[VENDORBILLNO],[DUEDT],[PAYDT],'" + voucherNo + "',[NETAMT]," + CurrentAmt + "," + pendamt + "  FROM  LANNEDOR_vendorbill_hdr WHERE BILLNO='" + BILLNO + "'";
-            int count = GF.SaveRequestServices(str.Replace("'", "''"), "InsertInToLANNEDOR_VENDORBILL_PAYDET");
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "INSERT INTO [LANNEDOR_VENDORBILL_PAYDET] SELECT [BILLNO],[BILLSF],[BRCD],[BILLDT],[VENDORCODE],[VENDORNAME],[VENDORBILLDT],[VENDORBILLNO],[DUEDT],[PAYDT],@voucherNo,[NETAMT],@CurrentAmt,@pendamt  FROM  LANNEDOR_vendorbill_hdr WHERE BILLNO=@BILLNO";
+            SqlParameter[] parameters = { new SqlParameter("@voucherNo", voucherNo), new SqlParameter("@CurrentAmt", CurrentAmt), new SqlParameter("@pendamt", pendamt), new SqlParameter("@BILLNO", BILLNO) };
+            int count = GF.SaveRequestServices(str.Replace("'", "''"), "InsertInToLANNEDOR_VENDORBILL_PAYDET", parameters);
+            DataTable dt = GF.GetDataTableFromSP(str, parameters);
             return dt;
         }
 
         public DataTable UpdateVendorbill_det(decimal CurrentAmt, string selectDate, string voucherNo, string BILLNO)
         {
-            string str = "update LANNEDOR_vendorbill_hdr set pendamt=isnull(pendamt,0)-" + CurrentAmt + ",finclosedt='" + selectDate + "',voucherNo='" + voucherNo + "',PAYDT='" + selectDate + "' where BillNo='" + BILLNO + "'";
-            string str1 = "update LANNEDOR_vendorbill_det set voucherNo='" + voucherNo + "',PAYDT='" + selectDate + "' where BillNo='" + BILLNO + "'";
-            int count = GF.SaveRequestServices(str.Replace("'", "''") + " - " + str1.Replace("'", "''"), "UpdateVendorbill_det");
-            DataTable dt = GF.GetDataTableFromSP(str);
-            DataTable dt1 = GF.GetDataTableFromSP(str1);
+            string str = "update LANNEDOR_vendorbill_hdr set pendamt=isnull(pendamt,0)-@CurrentAmt,finclosedt=@selectDate,voucherNo=@voucherNo,PAYDT=@selectDate where BillNo=@BILLNO";
+            string str1 = "update LANNEDOR_vendorbill_det set voucherNo=@voucherNo,PAYDT=@selectDate where BillNo=@BILLNO";
+            SqlParameter[] parameters = { new SqlParameter("@CurrentAmt", CurrentAmt), new SqlParameter("@selectDate", selectDate), new SqlParameter("@voucherNo", voucherNo), new SqlParameter("@BILLNO", BILLNO) };
+            int count = GF.SaveRequestServices(str.Replace("'", "''") + " - " + str1.Replace("'", "''"), "UpdateVendorbill_det", parameters);
+            DataTable dt = GF.GetDataTableFromSP(str, parameters);
+            DataTable dt1 = GF.GetDataTableFromSP(str1, parameters);
             return dt;
         }
 
         public DataTable UpdateVendorbill_hdr(decimal CurrentAmt, string selectDate, string voucherNo, string BILLNO)
         {
-            string str = "update LANNEDOR_vendorbill_hdr set pendamt=isnull(pendamt,0)-" + CurrentAmt + ",finclosedt='" + selectDate + "',voucherNo='" + voucherNo + "',PAYDT='" + selectDate + "' where BillNo='" + BILLNO + "'";
-            int count = GF.SaveRequestServices(str.Replace("'", "''"), "UpdateVendorbill_hdr");
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "update LANNEDOR_vendorbill_hdr set pendamt=isnull(pendamt,0)-@CurrentAmt,finclosedt=@selectDate,voucherNo=@voucherNo,PAYDT=@selectDate where BillNo=@BILLNO";
+            SqlParameter[] parameters = { new SqlParameter("@CurrentAmt", CurrentAmt), new SqlParameter("@selectDate", selectDate), new SqlParameter("@voucherNo", voucherNo), new SqlParameter("@BILLNO", BILLNO) };
+            int count = GF.SaveRequestServices(str.Replace("'", "''"), "UpdateVendorbill_hdr", parameters);
+            DataTable dt = GF.GetDataTableFromSP(str, parameters);
             return dt;
         }
 
         public string Remold_Tyre_Bill_payments(string Xml_Other_Details)
         {
-            string str = "exec USP_RemoldTyreBill_payments '" + Xml_Other_Details.Replace("&", "&amp;").Trim() + "'";
-            int count = GF.SaveRequestServices(str.Replace("'", "''"), "Remold_Tyre_Bill_payments");
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "exec USP_RemoldTyreBill_payments @Xml_Other_Details";
+            SqlParameter[] parameters = { new SqlParameter("@Xml_Other_Details", Xml_Other_Details.Replace("&", "&amp;").Trim()) };
+            int count = GF.SaveRequestServices(str.Replace("'", "''"), "Remold_Tyre_Bill_payments", parameters);
+            DataTable dt = GF.GetDataTableFromSP(str, parameters);
             string cc = "";
             try
             {

@@ -34,18 +34,31 @@ namespace GallaVex.Tests
             s.Rows("lannedor_vehicle_hdr", new { current_KM_Read = 15230, vehno = "MH04AB1234" }, new { current_KM_Read = 880, vehno = "MH12XY9876" });
             var dt = s.Fleet.GetVechicalKM("  MH04AB1234 ");
             Assert.Equal("15230", dt.Rows.Cast<System.Data.DataRow>().Single()["current_KM_Read"].ToString());
-            Assert.Contains("from lannedor_vehicle_hdr  where vehno='MH04AB1234'", s.Journal());
+            Assert.Contains("from lannedor_vehicle_hdr  where vehno=@VechicalNo -- @VechicalNo='MH04AB1234'", s.Journal());
+        }
+
+        [Fact]
+        public void F1_DriverNamesWithApostrophesGoAsParameters()
+        {
+            s.Rows("USP_VALID_Driver", new { Driver_Name = "Ravi D'Souza", Driver_Id = 7 });
+            Assert.Equal(7, s.Fleet.GetValidDriverList("Ravi D'Souza", "MUM", "Y", "MH04AB1234").Single().Driver_Id);
+            s.Fleet.Get_DriverList("D'Souza");
+            string journal = s.Journal();
+            Assert.Contains("exec USP_VALID_Driver @driverName,@BranCode,@Flag,@VechicalNo -- @driverName='Ravi D''Souza', @BranCode='MUM', @Flag='Y', @VechicalNo='MH04AB1234'", journal);
+            Assert.Contains("Driver_Name like '%' + @Search + '%' order by Driver_Name  -- @Search='D''Souza'", journal);
         }
 
         [Fact]
         public void F2_TripOpenIsSavedAsRequestThenRun()
         {
             s.Rows("Usp_Operationally_TripOpen_NewPortal", new { TranXaction = "Done", TripSheetNo = "TS/MUM/0042" });
-            var dt = s.Fleet.Insert_TripOpen("ravi", "<Trip Veh=\"MH04AB1234\"/>", "<Drv/>", "<Chk/>", "<Adv/>", "<Fuel/>", "<Rut/>", "MUM");
+            var dt = s.Fleet.Insert_TripOpen("ravi", "<Trip Veh=\"MH04AB1234\" Remark=\"driver's own\"/>", "<Drv/>", "<Chk/>", "<Adv/>", "<Fuel/>", "<Rut/>", "MUM");
             Assert.Equal("TS/MUM/0042", dt.Rows[0]["TripSheetNo"]);
+            s.Fleet.Insert_Lannedor_Fleet_Drivermst_Attached(7, "Ravi D'Souza", "MH1420110012", new DateTime(2026, 3, 31), "DRV7", "Y", "ravi");
             string journal = s.Journal();
-            Assert.Contains("exec Usp_Operationally_TripOpen_NewPortal 'ravi','<Trip Veh=\"MH04AB1234\"/>','<Drv/>','<Chk/>','<Adv/>','<Fuel/>','<Rut/>','MUM'", journal);
-            Assert.Contains("@Request='exec Usp_Operationally_TripOpen_NewPortal ''ravi'',", journal);
+            Assert.Contains("exec Usp_Operationally_TripOpen_NewPortal @username,@XML,@XML1,@XML2,@XML3,@XML4,@XML5,@BaseLocationCode -- @username='ravi', @XML='<Trip Veh=\"MH04AB1234\" Remark=\"driver''s own\"/>', @XML1='<Drv/>',", journal);
+            Assert.Contains("@Request='exec Usp_Operationally_TripOpen_NewPortal @username,@XML,@XML1,@XML2,@XML3,@XML4,@XML5,@BaseLocationCode -- @username=''ravi'',", journal);
+            Assert.Contains("@Driver_Name='Ravi D''Souza', @License_No='MH1420110012', @Valdity_dt='2026-03-31 00:00:00.000'", journal);
             Assert.Contains("@ServiceName='TripOpen'", journal);
         }
 
@@ -190,9 +203,10 @@ namespace GallaVex.Tests
         [Fact]
         public void F11_DocumentTypeUpdateRunsUpdateStatement()
         {
-            var dt = s.Fleet.Update_Docu_Type(6, "Permit", "National permit", "MH", 2, "Y", "N");
+            var dt = s.Fleet.Update_Docu_Type(6, "Permit", "Owner's national permit", "MH", 2, "Y", "N");
             Assert.Equal(0, dt.Rows.Count);
-            Assert.Contains("UPDATE LANNEDOR_FLEET_DOCU_TYPE_MST SET DOCU_TYPE='Permit',DECS='National permit',APPLICABLE_STATE='MH',RENEW_AUTH_ID='2',COST_CAPTURED='Y',ACTIVE_FLAG='N' WHERE DOCU_TYPE_ID='6'", s.Journal());
+            Assert.Contains("UPDATE LANNEDOR_FLEET_DOCU_TYPE_MST SET DOCU_TYPE=@DOCU_TYPE,DECS=@DECS,APPLICABLE_STATE=@APPLICABLE_STATE,RENEW_AUTH_ID=@RENEW_AUTH_ID,COST_CAPTURED=@COST_CAPTURED,ACTIVE_FLAG=@ACTIVE_FLAG WHERE DOCU_TYPE_ID=@DOCU_TYPE_ID"
+                + " -- @DOCU_TYPE='Permit', @DECS='Owner''s national permit', @APPLICABLE_STATE='MH', @RENEW_AUTH_ID=2, @COST_CAPTURED='Y', @ACTIVE_FLAG='N', @DOCU_TYPE_ID=6", s.Journal());
         }
 
         [Theory]
@@ -203,15 +217,16 @@ namespace GallaVex.Tests
             s.Rows("usp_Driver_InsertUpdate", new { Driver_Id = 7, Message = "Saved" });
             var dvm = new DriverViewModel
             {
-                WFDM = new LANNEDOR_FLEET_DRIVERMST { Driver_Id = id, Driver_Name = "Ravi Kumar", Manual_Driver_Code = "DRV7", License_No = "MH1420110012", Valdity_dt = new DateTime(2026, 3, 31), EntryBy = "ravi" },
+                WFDM = new LANNEDOR_FLEET_DRIVERMST { Driver_Id = id, Driver_Name = "Ravi D'Souza", Manual_Driver_Code = "DRV7", License_No = "MH1420110012", Valdity_dt = new DateTime(2026, 3, 31), EntryBy = "ravi" },
                 WFDDD = new LANNEDOR_FLEET_DRIVER_DOCDET { License_Verified = "Y", Electricity_Bill_YN = "Y", Thumb_Impression_YN = "N" }
             };
             var dt = s.Fleet.AddEditDriver(dvm, Enumerable.Range(0, 12).Select(i => "doc" + i).ToArray());
             Assert.Equal("Saved", dt.Rows[0]["Message"]);
             string journal = s.Journal();
-            Assert.Contains("EXEC usp_Driver_InsertUpdate'" + id + "','" + flag + "','Ravi Kumar','DRV7','','','MH1420110012','31 Mar 2026',", journal);
-            Assert.Contains("'Y','','01 Jan 0001','doc10','Y','doc0','','doc1',", journal);
-            Assert.Contains("'N','doc11','','doc5','ravi','',''", journal);
+            Assert.Contains("EXEC usp_Driver_InsertUpdate @Driver_Id,@flag,@Driver_Name,@Manual_Driver_Code,@DFather_Name,", journal);
+            Assert.Contains("@array5,@EntryBy,@UpdatedBy,'' -- @Driver_Id=" + id + ", @flag='" + flag + "', @Driver_Name='Ravi D''Souza', @Manual_Driver_Code='DRV7', @DFather_Name='', @VEHNO='', @License_No='MH1420110012', @Valdity_dt='31 Mar 2026',", journal);
+            Assert.Contains("@License_Verified='Y', @Address_Verified='', @License_Verified_Dt='01 Jan 0001', @array10='doc10', @Electricity_Bill_YN='Y', @array0='doc0', @Telephone_Bill_YN='', @array1='doc1',", journal);
+            Assert.Contains("@Thumb_Impression_YN='N', @array11='doc11', @Driver_Registration_Form_YN='', @array5='doc5', @EntryBy='ravi', @UpdatedBy=''", journal);
             Assert.Contains("@ServiceName='AddEditDriver'", journal);
         }
 
@@ -249,9 +264,11 @@ namespace GallaVex.Tests
         {
             s.Rows("usp_LANNEDOR_FLEET_DOCUMENT_DET_Insert_NewPortal", new { DOCU_ID = 301 });
             DateTime start = new DateTime(2024, 4, 1), expiry = new DateTime(2025, 3, 31);
-            var dt = s.Fleet.DocumentEntrysubmit("RTO Pune", "PER-5521", start, expiry, 15m, "MH", "1200", "renewed", "per.pdf", "ravi", "ravi", 17, "I", 6, 0);
+            var dt = s.Fleet.DocumentEntrysubmit("RTO Pune", "PER-5521", start, expiry, 15m, "MH", "1200", "owner's copy", "per.pdf", "ravi", "ravi", 17, "I", 6, 0);
             Assert.Equal(301, dt.Rows[0]["DOCU_ID"]);
-            Assert.Contains("exec usp_LANNEDOR_FLEET_DOCUMENT_DET_Insert_NewPortal 'RTO Pune', 'PER-5521','" + start + "','" + expiry + "','15','MH', '1200','renewed','per.pdf','ravi','ravi','17', 'I','6','0'", s.Journal());
+            Assert.Contains("exec usp_LANNEDOR_FLEET_DOCUMENT_DET_Insert_NewPortal @RENEWAL_AUTU_NAME, @DOCUMENT_NO,@START_DT,@EXPRITY_DT,@REMINDER_IN_DAYS,@APPLICABLE_STATE, @DOCU_COST,@REMARKS,@FILENAME,@BaseUserName,@ENTER_BY,@vehicleno, @Flag,@DOCU_TYPE_ID,@DOCU_ID"
+                + " -- @RENEWAL_AUTU_NAME='RTO Pune', @DOCUMENT_NO='PER-5521', @START_DT='2024-04-01 00:00:00.000', @EXPRITY_DT='2025-03-31 00:00:00.000', @REMINDER_IN_DAYS=15, @APPLICABLE_STATE='MH', @DOCU_COST='1200',"
+                + " @REMARKS='owner''s copy', @FILENAME='per.pdf', @BaseUserName='ravi', @ENTER_BY='ravi', @vehicleno=17, @Flag='I', @DOCU_TYPE_ID=6, @DOCU_ID=0", s.Journal());
         }
 
         [Fact]
@@ -278,8 +295,10 @@ namespace GallaVex.Tests
         public void F17_RemoldBillPaymentEscapesAmpersandAndGivesVoucher()
         {
             s.Rows("USP_RemoldTyreBill_payments", new { VoucherNo = "VR/MUM/0091" });
-            Assert.Equal("VR/MUM/0091", s.Fleet.Remold_Tyre_Bill_payments("<Bill Vendor=\"Tyre & Co\" Amt=\"1200\"/>  "));
-            Assert.Contains("exec USP_RemoldTyreBill_payments '<Bill Vendor=\"Tyre &amp; Co\" Amt=\"1200\"/>'", s.Journal());
+            Assert.Equal("VR/MUM/0091", s.Fleet.Remold_Tyre_Bill_payments("<Bill Vendor=\"Kumar's Tyre & Co\" Amt=\"1200\"/>  "));
+            Assert.Contains("exec USP_RemoldTyreBill_payments @Xml_Other_Details -- @Xml_Other_Details='<Bill Vendor=\"Kumar''s Tyre &amp; Co\" Amt=\"1200\"/>'", s.Journal());
+            s.Fleet.UpdateVendorbill_det(1200m, "05 Mar 2024", "VR/MUM/0091", "BL/0007");
+            Assert.Contains("update LANNEDOR_vendorbill_det set voucherNo=@voucherNo,PAYDT=@selectDate where BillNo=@BILLNO -- @CurrentAmt=1200, @selectDate='05 Mar 2024', @voucherNo='VR/MUM/0091', @BILLNO='BL/0007'", s.Journal());
             s.Rows("USP_RemoldTyreBill_payments");
             Assert.Throws<FaultException>(() => s.Fleet.Remold_Tyre_Bill_payments("<Bill/>"));
         }

@@ -32,9 +32,11 @@ namespace GallaVex
         public List<LoadingSheetDatatable> DocketListForMFGeneration(string BaseLocationCode, string NextStop, string TransferMode, string DateFrom, string DateTo,
             string DestinationList, string DocketList, string MFDate, string LoadingBy, string RateType)
         {
-            string query = "exec usp_DocketList_For_MF_Generation_ver4 '" + BaseLocationCode + "','" + NextStop + "','" + TransferMode + "','" + DateFrom +
-                "','" + DateTo + "','" + DestinationList + "','','','','" + DocketList + "','" + MFDate + "','N','" + LoadingBy + "','" + RateType + "'";
-            DataTable dtDocketList = GF.GetDataTableFromSP(query);
+            string query = "exec usp_DocketList_For_MF_Generation_ver4 @BaseLocationCode,@NextStop,@TransferMode,@DateFrom," +
+                "@DateTo,@DestinationList,'','','',@DocketList,@MFDate,'N',@LoadingBy,@RateType";
+            DataTable dtDocketList = GF.GetDataTableFromSP(query, new SqlParameter("@BaseLocationCode", BaseLocationCode), new SqlParameter("@NextStop", NextStop), new SqlParameter("@TransferMode", TransferMode),
+                new SqlParameter("@DateFrom", DateFrom), new SqlParameter("@DateTo", DateTo), new SqlParameter("@DestinationList", DestinationList), new SqlParameter("@DocketList", DocketList),
+                new SqlParameter("@MFDate", MFDate), new SqlParameter("@LoadingBy", LoadingBy), new SqlParameter("@RateType", RateType));
             List<LoadingSheetDatatable> lstDocketList = DataRowToObject.CreateListFromTable<LoadingSheetDatatable>(dtDocketList);
             return lstDocketList;
         }
@@ -671,16 +673,16 @@ namespace GallaVex
         public FOVCharge GetFOVCharge(FOVCharge fov)
         {
             string query = "SELECT activeflag FROM lannedor_master_charge WHERE chargecode='SCHG11'";
-            query += " AND basedon='" + fov.ChargeRule + "'";
-            query += " AND basecode='" + fov.BaseCode + "'";
+            query += " AND basedon=@ChargeRule";
+            query += " AND basecode=@BaseCode";
             query += " AND activeflag='Y' AND chargetype='DKT'";
-            fov.FlagFOV = GF.executeScalerQuery(query);
+            fov.FlagFOV = GF.executeScalerQuery(query, new SqlParameter("@ChargeRule", fov.ChargeRule), new SqlParameter("@BaseCode", fov.BaseCode));
 
-            query = "SELECT fovrate,ratetype,fovcharge=(CASE  ratetype WHEN '%' THEN fovrate*" + fov.DeclareValue + "/100 ";
+            query = "SELECT fovrate,ratetype,fovcharge=(CASE  ratetype WHEN '%' THEN fovrate*@DeclareValue/100 ";
             query += " WHEN 'F' THEN fovrate ELSE 0 END) FROM lannedor_custcontract_fovmatrix";
-            query += " WHERE contractid='" + fov.ContractID + "' AND risktype='" + fov.RiskType + "'";
-            query += " AND " + fov.DeclareValue + " BETWEEN slabfrom AND slabto";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            query += " WHERE contractid=@ContractID AND risktype=@RiskType";
+            query += " AND @DeclareValue BETWEEN slabfrom AND slabto";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@DeclareValue", fov.DeclareValue), new SqlParameter("@ContractID", fov.ContractID), new SqlParameter("@RiskType", fov.RiskType));
             if (dt.Rows.Count > 0)
             {
                 fov.FOVRate = SYSConvert.ToDouble(Convert.ToString(dt.Rows[0]["fovrate"]));
@@ -846,10 +848,10 @@ namespace GallaVex
         public string GetBACode(string dockno)
         {
             string query = "SELECT TOP 1 assignto=Alloted_To FROM dbo.vw_DCR_Register";
-            query += " WHERE '" + dockno + "' BETWEEN DOC_SR_FROM AND DOC_SR_TO";
-            query += " AND LEN(RTRIM(LTRIM('" + dockno + "'))) = LEN(DOC_SR_FROM)";
-            DataTable dt = GF.GetDataTableFromSP(query);
-            return dt.Rows[0]["assignto"].ToString();
+            query += " WHERE @dockno BETWEEN DOC_SR_FROM AND DOC_SR_TO";
+            query += " AND LEN(RTRIM(LTRIM(@dockno))) = LEN(DOC_SR_FROM)";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@dockno", dockno));
+            return dt.Rows.Count > 0 ? dt.Rows[0]["assignto"].ToString() : "";
         }
 
         public double GetFTLMaxCapacity(string ftltype)
@@ -1784,8 +1786,8 @@ namespace GallaVex
         public string getAccountDesc(string ATableName, string Code)
         {
             string query = "",AccDesc="";
-            query = "select accdesc from " + ATableName + "  with(NOLOCK) where acccode='" + Code + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            query = "select accdesc from " + new SqlCommandBuilder().QuoteIdentifier(ATableName) + "  with(NOLOCK) where acccode=@Code";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Code", Code));
             AccDesc = dt.Rows[0]["AccDesc"].ToString();
             if (AccDesc == null) AccDesc = "";
             return AccDesc;
@@ -1793,59 +1795,61 @@ namespace GallaVex
 
         public DataTable gettranjaction(string transTable, string Bankcode, string Fromdate)
         {
-            string query = "Select isNull(sum(Credit),0.00) as Credit,isNull(sum(Debit),0.00) as Debit from " + transTable + "  With(NOLOCK) where   Acccode= '" + Bankcode + "' and Voucher_Cancel='N' and convert(varchar,transdate,106) < convert(datetime, '" + Fromdate + "' ,106)";            
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "Select isNull(sum(Credit),0.00) as Credit,isNull(sum(Debit),0.00) as Debit from " + new SqlCommandBuilder().QuoteIdentifier(transTable) + "  With(NOLOCK) where   Acccode= @Bankcode and Voucher_Cancel='N' and convert(varchar,transdate,106) < convert(datetime, @Fromdate ,106)";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Bankcode", Bankcode), new SqlParameter("@Fromdate", Fromdate));
             return dt;
         }
 
         public DataTable getopening(string openTable, string Bankcode)
         {
-            string query = "select isNull(sum(opencredit_i),0.00) as opencredit_i,isNull(sum(opendebit_i),0.00) as opendebit_i from " + openTable + "   With(NOLOCK) where   acccode= '" + Bankcode + "'";            
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "select isNull(sum(opencredit_i),0.00) as opencredit_i,isNull(sum(opendebit_i),0.00) as opendebit_i from " + new SqlCommandBuilder().QuoteIdentifier(openTable) + "   With(NOLOCK) where   acccode= @Bankcode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Bankcode", Bankcode));
             return dt;
         }
 
         public DataTable getTotal_transactional(string transTable, string Bankcode, string Fromdate, string Todate)
         {
-            string query = "Select isNull(sum(Credit),0.00) as Credit,isNull(sum(Debit),0.00) as Debit from " + transTable + "  With(NOLOCK) where   Acccode= '" + Bankcode + "' and Voucher_Cancel='N' and convert(varchar,transdate,106) between convert(datetime, '" + Fromdate + "' ,106) and convert(datetime, '" + Todate + "' ,106) ";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "Select isNull(sum(Credit),0.00) as Credit,isNull(sum(Debit),0.00) as Debit from " + new SqlCommandBuilder().QuoteIdentifier(transTable) + "  With(NOLOCK) where   Acccode= @Bankcode and Voucher_Cancel='N' and convert(varchar,transdate,106) between convert(datetime, @Fromdate ,106) and convert(datetime, @Todate ,106) ";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Bankcode", Bankcode), new SqlParameter("@Fromdate", Fromdate), new SqlParameter("@Todate", Todate));
             return dt;
         }
 
         public List<lannedor_acctrans_Model> GetAccountTranCreaditList(string transTable, string Bankcode, string Fromdate, string Todate, string TranType, string ChequeNo, string compayCode)
         {
-            string query = "exec USP_Bank_Reconsilation_Module '" + Bankcode + "','" + Fromdate + "','" + Todate + "','" + transTable + "','Credit','" + TranType +"','" + ChequeNo +"','"+ compayCode +"'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_Bank_Reconsilation_Module @Bankcode,@Fromdate,@Todate,@transTable,'Credit',@TranType,@ChequeNo,@compayCode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Bankcode", Bankcode), new SqlParameter("@Fromdate", Fromdate), new SqlParameter("@Todate", Todate), new SqlParameter("@transTable", transTable),
+                new SqlParameter("@TranType", TranType), new SqlParameter("@ChequeNo", ChequeNo), new SqlParameter("@compayCode", compayCode));
             List<lannedor_acctrans_Model> lstasset = DataRowToObject.CreateListFromTable<lannedor_acctrans_Model>(dt);
             return lstasset;
         }
 
         public List<lannedor_acctrans_Model> GetAccountTranDebitList(string transTable, string Bankcode, string Fromdate, string Todate, string TranType, string ChequeNo, string compayCode)
         {
-            string query = "exec USP_Bank_Reconsilation_Module '" + Bankcode + "','" + Fromdate + "','" + Todate + "','" + transTable + "','Debit','" + TranType + "','" + ChequeNo + "','" + compayCode +"'";           
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_Bank_Reconsilation_Module @Bankcode,@Fromdate,@Todate,@transTable,'Debit',@TranType,@ChequeNo,@compayCode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Bankcode", Bankcode), new SqlParameter("@Fromdate", Fromdate), new SqlParameter("@Todate", Todate), new SqlParameter("@transTable", transTable),
+                new SqlParameter("@TranType", TranType), new SqlParameter("@ChequeNo", ChequeNo), new SqlParameter("@compayCode", compayCode));
             List<lannedor_acctrans_Model> lstasset = DataRowToObject.CreateListFromTable<lannedor_acctrans_Model>(dt);
             return lstasset;
         }
 
         public DataTable UpdateBankReModule(string transTable, string clearDate, string commet, decimal srno, string chkno, string chqdate, string ChqIssueddate)
         {
-            string query = "Update " + transTable + " set chqcleardate='" + clearDate + "',Comment='" + commet + "',ChqIssueddate='" + ChqIssueddate + "' where  srno='" + srno + "'";            
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "Update " + new SqlCommandBuilder().QuoteIdentifier(transTable) + " set chqcleardate=@clearDate,Comment=@commet,ChqIssueddate=@ChqIssueddate where  srno=@srno";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@clearDate", clearDate), new SqlParameter("@commet", commet), new SqlParameter("@ChqIssueddate", ChqIssueddate), new SqlParameter("@srno", srno));
             return dt;
         }
 
         public DataTable UpdateBankReModule_06_07(string clearDate, string commet, string chkno, string chqdate, string ChqIssueddate)
         {
-            string query = "Update lannedor_acctrans_06_07 set chqcleardate='" + clearDate + "',Comment='" + commet + "' ,ChqIssueddate='" + ChqIssueddate + "' where    Chqno='" + chkno + "' and convert(datetime,chqdate,106)=convert(varchar,'" + chqdate + "',106) and acccode in (select acccode from lannedor_acctinfo where acccategory='BANK')";            
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "Update lannedor_acctrans_06_07 set chqcleardate=@clearDate,Comment=@commet ,ChqIssueddate=@ChqIssueddate where    Chqno=@chkno and convert(datetime,chqdate,106)=convert(varchar,@chqdate,106) and acccode in (select acccode from lannedor_acctinfo where acccategory='BANK')";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@clearDate", clearDate), new SqlParameter("@commet", commet), new SqlParameter("@ChqIssueddate", ChqIssueddate), new SqlParameter("@chkno", chkno), new SqlParameter("@chqdate", chqdate));
             return dt;
         }
 
         public DataTable UpdateBankReModule_det(string chkno, string chqdate)
         {
-            string query = "Update lannedor_chq_det set chq_clear='Y'  where  Chqno='" + chkno + "' and convert(datetime,chqdt,106)=convert(varchar,'" + chqdate + "',106)";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "Update lannedor_chq_det set chq_clear='Y'  where  Chqno=@chkno and convert(datetime,chqdt,106)=convert(varchar,@chqdate,106)";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@chkno", chkno), new SqlParameter("@chqdate", chqdate));
             return dt;
         }
 
@@ -2167,22 +2171,24 @@ namespace GallaVex
         public string NextVoucherno(string loccode, string finyear)
         {
             string Value = "";
-            SqlConnection _cnnCC = new SqlConnection(Connstr);
-            _cnnCC.Open();
-            string sqlCmd = "usp_next_VoucherNo_Wo_Output";
-            SqlCommand cmdwebx_fa_val = new SqlCommand(sqlCmd, _cnnCC);
-            cmdwebx_fa_val.CommandType = CommandType.StoredProcedure;
-            cmdwebx_fa_val.Parameters.Add("@brcd", SqlDbType.VarChar).Value = loccode.Trim();
-            cmdwebx_fa_val.Parameters.Add("@finyear", SqlDbType.VarChar).Value = finyear.Trim();
-            cmdwebx_fa_val.Parameters.Add("@NextVoucherNo", SqlDbType.VarChar).Value = "";
-            SqlDataReader dr_lannedor_location_check = null;
-            dr_lannedor_location_check = cmdwebx_fa_val.ExecuteReader();
-            while (dr_lannedor_location_check.Read())
+            using (SqlConnection _cnnCC = new SqlConnection(Connstr))
             {
-                Value = Convert.ToString(dr_lannedor_location_check[0]);
+                _cnnCC.Open();
+                string sqlCmd = "usp_next_VoucherNo_Wo_Output";
+                SqlCommand cmdwebx_fa_val = new SqlCommand(sqlCmd, _cnnCC);
+                cmdwebx_fa_val.CommandType = CommandType.StoredProcedure;
+                cmdwebx_fa_val.Parameters.Add("@brcd", SqlDbType.VarChar).Value = loccode.Trim();
+                cmdwebx_fa_val.Parameters.Add("@finyear", SqlDbType.VarChar).Value = finyear.Trim();
+                cmdwebx_fa_val.Parameters.Add("@NextVoucherNo", SqlDbType.VarChar).Value = "";
+                SqlDataReader dr_lannedor_location_check = null;
+                dr_lannedor_location_check = cmdwebx_fa_val.ExecuteReader();
+                while (dr_lannedor_location_check.Read())
+                {
+                    Value = Convert.ToString(dr_lannedor_location_check[0]);
+                }
+                dr_lannedor_location_check.Close();
+                _cnnCC.Close();
             }
-            dr_lannedor_location_check.Close();
-            _cnnCC.Close();
             if (Value == null) Value = "";
             return Value;
         }
@@ -2362,26 +2368,28 @@ namespace GallaVex
         public string UpdateFINDET(string findetval, string THCNo)
         {
             string query = "UPDATE dbo.Lannedor_THC_PDC_FIN_DET SET " + findetval;
-            query = query + " WHERE DocNo='" + THCNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            query = query + " WHERE DocNo=@THCNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@THCNo", THCNo));
             return "SUCESS";
         }
 
         public string UpdateTHCSUMMARY(decimal Contamt, decimal Advamt, string Advamtpdat, string Balamtpdat, string HidEditedFiled, string THCNo)
         {
-            string query = "UPDATE dbo.lannedor_THC_SUMMARY SET pcamt='" + Contamt + "',ADVAMT='" + Advamt + "',fincmplbr='" + Advamtpdat + "',";
-            query = query + " BalAmtBRCD='" + Balamtpdat + "',FinStatus=(CASE WHEN " + Advamt + " > 0 THEN 'GE' ELSE 'AD' END),Financial_Edit='" + HidEditedFiled +"'";
-            query = query + " WHERE thcno='" + THCNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "UPDATE dbo.lannedor_THC_SUMMARY SET pcamt=@Contamt,ADVAMT=@Advamt,fincmplbr=@Advamtpdat,";
+            query = query + " BalAmtBRCD=@Balamtpdat,FinStatus=(CASE WHEN @Advamt > 0 THEN 'GE' ELSE 'AD' END),Financial_Edit=@HidEditedFiled";
+            query = query + " WHERE thcno=@THCNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Contamt", Contamt), new SqlParameter("@Advamt", Advamt), new SqlParameter("@Advamtpdat", Advamtpdat),
+                new SqlParameter("@Balamtpdat", Balamtpdat), new SqlParameter("@HidEditedFiled", HidEditedFiled), new SqlParameter("@THCNo", THCNo));
             return "SUCESS";
         }
 
         public string UpdatePDCSUMMARY(decimal Contamt, decimal Advamt, string Advamtpdat, string Balamtpdat, string HidEditedFiled, string THCNo)
         {
-            string query = "UPDATE dbo.lannedor_PDCHDR SET PDC_AMT='" + Contamt + "',ADVAMT='" + Advamt + "',fincmplbr='" + Advamtpdat + "',";
-            query = query + "BalAmtBRCD='" + Balamtpdat + "', FinStatus=(CASE WHEN " + Advamt + " > 0 THEN 'GE' ELSE 'AD' END),Financial_Edit='" + HidEditedFiled + "'";
-            query = query + " WHERE PDCNo='" + THCNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "UPDATE dbo.lannedor_PDCHDR SET PDC_AMT=@Contamt,ADVAMT=@Advamt,fincmplbr=@Advamtpdat,";
+            query = query + "BalAmtBRCD=@Balamtpdat, FinStatus=(CASE WHEN @Advamt > 0 THEN 'GE' ELSE 'AD' END),Financial_Edit=@HidEditedFiled";
+            query = query + " WHERE PDCNo=@THCNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Contamt", Contamt), new SqlParameter("@Advamt", Advamt), new SqlParameter("@Advamtpdat", Advamtpdat),
+                new SqlParameter("@Balamtpdat", Balamtpdat), new SqlParameter("@HidEditedFiled", HidEditedFiled), new SqlParameter("@THCNo", THCNo));
             return "SUCESS";
         }
         #endregion
@@ -2689,7 +2697,7 @@ namespace GallaVex
                     string query = "exec USP_E_DOCKET_ENTRY_NewPortal '" + strXMLMasterEntry + "','" + strXMLDocumentEntry + "','" + strXMLInvoiceEntry + "','" + strXMLBCSerialEntry + "','" + FinYear4d + "'";
 
                     int id = GF.SaveRequestServices(query.Replace("'", "''"), "MasterEDocketEntry", "", "");
-                    dt = GF.GetDataTableFromSP(query);
+                    dt = SqlHelper.ExecuteDataset(trn, CommandType.StoredProcedure, "USP_E_DOCKET_ENTRY_NewPortal", arrPrams).Tables[0];
                 }
                 catch (Exception ex)
                 {

@@ -108,8 +108,21 @@ namespace GallaVex.Tests
             s.Rows("USP_Bank_Reconsilation_Module", new { Srno = 1 }, new { Srno = 2 });
             Assert.Equal(2, s.Operation.GetAccountTranCreaditList("acctrans_23_24", "BNK1", "01 Mar 2024", "31 Mar 2024", "All", "CH5", "CMP1").Count);
             s.Operation.GetAccountTranDebitList("acctrans_23_24", "BNK1", "01 Mar 2024", "31 Mar 2024", "All", "CH5", "CMP1");
-            Assert.Contains("exec USP_Bank_Reconsilation_Module 'BNK1','01 Mar 2024','31 Mar 2024','acctrans_23_24','Credit','All','CH5','CMP1'", s.Journal());
-            Assert.Contains("exec USP_Bank_Reconsilation_Module 'BNK1','01 Mar 2024','31 Mar 2024','acctrans_23_24','Debit','All','CH5','CMP1'", s.Journal());
+            string values = " -- @Bankcode='BNK1', @Fromdate='01 Mar 2024', @Todate='31 Mar 2024', @transTable='acctrans_23_24', @TranType='All', @ChequeNo='CH5', @compayCode='CMP1'";
+            Assert.Contains("exec USP_Bank_Reconsilation_Module @Bankcode,@Fromdate,@Todate,@transTable,'Credit',@TranType,@ChequeNo,@compayCode" + values, s.Journal());
+            Assert.Contains("exec USP_Bank_Reconsilation_Module @Bankcode,@Fromdate,@Todate,@transTable,'Debit',@TranType,@ChequeNo,@compayCode" + values, s.Journal());
+        }
+
+        [Fact]
+        public void O21_LedgerTableIsANameAndTheValuesGoAsParameters()
+        {
+            s.Rows("acctrans_23_24", new { acccode = "BNK1", AccDesc = "State Bank" }, new { acccode = "BNK2", AccDesc = "City Bank" });
+            Assert.Equal("City Bank", s.Operation.getAccountDesc("acctrans_23_24", "BNK2"));
+            s.Operation.UpdateBankReModule("acctrans_23_24", "05 Mar 2024", "cleared at party's bank", 17m, "CH5", "01 Mar 2024", "02 Mar 2024");
+            string journal = s.Journal();
+            Assert.Contains("select accdesc from [acctrans_23_24]  with(NOLOCK) where acccode=@Code -- @Code='BNK2'", journal);
+            Assert.Contains("Update [acctrans_23_24] set chqcleardate=@clearDate,Comment=@commet,ChqIssueddate=@ChqIssueddate where  srno=@srno"
+                + " -- @clearDate='05 Mar 2024', @commet='cleared at party''s bank', @ChqIssueddate='02 Mar 2024', @srno=17", journal);
         }
 
         [Fact]

@@ -45,6 +45,17 @@ namespace GallaVex.Tests
         }
 
         [Fact]
+        public void O33_SummaryUpdatesTakeTheirValuesAsParameters()
+        {
+            Assert.Equal("SUCESS", s.Operation.UpdateTHCSUMMARY(9000m, 2500m, "BLR", "DEL", "Y", "THC55"));
+            s.Operation.UpdateFINDET("pcamt=9000", "THC55");
+            string journal = s.Journal();
+            Assert.Contains("UPDATE dbo.lannedor_THC_SUMMARY SET pcamt=@Contamt,ADVAMT=@Advamt,fincmplbr=@Advamtpdat, BalAmtBRCD=@Balamtpdat,FinStatus=(CASE WHEN @Advamt > 0 THEN 'GE' ELSE 'AD' END),Financial_Edit=@HidEditedFiled WHERE thcno=@THCNo"
+                + " -- @Contamt=9000, @Advamt=2500, @Advamtpdat='BLR', @Balamtpdat='DEL', @HidEditedFiled='Y', @THCNo='THC55'", journal);
+            Assert.Contains("UPDATE dbo.Lannedor_THC_PDC_FIN_DET SET pcamt=9000 WHERE DocNo=@THCNo -- @THCNo='THC55'", journal);
+        }
+
+        [Fact]
         public void O33_StandardContractAmountOfRouteElseZero()
         {
             s.Rows("lannedor_rutmas", new { rutcd = "R9", STDAMT = 4500.5 });

@@ -31,6 +31,15 @@ namespace GallaVex.Tests
         }
 
         [Fact]
+        public void O1_DocketListTakesTheFilterAsParameters()
+        {
+            s.Rows("usp_DocketList_For_MF_Generation_ver4", new { DOCKNO = "D1001" }, new { DOCKNO = "D1002" });
+            Assert.Equal(2, s.Operation.DocketListForMFGeneration("BLR", "DEL", "1", "01 Mar 2024", "05 Mar 2024", "DEL,BOM", "", "05 Mar 2024", "C", "W").Count);
+            Assert.Contains("exec usp_DocketList_For_MF_Generation_ver4 @BaseLocationCode,@NextStop,@TransferMode,@DateFrom,@DateTo,@DestinationList,'','','',@DocketList,@MFDate,'N',@LoadingBy,@RateType"
+                + " -- @BaseLocationCode='BLR', @NextStop='DEL', @TransferMode='1', @DateFrom='01 Mar 2024', @DateTo='05 Mar 2024', @DestinationList='DEL,BOM', @DocketList='', @MFDate='05 Mar 2024', @LoadingBy='C', @RateType='W'", s.Journal());
+        }
+
+        [Fact]
         public void O2_InsertUpdateDRSIsTrueOnlyWhenProcedureAnswersOne()
         {
             s.Rows("usp_XML_DRS_Update", new { Result = 1 });
@@ -148,8 +157,9 @@ namespace GallaVex.Tests
             s.Rows("lannedor_custcontract_fovmatrix", new { fovrate = 0.5, ratetype = "%", fovcharge = 25.0, contractid = "CT77", risktype = "O" });
             var f = s.Operation.GetFOVCharge(new FOVCharge { ChargeRule = "C", BaseCode = "CUST1", ContractID = "CT77", RiskType = "O", DeclareValue = "5000" });
             Assert.Equal(new object[] { "Y", 0.5, 25.0, "%" }, new object[] { f.FlagFOV, f.FOVRate, f.FOVCharged, f.FOVRateType });
-            Assert.Contains("fovrate*5000/100 ", s.Journal());
-            Assert.Contains("WHERE contractid='CT77' AND risktype='O' AND 5000 BETWEEN slabfrom AND slabto", s.Journal());
+            Assert.Contains("AND basedon=@ChargeRule AND basecode=@BaseCode AND activeflag='Y' AND chargetype='DKT' -- @ChargeRule='C', @BaseCode='CUST1'", s.Journal());
+            Assert.Contains("fovrate*@DeclareValue/100 ", s.Journal());
+            Assert.Contains("WHERE contractid=@ContractID AND risktype=@RiskType AND @DeclareValue BETWEEN slabfrom AND slabto -- @DeclareValue='5000', @ContractID='CT77', @RiskType='O'", s.Journal());
             f = s.Operation.GetFOVCharge(new FOVCharge { ChargeRule = "C", BaseCode = "CUST2", ContractID = "CT78", RiskType = "O", DeclareValue = "5000" });
             Assert.Equal(new object[] { null, 0.0, 0.0, "F" }, new object[] { f.FlagFOV, f.FOVRate, f.FOVCharged, f.FOVRateType });
         }
@@ -165,6 +175,15 @@ namespace GallaVex.Tests
             var d = s.Operation.GetServiceTax(new DocketServiceTax { Date = new DateTime(2024, 3, 5), ServiceType = serviceType, TransMode = "2", StaxPayer = payer, SubTotal = 1000 });
             Assert.Equal(new[] { 14.0, rate, exceed, tax, sbc, sbc, edu, edu / 2 }, new[] { d.StdSTaxRate, d.STaxRate, d.ExceedAmount, d.ServiceTax, d.SBCess, d.KKCAmount, d.EduCess, d.HEduCess });
             Assert.Contains("WHERE service_class='" + serviceType + "' AND trans_type='2' AND ('05 Mar 2024' BETWEEN startdate AND enddate)", s.Journal());
+        }
+
+        [Fact]
+        public void O6_BACodeOfTheDocketSeriesElseEmpty()
+        {
+            Assert.Equal("", s.Operation.GetBACode("1000123"));
+            s.Rows("vw_DCR_Register", new { assignto = "BA07" });
+            Assert.Equal("BA07", s.Operation.GetBACode("1000123"));
+            Assert.Contains("WHERE @dockno BETWEEN DOC_SR_FROM AND DOC_SR_TO AND LEN(RTRIM(LTRIM(@dockno))) = LEN(DOC_SR_FROM) -- @dockno='1000123'", s.Journal());
         }
 
         [Fact]

@@ -270,7 +270,7 @@ namespace SqlServerStandIn
         static readonly Regex Clutter = new Regex(@"^\s*(?:SET\s+\w+\s+(?:ON|OFF)\b\s*;?\s*)+", I);
         static readonly Regex ExecRx = new Regex(@"\bEXEC(?:UTE)?\s+(?:@\w+\s*=\s*)?" + Name, I);
         // T-SQL runs a batch that begins with a name, not a keyword, as a call of that procedure.
-        static readonly Regex LeadRx = new Regex(@"^\s*" + Name + @"\s*(?:N?'|;|$)", I);
+        static readonly Regex LeadRx = new Regex(@"^\s*" + Name + @"\s*(?:N?'|@|;|$)", I);
         static readonly HashSet<string> Keywords = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "SELECT", "INSERT", "UPDATE", "DELETE", "WITH", "DECLARE", "SET", "IF", "BEGIN", "MERGE", "TRUNCATE", "CREATE", "ALTER", "DROP", "PRINT", "RETURN" };
         static readonly Regex TargetRx = new Regex(@"\b(?:FROM|INTO|UPDATE)\s+" + Name, I);
         // A SELECT with no FROM, INTO or UPDATE is named by its first column: `name = ...`, `... AS name` or `... name`.

@@ -43,17 +43,18 @@ namespace GallaVex
 
         public List<OBLELIN_Internal_Movement> InternalDocumentListForMFGeneration(string BaseLocationCode, string NextStop,  string DateFrom, string DateTo)
         {
-            string query = "exec USP_GetInternalDocument_For_MF_Generation '" + BaseLocationCode + "','" + NextStop + "','" + DateFrom +
-                "','" + DateTo + "'";
-            DataTable dtDocketList = GF.GetDataTableFromSP(query);
+            string query = "exec USP_GetInternalDocument_For_MF_Generation @BaseLocationCode,@NextStop,@DateFrom" +
+                ",@DateTo";
+            DataTable dtDocketList = GF.GetDataTableFromSP(query, new SqlParameter("@BaseLocationCode", BaseLocationCode), new SqlParameter("@NextStop", NextStop), new SqlParameter("@DateFrom", DateFrom),
+                new SqlParameter("@DateTo", DateTo));
             List<OBLELIN_Internal_Movement> lstDocketList = DataRowToObject.CreateListFromTable<OBLELIN_Internal_Movement>(dtDocketList);
             return lstDocketList;
         }
 
         public List<LoadingSheetDatatable> DocketListFromLSForMFGeneration(string TCNO)
         {
-            string query = "exec LannedorNet_DocketList_LS_For_MF '" + TCNO + "'";
-            DataTable dtDocketList = GF.GetDataTableFromSP(query);
+            string query = "exec LannedorNet_DocketList_LS_For_MF @TCNO";
+            DataTable dtDocketList = GF.GetDataTableFromSP(query, new SqlParameter("@TCNO", TCNO));
             List<LoadingSheetDatatable> lstDocketList = DataRowToObject.CreateListFromTable<LoadingSheetDatatable>(dtDocketList);
             return lstDocketList;
         }
@@ -62,24 +63,30 @@ namespace GallaVex
             string xmlTCHDR, string xmlTCTRN, string xmlWTDS, string xmlTCTRNIM, string BaseFinYear, string Type, string BaseCompanyCode)
         {
             string query = "";
+            SqlParameter[] parameters;
             if (Type == "LS")
             {
-                query = "exec usp_LoadingSheet_Generate '" + BaseLocationCode + "','" + LsDate + "','" + xmlTCHDR.Trim() +
-                     "','" + xmlTCTRN.Trim() + "','" + xmlWTDS.Trim() + "','" + BaseFinYear + "'";
+                query = "exec usp_LoadingSheet_Generate @BaseLocationCode,@LsDate,@xmlTCHDR" +
+                     ",@xmlTCTRN,@xmlWTDS,@BaseFinYear";
+                parameters = new SqlParameter[] { new SqlParameter("@BaseLocationCode", BaseLocationCode), new SqlParameter("@LsDate", LsDate), new SqlParameter("@xmlTCHDR", xmlTCHDR.Trim()),
+                    new SqlParameter("@xmlTCTRN", xmlTCTRN.Trim()), new SqlParameter("@xmlWTDS", xmlWTDS.Trim()), new SqlParameter("@BaseFinYear", BaseFinYear) };
             }
             else
             {
-                query = "exec usp_Manifest_Generate_NewPortal '" + BaseLocationCode + "','" + LsDate + "','" + xmlTCHDR.Trim() + "','" + xmlTCTRN.Trim() +
-                     "','" + xmlWTDS.Trim() + "','" + xmlTCTRNIM.Trim() + "','" + BaseFinYear + "','" + BaseCompanyCode + "'";
+                query = "exec usp_Manifest_Generate_NewPortal @BaseLocationCode,@LsDate,@xmlTCHDR,@xmlTCTRN" +
+                     ",@xmlWTDS,@xmlTCTRNIM,@BaseFinYear,@BaseCompanyCode";
+                parameters = new SqlParameter[] { new SqlParameter("@BaseLocationCode", BaseLocationCode), new SqlParameter("@LsDate", LsDate), new SqlParameter("@xmlTCHDR", xmlTCHDR.Trim()),
+                    new SqlParameter("@xmlTCTRN", xmlTCTRN.Trim()), new SqlParameter("@xmlWTDS", xmlWTDS.Trim()), new SqlParameter("@xmlTCTRNIM", xmlTCTRNIM.Trim()),
+                    new SqlParameter("@BaseFinYear", BaseFinYear), new SqlParameter("@BaseCompanyCode", BaseCompanyCode) };
             }
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "MFGeneration" + Type, "", "");           
-            DataTable dtDocketList = GF.GetDataTableFromSP(query);
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "MFGeneration" + Type, "", "", parameters);           
+            DataTable dtDocketList = GF.GetDataTableFromSP(query, parameters);
             return dtDocketList;
         }
         public DataTable ListLsForMF(string BaseLocationCode)
         {
-            string query = "exec LannedorNet_List_LS_For_MF '" + BaseLocationCode + "','N'";
-            DataTable dtDocketList = GF.GetDataTableFromSP(query);
+            string query = "exec LannedorNet_List_LS_For_MF @BaseLocationCode,'N'";
+            DataTable dtDocketList = GF.GetDataTableFromSP(query, new SqlParameter("@BaseLocationCode", BaseLocationCode));
             return dtDocketList;
         }
         #endregion
@@ -88,22 +95,23 @@ namespace GallaVex
 
         public DataTable DRSUpdateList(string BaseLocationCode, string DateFrom, string DateTo, string DRSNoList)
         {
-            string query = "exec usp_drs_for_updation '" + BaseLocationCode + "','" + DateFrom +
-                "','" + DateTo + "','" + DRSNoList + "'";
-            DataTable dtvw_DRS_Summary = GF.GetDataTableFromSP(query);
+            string query = "exec usp_drs_for_updation @BaseLocationCode,@DateFrom" +
+                ",@DateTo,@DRSNoList";
+            DataTable dtvw_DRS_Summary = GF.GetDataTableFromSP(query, new SqlParameter("@BaseLocationCode", BaseLocationCode), new SqlParameter("@DateFrom", DateFrom), new SqlParameter("@DateTo", DateTo),
+                new SqlParameter("@DRSNoList", DRSNoList));
             return dtvw_DRS_Summary;
         }
         public List<vw_DRS_Summary> GetUpdateDRSSummaryList(string DRSNo)
         {
-            string query = "exec usp_DRS_Summary'" + DRSNo + "'";
-            DataTable dtvw_DRS_Summary = GF.GetDataTableFromSP(query);
+            string query = "exec usp_DRS_Summary @DRSNo";
+            DataTable dtvw_DRS_Summary = GF.GetDataTableFromSP(query, new SqlParameter("@DRSNo", DRSNo));
             List<vw_DRS_Summary> lstvw_DRS_Summary = DataRowToObject.CreateListFromTable<vw_DRS_Summary>(dtvw_DRS_Summary);
             return lstvw_DRS_Summary;
         }
         public List<vw_DRS_Summary> GetDRSDevelieryList(string DRSNo)
         {
-            string query = "exec OBLELIN_DRS_DeliveryList'" + DRSNo + "'";
-            DataTable dtvw_DRS_Summary = GF.GetDataTableFromSP(query);
+            string query = "exec OBLELIN_DRS_DeliveryList @DRSNo";
+            DataTable dtvw_DRS_Summary = GF.GetDataTableFromSP(query, new SqlParameter("@DRSNo", DRSNo));
             List<vw_DRS_Summary> lstvw_DRS_Summary = DataRowToObject.CreateListFromTable<vw_DRS_Summary>(dtvw_DRS_Summary);
             return lstvw_DRS_Summary;
         }
@@ -112,9 +120,10 @@ namespace GallaVex
         public bool Insert_DRS_Update_Single(string empcd, string XML)
         {
             bool status = false;
-            string query = "exec usp_XML_DRS_Update_Single_NewPortal '" + empcd + "','" + XML + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "Insert_DRS_Update_Single", "", "");
-            var dt = GF.GetDataSetFromSP(query);
+            string query = "exec usp_XML_DRS_Update_Single_NewPortal @empcd,@XML";
+            SqlParameter[] parameters = { new SqlParameter("@empcd", empcd), new SqlParameter("@XML", XML) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "Insert_DRS_Update_Single", "", "", parameters);
+            var dt = GF.GetDataSetFromSP(query, parameters);
             if (dt != null && dt.Tables.Count > 0 && dt.Tables[0] != null && dt.Tables[0].Rows.Count > 0 && dt.Tables[0].Rows[0][1].ToString() =="1")
             {
                 status = true;
@@ -124,8 +133,9 @@ namespace GallaVex
 
         public List<vw_dockets_for_drs_updation_New> GetUpdateDRSList(string DRSNo, string UnloadBy, string Ratetype,string Brcd)
         {
-            string query = "exec usp_dockets_for_drs_updation_NewPortal'" + DRSNo + "','" + UnloadBy + "','" + Ratetype + "','"+Brcd+"'";
-            DataTable dtvw_DRS_Summary = GF.GetDataTableFromSP(query);
+            string query = "exec usp_dockets_for_drs_updation_NewPortal @DRSNo,@UnloadBy,@Ratetype,@Brcd";
+            DataTable dtvw_DRS_Summary = GF.GetDataTableFromSP(query, new SqlParameter("@DRSNo", DRSNo), new SqlParameter("@UnloadBy", UnloadBy), new SqlParameter("@Ratetype", Ratetype),
+                new SqlParameter("@Brcd", Brcd));
             List<vw_dockets_for_drs_updation_New> lstvw_DRS_Summary = DataRowToObject.CreateListFromTable<vw_dockets_for_drs_updation_New>(dtvw_DRS_Summary);
             return lstvw_DRS_Summary;
         }
@@ -139,9 +149,10 @@ namespace GallaVex
         public bool InsertUpdateDRS(string empcd, string XML)
         {
             bool status = false;
-            string query = "exec usp_XML_DRS_Update '" + empcd + "','" + XML + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "InsertUpdateDRS", "", "");
-            var dt = GF.GetDataSetFromSP(query);
+            string query = "exec usp_XML_DRS_Update @empcd,@XML";
+            SqlParameter[] parameters = { new SqlParameter("@empcd", empcd), new SqlParameter("@XML", XML) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "InsertUpdateDRS", "", "", parameters);
+            var dt = GF.GetDataSetFromSP(query, parameters);
             if (dt != null && dt.Tables.Count>0 && dt.Tables[0] != null && dt.Tables[0].Rows.Count>0 && dt.Tables[0].Rows[0][0].ToString() == "1")
             {
                 status = true;
@@ -155,31 +166,37 @@ namespace GallaVex
             ,string TransportMode)
         {
             string query = "";
+            SqlParameter[] parameters = { };
             if (Type =="1")
             {
-                query = "exec usp_Incoming_THC_Ver1 '" + incomingat + "','" + fromdt +
-                    "','" + todt + "','" + thcno + "','" + departedfrom + "','" + vehno + "','" + Dockno + "','" + TransportMode +"'";
+                query = "exec usp_Incoming_THC_Ver1 @incomingat,@fromdt" +
+                    ",@todt,@thcno,@departedfrom,@vehno,@Dockno,@TransportMode";
+                parameters = new SqlParameter[] { new SqlParameter("@incomingat", incomingat), new SqlParameter("@fromdt", fromdt), new SqlParameter("@todt", todt),
+                    new SqlParameter("@thcno", thcno), new SqlParameter("@departedfrom", departedfrom), new SqlParameter("@vehno", vehno), new SqlParameter("@Dockno", Dockno),
+                    new SqlParameter("@TransportMode", TransportMode) };
             }
             if (Type == "2")
             {
-                query = "exec usp_Stock_For_Update '" + incomingat + "','" + thcno + "','" + departedfrom + 
-                    "','" + Dockno + "','" + vehno + "','" + fromdt + "','" + todt + "'";
+                query = "exec usp_Stock_For_Update @incomingat,@thcno,@departedfrom" + 
+                    ",@Dockno,@vehno,@fromdt,@todt";
+                parameters = new SqlParameter[] { new SqlParameter("@incomingat", incomingat), new SqlParameter("@thcno", thcno), new SqlParameter("@departedfrom", departedfrom),
+                    new SqlParameter("@Dockno", Dockno), new SqlParameter("@vehno", vehno), new SqlParameter("@fromdt", fromdt), new SqlParameter("@todt", todt) };
             }
            
-            DataTable dt = GF.GetDataTableFromSP(query);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
         public List<vw_Incoming_THC> GetTHCDetailsObject(string THCNO)
         {
-            string query = "exec Get_Incoming_THC_details'" + THCNO + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec Get_Incoming_THC_details @THCNO";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@THCNO", THCNO));
             List<vw_Incoming_THC> lstvw_Incoming_THC = DataRowToObject.CreateListFromTable<vw_Incoming_THC>(dt);
             return lstvw_Incoming_THC;
         }
         public List<vw_Stock_For_Update> GetStockUpdateObject(string THCNO,string BRCD)
         {
-            string query = "exec usp_StockUpdateList'" + THCNO +"','"+ BRCD + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec usp_StockUpdateList @THCNO,@BRCD";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@THCNO", THCNO), new SqlParameter("@BRCD", BRCD));
             List<vw_Stock_For_Update> lstvw_Stock_For_Update = DataRowToObject.CreateListFromTable<vw_Stock_For_Update>(dt);
             return lstvw_Stock_For_Update;
         }
@@ -189,29 +206,36 @@ namespace GallaVex
             decimal Charge,decimal Rate,string LoadingBy,string ChargeType,string VendorCode,
             string VendorName,bool IsMathadi,string SlipNo,decimal Amt,DateTime date,int IsDeps)
         {
-            string query = "exec usp_Update_Incoming_THC_NewPortal '" + thcno + "','" + brcd + "','" + arrvdt +
-                 "','" + arrvtm + "','" + seal + "','" + sealstatus + "','" + inremark + "','" + empcd + "','"
-                 + latearrival + "','" + openkm + "','" + closekm + "','" + Seal_in_Reason + "','" + Charge + "','" + Rate + "','"
-                 + LoadingBy + "','"+ ChargeType + "','"+ VendorCode + "','"+ VendorName + "','"+ (IsMathadi ? "1" : "0") + "','"
-                 + SlipNo + "'," + Amt + ",'"+ date +"','"+ IsDeps +"'";
+            string query = "exec usp_Update_Incoming_THC_NewPortal @thcno,@brcd,@arrvdt" +
+                 ",@arrvtm,@seal,@sealstatus,@inremark,@empcd,"
+                 + "@latearrival,@openkm,@closekm,@Seal_in_Reason,@Charge,@Rate,"
+                 + "@LoadingBy,@ChargeType,@VendorCode,@VendorName,@IsMathadi,"
+                 + "@SlipNo,@Amt,@date,@IsDeps";
 
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "AddEditTHCArrivalDetails", "", "");            
-            DataTable dt = GF.GetDataTableFromSP(query);
+            SqlParameter[] parameters = { new SqlParameter("@thcno", thcno), new SqlParameter("@brcd", brcd), new SqlParameter("@arrvdt", arrvdt), new SqlParameter("@arrvtm", arrvtm),
+                new SqlParameter("@seal", seal), new SqlParameter("@sealstatus", sealstatus), new SqlParameter("@inremark", inremark), new SqlParameter("@empcd", empcd),
+                new SqlParameter("@latearrival", latearrival), new SqlParameter("@openkm", openkm), new SqlParameter("@closekm", closekm), new SqlParameter("@Seal_in_Reason", Seal_in_Reason),
+                new SqlParameter("@Charge", Charge), new SqlParameter("@Rate", Rate), new SqlParameter("@LoadingBy", LoadingBy), new SqlParameter("@ChargeType", ChargeType),
+                new SqlParameter("@VendorCode", VendorCode), new SqlParameter("@VendorName", VendorName), new SqlParameter("@IsMathadi", IsMathadi ? "1" : "0"),
+                new SqlParameter("@SlipNo", SlipNo), new SqlParameter("@Amt", Amt), new SqlParameter("@date", date), new SqlParameter("@IsDeps", IsDeps) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "AddEditTHCArrivalDetails", "", "", parameters);            
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
         public DataTable AddEditStockUpdateDetails(string thcno, string brcd,  string Xml)
         {
-            string query = "exec usp_XML_Stock_Update_NewPortal '" + thcno + "','" + brcd + "','" + Xml + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "AddEditStockUpdateDetails", "", "");            
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec usp_XML_Stock_Update_NewPortal @thcno,@brcd,@Xml";
+            SqlParameter[] parameters = { new SqlParameter("@thcno", thcno), new SqlParameter("@brcd", brcd), new SqlParameter("@Xml", Xml) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "AddEditStockUpdateDetails", "", "", parameters);            
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
 
         }
 
         public string GetSealNoDetails(string thc)
         {
-            string query = "SELECT Sealno_out = ISNULL(Sealno_out,''),Openkm = ISNULL(Openkm,''),CloseKm = ISNULL(CloseKm,'') FROM lannedor_thc_summary WHERE thcno = '" + thc + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "SELECT Sealno_out = ISNULL(Sealno_out,''),Openkm = ISNULL(Openkm,''),CloseKm = ISNULL(CloseKm,'') FROM lannedor_thc_summary WHERE thcno = @thc";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@thc", thc));
             return dt.Rows[0][0].ToString();
         }
         #endregion
@@ -219,89 +243,96 @@ namespace GallaVex
         #region Challan Entry Data 
         public DataTable ChallanEntry(string HDR_DETAILS,string DET_DETAILS,string findetval, string BaseLocationCode, string BaseFinYear, string DOCTYP, string BaseCompanyCode)
         {          
-            string query = " exec Webxnet_THC_PRS_DRS_InsertDATA_NewPortal '" + HDR_DETAILS.Replace("&", "&amp;").Trim() +
-                 "','" + DET_DETAILS.Replace("&", "&amp;").Trim() + "','" + findetval + "','" + BaseLocationCode +
-                 "','" + BaseFinYear + "','" + DOCTYP + "','" + BaseCompanyCode + "' ";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "ChallanEntry","","");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = " exec Webxnet_THC_PRS_DRS_InsertDATA_NewPortal @HDR_DETAILS" +
+                 ",@DET_DETAILS,@findetval,@BaseLocationCode" +
+                 ",@BaseFinYear,@DOCTYP,@BaseCompanyCode ";
+            SqlParameter[] parameters = { new SqlParameter("@HDR_DETAILS", HDR_DETAILS.Replace("&", "&amp;").Trim()), new SqlParameter("@DET_DETAILS", DET_DETAILS.Replace("&", "&amp;").Trim()),
+                new SqlParameter("@findetval", findetval), new SqlParameter("@BaseLocationCode", BaseLocationCode), new SqlParameter("@BaseFinYear", BaseFinYear), new SqlParameter("@DOCTYP", DOCTYP),
+                new SqlParameter("@BaseCompanyCode", BaseCompanyCode) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "ChallanEntry","","", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
 
         public List<VendorType> GetVendorType(string RouteMode)
         {
-            string query = "exec [usp_Vendor_Types] '"+ RouteMode + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [usp_Vendor_Types] @RouteMode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@RouteMode", RouteMode));
             List<VendorType> lstVendorType = DataRowToObject.CreateListFromTable<VendorType>(dt);
             return lstVendorType;
         }
 
         public List<lannedor_Delivery_Zone> GetDeliveryZone(string Location)
         {
-            string query = "SELECT * FROM lannedor_Delivery_Zone where Location='" + Location + "' order by Zoneid";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "SELECT * FROM lannedor_Delivery_Zone where Location=@Location order by Zoneid";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Location", Location));
             List<lannedor_Delivery_Zone> lstVendorType = DataRowToObject.CreateListFromTable<lannedor_Delivery_Zone>(dt);
             return lstVendorType;
         }
 
         public List<Vendors> GetVendorsFromVendorType(string VendorType, string Location,string Username, string documentType)
         {
-            string query = "EXEC usp_Vendors '" + VendorType + "', '" + Location + "', '" + Username + "', '" + documentType + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC usp_Vendors @VendorType, @Location, @Username, @documentType";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@VendorType", VendorType), new SqlParameter("@Location", Location),
+                new SqlParameter("@Username", Username), new SqlParameter("@documentType", documentType));
             List<Vendors> lstVendors = DataRowToObject.CreateListFromTable<Vendors>(dt);
             return lstVendors;
         }
 
         public List<Vendors> GetVendorsForChallanFromRouteVendType(string RouteMode, string RouteName, string VendType, string Location, string THCType)
         {
-            string query = "EXEC USP_GetVendorsForChallanFromRouteVendType '" + VendType + "', '" + Location + "', '"+ RouteMode + "', '"+ RouteName + "', '" + THCType + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC USP_GetVendorsForChallanFromRouteVendType @VendType, @Location, @RouteMode, @RouteName, @THCType";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@VendType", VendType), new SqlParameter("@Location", Location), new SqlParameter("@RouteMode", RouteMode),
+                new SqlParameter("@RouteName", RouteName), new SqlParameter("@THCType", THCType));
             List<Vendors> lstVendors = DataRowToObject.CreateListFromTable<Vendors>(dt);
             return lstVendors;
         }
 
         public List<lannedor_VEHICLE_HDR> GetVehicleFromVendor(string VendorType, string Vendor) //EXEC usp_Vendor_Vehicles '21281','V'
         {
-            string query = "exec [usp_Vendor_Vehicles] '" + Vendor + "','"+ VendorType + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [usp_Vendor_Vehicles] @Vendor,@VendorType";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Vendor", Vendor), new SqlParameter("@VendorType", VendorType));
             List<lannedor_VEHICLE_HDR> lstVehicleHdr = DataRowToObject.CreateListFromTable<lannedor_VEHICLE_HDR>(dt);
             return lstVehicleHdr;
         }
 
         public List<Routes> GetRouteFromRouteType(string RouteType, string Location,string IsEmpty) //exec [usp_RouteNames_For_New_THC_ver2] 'HQTR','','Y'
         {
-            string query = "exec [usp_RouteNames_For_New_THC_ver2] '" + Location + "','" + RouteType + "','" + IsEmpty + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [usp_RouteNames_For_New_THC_ver2] @Location,@RouteType,@IsEmpty";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Location", Location), new SqlParameter("@RouteType", RouteType), new SqlParameter("@IsEmpty", IsEmpty));
             List<Routes> lstRoutes = DataRowToObject.CreateListFromTable<Routes>(dt);
             return lstRoutes;
         }
         public List<Tripsheet> GetTripsheetFromVehicle(string VehicleNo)
         {
-            string query = "exec [usp_TripSheetListForTHC] '" + VehicleNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [usp_TripSheetListForTHC] @VehicleNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@VehicleNo", VehicleNo));
             List<Tripsheet> lstTripsheets = DataRowToObject.CreateListFromTable<Tripsheet>(dt);
             return lstTripsheets;
         }
 
         public List<VehicleType> GetVehicleTypeFromVehicle(string VehicleNo)//EXEC [usp_Vehicle_Types] 'LBTW24JNDL'
         {
-            string query = "exec [usp_Vehicle_Types] '" + VehicleNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [usp_Vehicle_Types] @VehicleNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@VehicleNo", VehicleNo));
             List<VehicleType> lstVehicleTypes = DataRowToObject.CreateListFromTable<VehicleType>(dt);
             return lstVehicleTypes;
         }
 
         public List<VehicleType> GetVehicleTypesForChallanFromRouteVendType(string VehicleNo, string RouteMode, string RouteName, string vendor_type, string VendorCode, string Location, string THCType)
         {
-            string query = "exec [usp_Vehicle_TypesForChallanFromRouteVendType] '" + VehicleNo + "','"+ Location + "','" + RouteMode + "','" + RouteName + "','" + vendor_type + "','" + VendorCode + "','" + THCType + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [usp_Vehicle_TypesForChallanFromRouteVendType] @VehicleNo,@Location,@RouteMode,@RouteName,@vendor_type,@VendorCode,@THCType";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@VehicleNo", VehicleNo), new SqlParameter("@Location", Location), new SqlParameter("@RouteMode", RouteMode), new SqlParameter("@RouteName", RouteName),
+                new SqlParameter("@vendor_type", vendor_type), new SqlParameter("@VendorCode", VendorCode), new SqlParameter("@THCType", THCType));
             List<VehicleType> lstVehicleTypes = DataRowToObject.CreateListFromTable<VehicleType>(dt);
             return lstVehicleTypes;
         }
 
         public List<AssignAssetBranchWise> GetBranchWiseTablet(string AsOnDate, string BrachCode, string type, string assetCode, string EmpCode)
         {
-            string query = "EXEC USP_Assign_To_Employee_Report '" + AsOnDate + "','" + BrachCode + "','" + type + "','" + assetCode + "','" + EmpCode + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC USP_Assign_To_Employee_Report @AsOnDate,@BrachCode,@type,@assetCode,@EmpCode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@AsOnDate", AsOnDate), new SqlParameter("@BrachCode", BrachCode), new SqlParameter("@type", type),
+                new SqlParameter("@assetCode", assetCode), new SqlParameter("@EmpCode", EmpCode));
             List<AssignAssetBranchWise> lstContract = DataRowToObject.CreateListFromTable<AssignAssetBranchWise>(dt);
             return lstContract;
         }
@@ -309,48 +340,48 @@ namespace GallaVex
 
         public List<FTLType> GetFTLTypeFromVehicle(string VehicleNo)//EXEC [usp_FTL_Types] 'LBTW24JNDL'
         {
-            string query = "exec [usp_FTL_Types] '" + VehicleNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [usp_FTL_Types] @VehicleNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@VehicleNo", VehicleNo));
             List<FTLType> lstFTLTypes = DataRowToObject.CreateListFromTable<FTLType>(dt);
             return lstFTLTypes;
         }
 
         public List<vw_Vehicles> GetVehicleDetails(string VehicleNo)
         {
-            string query = "exec [usp_Vehicles_NewPortal] '" + VehicleNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [usp_Vehicles_NewPortal] @VehicleNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@VehicleNo", VehicleNo));
             List<vw_Vehicles> lstTypes = DataRowToObject.CreateListFromTable<vw_Vehicles>(dt);
             return lstTypes;
         }
 
         public List<vw_Vehicles> GetVehicleStartKM(string VehicleNo) //exec Usp_Get_Start_KM_For_Vehicle'HR55AY4259'
         {
-            string query = "exec [Usp_Get_Start_KM_For_Vehicle] '" + VehicleNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [Usp_Get_Start_KM_For_Vehicle] @VehicleNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@VehicleNo", VehicleNo));
             List<vw_Vehicles> lstTypes = DataRowToObject.CreateListFromTable<vw_Vehicles>(dt);
             return lstTypes;
         }
 
         public List<Drivers> GetDriverDetailsFromTripsheet(string TripsheetNo) //EXEC [usp_TS_DriverInfo_NewPortal] '44257'
         {
-            string query = "exec [usp_TS_DriverInfo_NewPortal] '" + TripsheetNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [usp_TS_DriverInfo_NewPortal] @TripsheetNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@TripsheetNo", TripsheetNo));
             List<Drivers> lstVehicleHdr = DataRowToObject.CreateListFromTable<Drivers>(dt);
             return lstVehicleHdr;
         }
 
         public List<Lannedor_Master_General> GetAirport(string Location) //select CodeId=Airportcode,CodeDesc=Airportname from lannedor_Master_Airport a inner join lannedor_location l on City=loccity where isnull(a.activeflag,'N')='Y'  and loccode='HQTR'
         {
-            string query = "select CodeId=Airportcode,CodeDesc=Airportname from lannedor_Master_Airport a inner join lannedor_location l on City=loccity where isnull(a.activeflag,'N')='Y'  and loccode='"+ Location + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "select CodeId=Airportcode,CodeDesc=Airportname from lannedor_Master_Airport a inner join lannedor_location l on City=loccity where isnull(a.activeflag,'N')='Y'  and loccode=@Location";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Location", Location));
             List<Lannedor_Master_General> lstLannedor_Master_General = DataRowToObject.CreateListFromTable<Lannedor_Master_General>(dt);
             return lstLannedor_Master_General;
         }
 
         public List<Lannedor_Master_General> GetFlights(string AirLine, string Airport) //select CodeId=a.Flightcode,CodeDesc=Flightnumber from lannedor_Master_Flight_Schedule_Hdr  a inner join lannedor_Master_Flight_Schedule_Det b on a.Flightcode=b.Flightcode where Airlinecode='AR001' and isnull(Airportcode,fromAirportcode)='BOM' and isnull(activeflag,'N')='Y'
         {
-            string query = "select CodeId=a.Flightcode,CodeDesc=Flightnumber from lannedor_Master_Flight_Schedule_Hdr  a inner join lannedor_Master_Flight_Schedule_Det b on a.Flightcode=b.Flightcode where Airlinecode='"+ AirLine + "' and isnull(Airportcode,fromAirportcode)='"+ Airport + "' and isnull(activeflag,'N')='Y'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "select CodeId=a.Flightcode,CodeDesc=Flightnumber from lannedor_Master_Flight_Schedule_Hdr  a inner join lannedor_Master_Flight_Schedule_Det b on a.Flightcode=b.Flightcode where Airlinecode=@AirLine and isnull(Airportcode,fromAirportcode)=@Airport and isnull(activeflag,'N')='Y'";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@AirLine", AirLine), new SqlParameter("@Airport", Airport));
             List<Lannedor_Master_General> lstLannedor_Master_General = DataRowToObject.CreateListFromTable<Lannedor_Master_General>(dt);
             return lstLannedor_Master_General;
         }
@@ -358,16 +389,16 @@ namespace GallaVex
         public string GetFlightSchTime(string Flight, string Airport)//SELECT TM=convert(varchar,dep_time,108) FROM lannedor_Master_Flight_Schedule_Det WHERE Flightcode='FC0102' and Airportcode='BOM'
         {
             string TM = "00:00:00";           
-            string query = "SELECT TM=convert(varchar,dep_time,108) FROM lannedor_Master_Flight_Schedule_Det WHERE Flightcode='"+ Flight.ToString() +"' and Airportcode='"+ Airport.ToString() +"'";
-            TM = GF.executeScalerQuery(query);
+            string query = "SELECT TM=convert(varchar,dep_time,108) FROM lannedor_Master_Flight_Schedule_Det WHERE Flightcode=@Flight and Airportcode=@Airport";
+            TM = GF.executeScalerQuery(query, new SqlParameter("@Flight", Flight.ToString()), new SqlParameter("@Airport", Airport.ToString()));
             if (TM == null) TM = "00:00:00";
             return TM;
         }
 
         public List<BookedBy> GetBookcedBy(string BookcedByTYpe,string Location, string Username)
         {
-            string query = "exec [usp_AllotToList_For_PRS] '" + Location + "','"+ BookcedByTYpe + "','"+ Username + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [usp_AllotToList_For_PRS] @Location,@BookcedByTYpe,@Username";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Location", Location), new SqlParameter("@BookcedByTYpe", BookcedByTYpe), new SqlParameter("@Username", Username));
             List<BookedBy> lstBookedBy = DataRowToObject.CreateListFromTable<BookedBy>(dt);
             return lstBookedBy;
         }
@@ -402,50 +433,54 @@ namespace GallaVex
             if (GC.GCNO == null) GCNO = ""; else GCNO  = GC.GCNO;
             if (GC.LoadingBy == null) LoadingBy = ""; else LoadingBy = GC.LoadingBy;
             if (GC.ChargeType == null) ChargeType = ""; else ChargeType = GC.ChargeType;
-            string query = "exec [LanneDor_Docketlist_for_PRSDRS_Generation_NewPortal] '" + FDate + "','" + TDate +
-                                "','" + DATETYPE + "','" + PAYBAS
-                                + "','" + TRNMOD + "','" + BUSTYPE + "','" + BookedByType + "','" + GC.DOCTYP + "','"+ Location 
-                                +"','" + GCNO + "','" + BOOKED_BY + "','" + LoadingBy + "','" + ChargeType + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [LanneDor_Docketlist_for_PRSDRS_Generation_NewPortal] @FDate,@TDate" +
+                                ",@DATETYPE,@PAYBAS"
+                                + ",@TRNMOD,@BUSTYPE,@BookedByType,@DOCTYP,@Location" 
+                                +",@GCNO,@BOOKED_BY,@LoadingBy,@ChargeType";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@FDate", FDate), new SqlParameter("@TDate", TDate), new SqlParameter("@DATETYPE", DATETYPE), new SqlParameter("@PAYBAS", PAYBAS),
+                new SqlParameter("@TRNMOD", TRNMOD), new SqlParameter("@BUSTYPE", BUSTYPE), new SqlParameter("@BookedByType", BookedByType), new SqlParameter("@DOCTYP", GC.DOCTYP),
+                new SqlParameter("@Location", Location), new SqlParameter("@GCNO", GCNO), new SqlParameter("@BOOKED_BY", BOOKED_BY), new SqlParameter("@LoadingBy", LoadingBy),
+                new SqlParameter("@ChargeType", ChargeType));
             List<PRSDRSGC> lstPRSDRSGCs = DataRowToObject.CreateListFromTable<PRSDRSGC>(dt);
             return lstPRSDRSGCs;
         }
 
         public List<MFDetails> GeMFListFromRoute(string Route, string IsBCProcess)//exec [usp_MF_Available_For_New_THC] 'AHDPNJALI','N'
         {
-            string query = "exec [usp_MF_Available_For_New_THC] '" + Route + "','"+ IsBCProcess +"'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [usp_MF_Available_For_New_THC] @Route,@IsBCProcess";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Route", Route), new SqlParameter("@IsBCProcess", IsBCProcess));
             List<MFDetails> lstMFDetails = DataRowToObject.CreateListFromTable<MFDetails>(dt);
             return lstMFDetails;
         }
 
         public List<ChallanCharges> GetChargesDetails(string ChargeType)//exec [LannedorNet_CLList_Of_FinDet] 'IN'
         {
-            string query = "exec [LannedorNet_CLList_Of_FinDet] '" + ChargeType + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [LannedorNet_CLList_Of_FinDet] @ChargeType";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@ChargeType", ChargeType));
             List<ChallanCharges> lstChallanCharges = DataRowToObject.CreateListFromTable<ChallanCharges>(dt);
             return lstChallanCharges;
         }
 
         public List<RouteSchedule> GetRouteScheduleDetails(string RouteCode, string DatDay, string DatTime)//exec [LanneDorNet_GetScheduledRouteForRouteCode] 'AHDPNJALI','MON','13:29:08'
         {
-            string query = "exec [LanneDorNet_GetScheduledRouteForRouteCode] '" + RouteCode + "','"+ DatDay + "','"+ DatTime + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [LanneDorNet_GetScheduledRouteForRouteCode] @RouteCode,@DatDay,@DatTime";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@RouteCode", RouteCode), new SqlParameter("@DatDay", DatDay), new SqlParameter("@DatTime", DatTime));
             List<RouteSchedule> lstChallanCharges = DataRowToObject.CreateListFromTable<RouteSchedule>(dt);
             return lstChallanCharges;
         }
 
         public DataSet GetContractDetails(string THCTYPE, string VendorCode, string RouteCode, string RouteMODE, string FTL_Type, string Vehicle, string From_City, string To_City)
         {
-            string query = "exec [usp_Get_Vendor_Contract_Charge_Detail] '" + VendorCode + "','','','','" + RouteMODE + "','" + RouteCode + "','" + FTL_Type + "','" + Vehicle + "','" + THCTYPE + "','" + From_City + "','" + To_City + "'";
-            DataSet ds = GF.GetDataSetFromSP(query);
+            string query = "exec [usp_Get_Vendor_Contract_Charge_Detail] @VendorCode,'','','',@RouteMODE,@RouteCode,@FTL_Type,@Vehicle,@THCTYPE,@From_City,@To_City";
+            DataSet ds = GF.GetDataSetFromSP(query, new SqlParameter("@VendorCode", VendorCode), new SqlParameter("@RouteMODE", RouteMODE), new SqlParameter("@RouteCode", RouteCode), new SqlParameter("@FTL_Type", FTL_Type),
+                new SqlParameter("@Vehicle", Vehicle), new SqlParameter("@THCTYPE", THCTYPE), new SqlParameter("@From_City", From_City), new SqlParameter("@To_City", To_City));
             return ds;
         }
 
         public decimal GetStandardContract(string RouteCode)
         {
-            string query = "select top 1 STDAMT=isnull(std_contamt,0.00) from lannedor_rutmas With(NOLOCK) where rutcd= '" + RouteCode + "'";
-            string Amount = GF.executeScalerQuery(query);
+            string query = "select top 1 STDAMT=isnull(std_contamt,0.00) from lannedor_rutmas With(NOLOCK) where rutcd= @RouteCode";
+            string Amount = GF.executeScalerQuery(query, new SqlParameter("@RouteCode", RouteCode));
             if (Amount == null || Amount == "") Amount = "0";
             return Convert.ToDecimal(Amount);
         }
@@ -453,40 +488,40 @@ namespace GallaVex
 
         public DataTable Get_ODA_Docket_Charges(string Dockno, int Type)
         {
-            string query = " exec USP_Get_DocketNo_ODA_Charges '" + Dockno + "','" + Type + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = " exec USP_Get_DocketNo_ODA_Charges @Dockno,@Type";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Dockno", Dockno), new SqlParameter("@Type", Type));
             return dt;
         }
 
         #region Docket Entry Data 
         public List<lannedor_location> GetDestinationLocations(string Prefix)
         {
-            string query = "exec [USP_Get_GCDestination] '"+ Prefix + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [USP_Get_GCDestination] @Prefix";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Prefix", Prefix));
             List<lannedor_location> lstDestinationLoc = DataRowToObject.CreateListFromTable<lannedor_location>(dt);
             return lstDestinationLoc;
         }
 
         public List<lannedor_location> GetDestinationLocations_With_HQTR(string Prefix)
         {
-            string query = "exec [USP_Get_GCDestination_With_HQTR] '" + Prefix + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [USP_Get_GCDestination_With_HQTR] @Prefix";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Prefix", Prefix));
             List<lannedor_location> lstDestinationLoc = DataRowToObject.CreateListFromTable<lannedor_location>(dt);
             return lstDestinationLoc;
         }
 
         public Step1Model GetStep1Details(string Location)
         {
-            string query = "exec [USP_GET_DOCKET_STEP1_DETAILS_MVC] '" + Location + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [USP_GET_DOCKET_STEP1_DETAILS_MVC] @Location";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Location", Location));
             List<Step1Model> lstStep1Model = DataRowToObject.CreateListFromTable<Step1Model>(dt);
             return lstStep1Model.FirstOrDefault();
         }
 
         public Step2Model GetStep2Details(string strXML)
         {
-            string query = "exec [USP_GET_DOCKET_STEP2_DETAILS_MVC] '" + strXML + "'";   
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [USP_GET_DOCKET_STEP2_DETAILS_MVC] @strXML";   
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@strXML", strXML));
             List<Step2Model> lstStep2Model = DataRowToObject.CreateListFromTable<Step2Model>(dt);
             return lstStep2Model.FirstOrDefault();
         }
@@ -499,8 +534,8 @@ namespace GallaVex
 
         public List<QuickDocketBalancecharges> GetDocketChargesDetails(string Dockno)
         {
-            string query = "exec [USP_GetDKT_Charge_Unpivot] '"+ Dockno + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [USP_GetDKT_Charge_Unpivot] @Dockno";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Dockno", Dockno));
             List<QuickDocketBalancecharges> lstStep2Model = DataRowToObject.CreateListFromTable<QuickDocketBalancecharges>(dt);
             return lstStep2Model;
         }

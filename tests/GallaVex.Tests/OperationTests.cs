@@ -22,12 +22,15 @@ namespace GallaVex.Tests
         {
             s.Rows("usp_LoadingSheet_Generate", new { LSNo = "LS0041" });
             s.Rows("usp_Manifest_Generate_NewPortal", new { MFNo = "MF0077" });
-            Assert.Equal("LS0041", s.Operation.MFGeneration("BLR", "05 Mar 2024", " <H/> ", "<T/>", "<W/>", "<I/>", "2024", "LS", "C01").Rows[0]["LSNo"]);
+            Assert.Equal("LS0041", s.Operation.MFGeneration("BLR", "05 Mar 2024", " <H/> ", "<T/>", "<W/>", null, "2024", "LS", "C01").Rows[0]["LSNo"]);
             Assert.Equal("MF0077", s.Operation.MFGeneration("PNQ", "06 Mar 2024", "<H/>", "<T/>", "<W/>", "<I/> ", "2025", "MF", "C01").Rows[0]["MFNo"]);
             string j = s.Journal();
-            Assert.Contains("exec usp_LoadingSheet_Generate 'BLR','05 Mar 2024','<H/>','<T/>','<W/>','2024'", j);
-            Assert.Contains("exec usp_Manifest_Generate_NewPortal 'PNQ','06 Mar 2024','<H/>','<T/>','<W/>','<I/>','2025','C01'", j);
-            Assert.Contains("@ServiceName='MFGenerationLS'", j);
+            Assert.Contains("exec usp_LoadingSheet_Generate @BaseLocationCode,@LsDate,@xmlTCHDR,@xmlTCTRN,@xmlWTDS,@BaseFinYear"
+                + " -- @BaseLocationCode='BLR', @LsDate='05 Mar 2024', @xmlTCHDR='<H/>', @xmlTCTRN='<T/>', @xmlWTDS='<W/>', @BaseFinYear='2024'", j);
+            Assert.Contains("exec usp_Manifest_Generate_NewPortal @BaseLocationCode,@LsDate,@xmlTCHDR,@xmlTCTRN,@xmlWTDS,@xmlTCTRNIM,@BaseFinYear,@BaseCompanyCode"
+                + " -- @BaseLocationCode='PNQ', @LsDate='06 Mar 2024', @xmlTCHDR='<H/>', @xmlTCTRN='<T/>', @xmlWTDS='<W/>', @xmlTCTRNIM='<I/>', @BaseFinYear='2025', @BaseCompanyCode='C01'", j);
+            Assert.Contains("@Request='exec usp_LoadingSheet_Generate @BaseLocationCode,@LsDate,@xmlTCHDR,@xmlTCTRN,@xmlWTDS,@BaseFinYear"
+                + " -- @BaseLocationCode=''BLR'', @LsDate=''05 Mar 2024'', @xmlTCHDR=''<H/>'', @xmlTCTRN=''<T/>'', @xmlWTDS=''<W/>'', @BaseFinYear=''2024''', @ServiceName='MFGenerationLS'", j);
         }
 
         [Fact]
@@ -43,10 +46,12 @@ namespace GallaVex.Tests
         public void O2_InsertUpdateDRSIsTrueOnlyWhenProcedureAnswersOne()
         {
             s.Rows("usp_XML_DRS_Update", new { Result = 1 });
-            Assert.True(s.Operation.InsertUpdateDRS("E042", "<DRS><D>7</D></DRS>"));
+            Assert.True(s.Operation.InsertUpdateDRS("E042", "<DRS><D>7</D><R>Customer's shop shut</R></DRS>"));
             s.Rows("usp_XML_DRS_Update", new { Result = 0 });
             Assert.False(s.Operation.InsertUpdateDRS("E042", "<DRS/>"));
-            Assert.Contains("exec usp_XML_DRS_Update 'E042','<DRS><D>7</D></DRS>'", s.Journal());
+            string j = s.Journal();
+            Assert.Contains("exec usp_XML_DRS_Update @empcd,@XML -- @empcd='E042', @XML='<DRS><D>7</D><R>Customer''s shop shut</R></DRS>'", j);
+            Assert.Contains("@Request='exec usp_XML_DRS_Update @empcd,@XML -- @empcd=''E042'', @XML=''<DRS><D>7</D><R>Customer''''s shop shut</R></DRS>''', @ServiceName='InsertUpdateDRS'", j);
         }
 
         [Fact]
@@ -57,8 +62,10 @@ namespace GallaVex.Tests
             Assert.Equal("THC55", s.Operation.THCArrivalStockUpdateList("PNQ", "01 Mar 2024", "09 Mar 2024", "THC55", "BOM", "MH12AB1234", "D991", "1", "Road").Rows[0]["THCNO"]);
             Assert.Equal("D991", s.Operation.THCArrivalStockUpdateList("PNQ", "01 Mar 2024", "09 Mar 2024", "THC55", "BOM", "MH12AB1234", "D991", "2", "Road").Rows[0]["DOCKNO"]);
             string j = s.Journal();
-            Assert.Contains("exec usp_Incoming_THC_Ver1 'PNQ','01 Mar 2024','09 Mar 2024','THC55','BOM','MH12AB1234','D991','Road'", j);
-            Assert.Contains("exec usp_Stock_For_Update 'PNQ','THC55','BOM','D991','MH12AB1234','01 Mar 2024','09 Mar 2024'", j);
+            Assert.Contains("exec usp_Incoming_THC_Ver1 @incomingat,@fromdt,@todt,@thcno,@departedfrom,@vehno,@Dockno,@TransportMode"
+                + " -- @incomingat='PNQ', @fromdt='01 Mar 2024', @todt='09 Mar 2024', @thcno='THC55', @departedfrom='BOM', @vehno='MH12AB1234', @Dockno='D991', @TransportMode='Road'", j);
+            Assert.Contains("exec usp_Stock_For_Update @incomingat,@thcno,@departedfrom,@Dockno,@vehno,@fromdt,@todt"
+                + " -- @incomingat='PNQ', @thcno='THC55', @departedfrom='BOM', @Dockno='D991', @vehno='MH12AB1234', @fromdt='01 Mar 2024', @todt='09 Mar 2024'", j);
         }
 
         [Fact]
@@ -67,7 +74,8 @@ namespace GallaVex.Tests
             s.Rows("LanneDor_Docketlist_for_PRSDRS_Generation_NewPortal", new { DOCKNO = "D1" }, new { DOCKNO = "D2" });
             var gc = new GCFilter { FromDate = new DateTime(2024, 3, 1), ToDate = new DateTime(2024, 3, 9), DATETYPE = "BD", TRNMOD = "2", PAYBAS = "", DOCTYP = "PRS", GCNO = "D1,D2" };
             Assert.Equal(2, s.Operation.GetDocketListfromPRSDRS(gc, "PNQ").Count);
-            Assert.Contains("exec [LanneDor_Docketlist_for_PRSDRS_Generation_NewPortal] '01 Mar 2024','09 Mar 2024','BD','All','2','All','All','PRS','PNQ','D1,D2','','',''", s.Journal());
+            Assert.Contains("exec [LanneDor_Docketlist_for_PRSDRS_Generation_NewPortal] @FDate,@TDate,@DATETYPE,@PAYBAS,@TRNMOD,@BUSTYPE,@BookedByType,@DOCTYP,@Location,@GCNO,@BOOKED_BY,@LoadingBy,@ChargeType"
+                + " -- @FDate='01 Mar 2024', @TDate='09 Mar 2024', @DATETYPE='BD', @PAYBAS='All', @TRNMOD='2', @BUSTYPE='All', @BookedByType='All', @DOCTYP='PRS', @Location='PNQ', @GCNO='D1,D2', @BOOKED_BY='', @LoadingBy='', @ChargeType=''", s.Journal());
         }
 
         [Fact]
@@ -79,7 +87,9 @@ namespace GallaVex.Tests
             Assert.Equal("00:00:00", s.Operation.GetFlightSchTime("FC0102", "DEL"));
             Assert.Equal(4500.5m, s.Operation.GetStandardContract("R1"));
             Assert.Equal(0m, s.Operation.GetStandardContract("R2"));
-            Assert.Contains("FROM lannedor_Master_Flight_Schedule_Det WHERE Flightcode='FC0102' and Airportcode='DEL'", s.Journal());
+            string j = s.Journal();
+            Assert.Contains("FROM lannedor_Master_Flight_Schedule_Det WHERE Flightcode=@Flight and Airportcode=@Airport -- @Flight='FC0102', @Airport='DEL'", j);
+            Assert.Contains("from lannedor_rutmas With(NOLOCK) where rutcd= @RouteCode -- @RouteCode='R2'", j);
         }
 
         [Fact]
@@ -88,7 +98,7 @@ namespace GallaVex.Tests
             s.Rows("USP_Get_GCDestination", new { LocCode = "PNQ", LocName = "Pune" }, new { LocCode = "PTN", LocName = "Patna" });
             var list = s.Operation.GetDestinationLocations("P");
             Assert.Equal(new[] { "PNQ:Pune", "PTN:Patna" }, list.Select(l => l.LocCode + ":" + l.LocName));
-            Assert.Contains("exec [USP_Get_GCDestination] 'P'", s.Journal());
+            Assert.Contains("exec [USP_Get_GCDestination] @Prefix -- @Prefix='P'", s.Journal());
         }
 
         [Fact]

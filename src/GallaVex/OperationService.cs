@@ -509,8 +509,8 @@ namespace GallaVex
 
         public List<lannedor_custcontract_servicecharges> GetContractServiceChargessDetails(string ContractId,string TransType)
         {
-            string query = "SELECT ISNULL(gstpaidby,'T') as gstpaidby,* FROM lannedor_custcontract_servicecharges Where  contractId='" + ContractId + "' and  trans_type='"+ TransType + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "SELECT ISNULL(gstpaidby,'T') as gstpaidby,* FROM lannedor_custcontract_servicecharges Where  contractId=@ContractId and  trans_type=@TransType";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@ContractId", ContractId), new SqlParameter("@TransType", TransType));
             List<lannedor_custcontract_servicecharges> lstcontractcharges = DataRowToObject.CreateListFromTable<lannedor_custcontract_servicecharges>(dt);
             return lstcontractcharges;
         }
@@ -704,11 +704,11 @@ namespace GallaVex
             string query = "SELECT TOP 1 ISNULL(svctax_rate,0) AS servicetaxrate,";
             query += " ISNULL(edu_cess_rate,0) AS educessrate,";
             query += " ISNULL(hedu_cess_rate,0) AS heducessrate,SbcRate,KKCRate=KKCessRate FROM lannedor_chargemst ";
-            query += " WHERE '" + trate.Date.ToString("dd MMM yyyy") + "' BETWEEN startdate AND enddate";
+            query += " WHERE @Date BETWEEN startdate AND enddate";
             DataTable dt;
             try
             {
-                dt = GF.GetDataTableFromSP(query);
+                dt = GF.GetDataTableFromSP(query, new SqlParameter("@Date", trate.Date.ToString("dd MMM yyyy")));
             }
             catch (Exception ex)
             {
@@ -776,10 +776,11 @@ namespace GallaVex
 
             double stax_rebate_per = 0;
             string query = "SELECT stax_rebate_per,exceed_amt FROM lannedor_taxrebate ";
-            query += " WHERE service_class='" + dst.ServiceType + "'";
-            query += " AND trans_type='" + dst.TransMode + "'";
-            query += " AND ('" + dst.Date.ToString("dd MMM yyyy") + "' BETWEEN startdate AND enddate)";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            query += " WHERE service_class=@ServiceType";
+            query += " AND trans_type=@TransMode";
+            query += " AND (@Date BETWEEN startdate AND enddate)";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@ServiceType", dst.ServiceType), new SqlParameter("@TransMode", dst.TransMode),
+                new SqlParameter("@Date", dst.Date.ToString("dd MMM yyyy")));
             if (dt.Rows.Count > 0)
             {
                 dst.ExceedAmount = SYSConvert.ToDouble(dt.Rows[0]["exceed_amt"].ToString());
@@ -857,8 +858,8 @@ namespace GallaVex
         public double GetFTLMaxCapacity(string ftltype)
         {
             double maxcap = 0;
-            string query = "SELECT ISNULL(maxcapacity,0) AS maxcapacity FROM lannedor_master_ftlcapacity WHERE ftltype='" + ftltype + "'";
-            maxcap = Convert.ToDouble(GF.executeScalerQuery(query));
+            string query = "SELECT ISNULL(maxcapacity,0) AS maxcapacity FROM lannedor_master_ftlcapacity WHERE ftltype=@ftltype";
+            maxcap = Convert.ToDouble(GF.executeScalerQuery(query, new SqlParameter("@ftltype", ftltype)));
             return maxcap;
         }
 
@@ -883,15 +884,16 @@ namespace GallaVex
         public int GetContractCutoffDays(string contractid, string loccode, int hours, int minutes, string transmode)
         {
             string query = "SELECT cutoff_trdays FROM lannedor_custcontract_servicecharges ";
-            query += " WHERE contractid='" + contractid + "' AND trans_type='" + transmode + "'";
-            query += " AND (CASE WHEN " + hours.ToString("F0") + " > cutoff_hrs THEN 'Y' ";
-            query += " WHEN " + hours.ToString("F0") + " < cutoff_hrs THEN 'N'  ";
-            query += " ELSE (CASE WHEN " + minutes.ToString("F2");
+            query += " WHERE contractid=@contractid AND trans_type=@transmode";
+            query += " AND (CASE WHEN @hours > cutoff_hrs THEN 'Y' ";
+            query += " WHEN @hours < cutoff_hrs THEN 'N'  ";
+            query += " ELSE (CASE WHEN @minutes";
             query += " >= cutoff_min THEN 'Y' ELSE 'N' END) END) ='Y'";
             int noofdays = 0;
             try
             {
-                noofdays = SYSConvert.ToInt16(GF.executeScalerQuery(query));
+                noofdays = SYSConvert.ToInt16(GF.executeScalerQuery(query, new SqlParameter("@contractid", contractid), new SqlParameter("@transmode", transmode),
+                    new SqlParameter("@hours", hours), new SqlParameter("@minutes", minutes)));
             }
             catch (Exception)
             {
@@ -902,19 +904,20 @@ namespace GallaVex
         public int GetLocationCutoffDays(string loccode, int hours, int minutes, string transmode)
         {
             string query = "";
-            query = "SELECT cutoff_yn FROM lannedor_location WHERE loccode='" + loccode + "'";
+            query = "SELECT cutoff_yn FROM lannedor_location WHERE loccode=@loccode";
             int noofdays = 0;
-            if (SYSConvert.ToBoolean(GF.executeScalerQuery(query)))
+            if (SYSConvert.ToBoolean(GF.executeScalerQuery(query, new SqlParameter("@loccode", loccode))))
             {
                 query = "SELECT trdays FROM lannedor_master_cutofftime ";
-                query += " WHERE loccode='" + loccode + "' AND trans_type='" + transmode + "'";
-                query += " AND (CASE WHEN " + hours.ToString("F0") + " > hours THEN 'Y' ";
-                query += " WHEN " + hours.ToString("F0") + " < hours THEN 'N'  ";
-                query += " ELSE (CASE WHEN " + minutes.ToString("F2");
+                query += " WHERE loccode=@loccode AND trans_type=@transmode";
+                query += " AND (CASE WHEN @hours > hours THEN 'Y' ";
+                query += " WHEN @hours < hours THEN 'N'  ";
+                query += " ELSE (CASE WHEN @minutes";
                 query += " >= minutes THEN 'Y' ELSE 'N' END) END) ='Y'";
                 try
                 {
-                    noofdays = SYSConvert.ToInt16(GF.executeScalerQuery(query));
+                    noofdays = SYSConvert.ToInt16(GF.executeScalerQuery(query, new SqlParameter("@loccode", loccode), new SqlParameter("@transmode", transmode),
+                        new SqlParameter("@hours", hours), new SqlParameter("@minutes", minutes)));
                 }
                 catch (Exception)
                 {
@@ -940,17 +943,18 @@ namespace GallaVex
         public bool IsDateHoliday(DateTime dt, string loccode)
         {
             string query = "SELECT COUNT(*) FROM dbo.lannedor_master_holiday_datewise ";
-            query += " WHERE MONTH(hday_date)=" + dt.Month.ToString() + " AND DAY(hday_date)=" + dt.Day.ToString() + " AND YEAR(hday_date)=" + dt.Year.ToString();
-            query += " AND (hday_loc='ALL' OR PATINDEX('%" + loccode + "%',hday_loc)>0)";
-            int flag = SYSConvert.ToInt16(GF.executeScalerQuery(query));
+            query += " WHERE MONTH(hday_date)=@Month AND DAY(hday_date)=@Day AND YEAR(hday_date)=@Year";
+            query += " AND (hday_loc='ALL' OR PATINDEX('%' + @loccode + '%',hday_loc)>0)";
+            int flag = SYSConvert.ToInt16(GF.executeScalerQuery(query, new SqlParameter("@Month", dt.Month), new SqlParameter("@Day", dt.Day), new SqlParameter("@Year", dt.Year),
+                new SqlParameter("@loccode", loccode)));
             if (flag > 0)
                 return true;
             else
             {
                 query = "SELECT COUNT(*) FROM dbo.lannedor_master_holiday_daywise ";
-                query += " WHERE day_name='" + dt.DayOfWeek.ToString().ToUpper() + "'";
-                query += " AND (hday_loc='ALL' OR PATINDEX('%" + loccode + "%',hday_loc)>0)";
-                flag = SYSConvert.ToInt16(GF.executeScalerQuery(query));
+                query += " WHERE day_name=@DayOfWeek";
+                query += " AND (hday_loc='ALL' OR PATINDEX('%' + @loccode + '%',hday_loc)>0)";
+                flag = SYSConvert.ToInt16(GF.executeScalerQuery(query, new SqlParameter("@DayOfWeek", dt.DayOfWeek.ToString().ToUpper()), new SqlParameter("@loccode", loccode)));
                 if (flag > 0)
                     return true;
                 else
@@ -984,8 +988,8 @@ namespace GallaVex
         }
         public Lannedor_Master_General CheckDocketNo(string dockno, string loccode, string Username, string type)
         {
-            string s = "exec USP_CheckDocketNo_NewPortal '" + dockno + "','" + loccode + "','" + Username + "','" + type + "'";
-            DataTable dt = GF.GetDataTableFromSP(s);
+            string s = "exec USP_CheckDocketNo_NewPortal @dockno,@loccode,@Username,@type";
+            DataTable dt = GF.GetDataTableFromSP(s, new SqlParameter("@dockno", dockno), new SqlParameter("@loccode", loccode), new SqlParameter("@Username", Username), new SqlParameter("@type", type));
             List<Lannedor_Master_General> lstStep1Model = DataRowToObject.CreateListFromTable<Lannedor_Master_General>(dt);
             return lstStep1Model.FirstOrDefault();
         }
@@ -1049,16 +1053,16 @@ namespace GallaVex
 
         public DataTable Get_Pincode_Matrix_CHarges(string PinCode)
         {
-            string query = "exec USP_Pincode_Checked_ODA '" + PinCode + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_Pincode_Checked_ODA @PinCode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@PinCode", PinCode));
             return dt;
         }
 
 
         public DataTable Get_Pincode_Matrix_Rate(decimal KM_From_Location, decimal CHRGWT)
         {
-            string query = "exec Usp_GetODAMatrixCharge '" + KM_From_Location + "','" + CHRGWT + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec Usp_GetODAMatrixCharge @KM_From_Location,@CHRGWT";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@KM_From_Location", KM_From_Location), new SqlParameter("@CHRGWT", CHRGWT));
             return dt;
         }
 
@@ -1067,32 +1071,35 @@ namespace GallaVex
         #region  House Keeping - THC Departure
         public DataTable ListOFTHCDepartures(string BaseLocationCode, string THCNo, string MFNo, string DockNo, string FromDate, string ToDate)
         {
-            string query = "exec usp_THC_For_Departure '" + BaseLocationCode + "','" + THCNo + "','" + MFNo +
-                "','" + DockNo + "','" + FromDate + "','" + ToDate + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec usp_THC_For_Departure @BaseLocationCode,@THCNo,@MFNo" +
+                ",@DockNo,@FromDate,@ToDate";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@BaseLocationCode", BaseLocationCode), new SqlParameter("@THCNo", THCNo), new SqlParameter("@MFNo", MFNo),
+                new SqlParameter("@DockNo", DockNo), new SqlParameter("@FromDate", FromDate), new SqlParameter("@ToDate", ToDate));
             return dt;
         }
         public DataTable Get_THC_For_Departure_Summary(string THCNO, string baseloction)
         {
-            string query = "exec usp_THC_For_Departure_Summary '" + THCNO + "','" + baseloction + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec usp_THC_For_Departure_Summary @THCNO,@baseloction";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@THCNO", THCNO), new SqlParameter("@baseloction", baseloction));
             return dt;
 
         }
         public DataTable Get_MF_For_OutgoingTHC(string THCNO)
         {
-            string query = "exec usp_MF_For_OutgoingTHC_NewPortal  '" + THCNO + "' ";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec usp_MF_For_OutgoingTHC_NewPortal  @THCNO ";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@THCNO", THCNO));
             return dt;
         }
         public DataTable Usp_do_THC_Departure(string thcno, DateTime deptdt, string depttm, string sealno, string outremark,
                                     string empcd, string brcd, string xmlTC)
         {
-            string query = "EXEC [usp_do_THC_Departure_NewPortal] '" + thcno + "','" + deptdt + "','" + depttm + "','" + sealno + "','" + outremark + "','" + empcd
-                + "','" + brcd + "','" + xmlTC + "'";
+            string query = "EXEC [usp_do_THC_Departure_NewPortal] @thcno,@deptdt,@depttm,@sealno,@outremark,@empcd"
+                + ",@brcd,@xmlTC";
 
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "THC_Departure", "", "");            
-            DataTable dt = GF.GetDataTableFromSP(query);
+            SqlParameter[] parameters = { new SqlParameter("@thcno", thcno), new SqlParameter("@deptdt", deptdt), new SqlParameter("@depttm", depttm), new SqlParameter("@sealno", sealno),
+                new SqlParameter("@outremark", outremark), new SqlParameter("@empcd", empcd), new SqlParameter("@brcd", brcd), new SqlParameter("@xmlTC", xmlTC) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "THC_Departure", "", "", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
 
 
@@ -1110,8 +1117,8 @@ namespace GallaVex
                             "INNER JOIN lannedor_PDCTRN WPT ON WTDS.DRS=WPT.PDCNO AND WTDS.DOCKNO=WPT.DOCKNO " +
                             "INNER JOIN  LanneDor_Master_Users WMU ON WMU.userid=WMD.Entryby " +
                             "LEFT OUTER JOIN Lannedor_Master_General WMG On WMG.CodeId=WTDS.DELYREASON AND WMG.CodeType='DLYPRC' " +
-                            "where WTDS.DRSUpdated='Y'  and  WTDS.DOCKNO='" + DOCKNO + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+                            "where WTDS.DRSUpdated='Y'  and  WTDS.DOCKNO=@DOCKNO";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@DOCKNO", DOCKNO));
             return dt;
 
         }
@@ -1126,17 +1133,17 @@ namespace GallaVex
            "INNER JOIN LANNEDOR_TRANS_DOCKET_STATUS S WITH(NOLOCK) ON A.DOCKNO=S.DOCKNO AND DRS IS NOT NULL " +
            "AND ISNULL(DELIVERED,'N')='N' " +
            "AND ISNULL(DRSUpdated,'N')='N' " +
-           "AND A.dockno IN ('" + DOCKNO + "') and  (case when isnull(isDelCntrlLoc,'N')='N' then Curr_loc else Delivery_Control_Loc end)='" + baselocation + "'  and isnull(DRSupdated,'N')='N' ";
-            DataTable dt = GF.GetDataTableFromSP(query);
+           "AND A.dockno IN ('" + DOCKNO + "') and  (case when isnull(isDelCntrlLoc,'N')='N' then Curr_loc else Delivery_Control_Loc end)=@baselocation  and isnull(DRSupdated,'N')='N' ";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@baselocation", baselocation));
             return dt;
         }
 
         public List<vw_dockets_for_drs_updation_New> GetUpdateSingleDRSList(string DOCKNO, string DRSCode)
         {
           
-            string query = "SELECT TOP 1 l.[Delivery_Control_Loc],* FROM vw_dockets_for_drs_updation_New vw LEFT OUTER JOIN lannedor_Location l ON vw.[destcd] = l.[Loccode] WHERE dockno= '" + DOCKNO + "' and dlypdcno='" + DRSCode + "'";
+            string query = "SELECT TOP 1 l.[Delivery_Control_Loc],* FROM vw_dockets_for_drs_updation_New vw LEFT OUTER JOIN lannedor_Location l ON vw.[destcd] = l.[Loccode] WHERE dockno= @DOCKNO and dlypdcno=@DRSCode";
 
-            DataTable dtvw_dockets_for_drs_updation_New = GF.GetDataTableFromSP(query);
+            DataTable dtvw_dockets_for_drs_updation_New = GF.GetDataTableFromSP(query, new SqlParameter("@DOCKNO", DOCKNO), new SqlParameter("@DRSCode", DRSCode));
             List<vw_dockets_for_drs_updation_New> lstvw_DRS_Summary = DataRowToObject.CreateListFromTable<vw_dockets_for_drs_updation_New>(dtvw_dockets_for_drs_updation_New);
             return lstvw_DRS_Summary;
         }
@@ -1163,8 +1170,8 @@ namespace GallaVex
         }
         public string GetDKTStatusForSingleCNotUpdate(string dockno)
         {
-            string query = "exec USP_CheckDocketForSingleCNoteUpdateDRS '" + dockno + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_CheckDocketForSingleCNoteUpdateDRS @dockno";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@dockno", dockno));
             return dt.Rows[0][0].ToString();
         }
 
@@ -1174,18 +1181,20 @@ namespace GallaVex
 
         public DataTable usp_Generate_PO_Asset_Details(string Xml_POASSET_HDR_Detail, string Xml_PO_Detail, string FinalYear)
         {
-            string query = "exec usp_Generate_PO_Asset_DetailsGST '" + Xml_POASSET_HDR_Detail.Replace("&", "&amp;").Replace("'", "&#39;").Replace("’", "&#39;").Trim() + "','" +
-                 Xml_PO_Detail.Replace("&", "&amp;").Replace("'", "&#39;").Replace("’", "&#39;").Trim() + "','" + FinalYear + "'";
+            string query = "exec usp_Generate_PO_Asset_DetailsGST @Xml_POASSET_HDR_Detail," +
+                 "@Xml_PO_Detail,@FinalYear";
 
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "usp_Generate_PO_Asset_DetailsGST", "", "");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            SqlParameter[] parameters = { new SqlParameter("@Xml_POASSET_HDR_Detail", Xml_POASSET_HDR_Detail.Replace("&", "&amp;").Replace("'", "&#39;").Replace("’", "&#39;").Trim()),
+                new SqlParameter("@Xml_PO_Detail", Xml_PO_Detail.Replace("&", "&amp;").Replace("'", "&#39;").Replace("’", "&#39;").Trim()), new SqlParameter("@FinalYear", FinalYear) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "usp_Generate_PO_Asset_DetailsGST", "", "", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
 
         public List<OBLELIN.Models.lannedor_GENERAL_WorkASSET_HDR> GetVenderListSearch(string Serach)
         {
-            string query = "exec USP_GetVenderList '" + Serach + "','1'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_GetVenderList @Serach,'1'";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Serach", Serach));
             List<OBLELIN.Models.lannedor_GENERAL_WorkASSET_HDR> lstasset = DataRowToObject.CreateListFromTable<OBLELIN.Models.lannedor_GENERAL_WorkASSET_HDR>(dt);
             return lstasset;
         }
@@ -1205,20 +1214,20 @@ namespace GallaVex
             if (FabricSheet == null || FabricSheet == "")
             {
                 query = "SELECT SKU_Desc+'~'+SKU_ID AS Acccode,SKU_Desc AS Accdesc FROM lannedor_PO_SKU_Master " +
-                " WITH(NOLOCK) WHERE MatCat_Id='" + MatCat + "' AND SKU_ID IN('SKU05375')";
+                " WITH(NOLOCK) WHERE MatCat_Id=@MatCat AND SKU_ID IN('SKU05375')";
             }
             else if (FabricSheet=="Y")
             {
                 query = "SELECT SKU_Desc+'~'+SKU_ID AS Acccode,SKU_Desc AS Accdesc FROM lannedor_PO_SKU_Master " +
-                " WITH(NOLOCK) WHERE MatCat_Id='" + MatCat + "' AND SKU_ID IN('SKU03502','SKU05375','SKU03504')";
+                " WITH(NOLOCK) WHERE MatCat_Id=@MatCat AND SKU_ID IN('SKU03502','SKU05375','SKU03504')";
             }
             else if (FabricSheet == "N")
             {
                 query = "SELECT SKU_Desc+'~'+SKU_ID AS Acccode,SKU_Desc AS Accdesc FROM lannedor_PO_SKU_Master " +
-                " WITH(NOLOCK) WHERE ActiveFlag='Y' AND MatCat_Id='" + MatCat + "' AND SKU_ID NOT IN('SKU03502','SKU05375','SKU03504','SKU00857','SKU09593')";
+                " WITH(NOLOCK) WHERE ActiveFlag='Y' AND MatCat_Id=@MatCat AND SKU_ID NOT IN('SKU03502','SKU05375','SKU03504','SKU00857','SKU09593')";
             }
 
-            DataTable dt = GF.GetDataTableFromSP(query);
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@MatCat", MatCat));
             return dt;
         }
 
@@ -1253,16 +1262,16 @@ namespace GallaVex
         public DataTable GetSpareParts(string MatCat)
         {
             string query = "SELECT SKU_Desc+'~'+SKU_ID AS Acccode,SKU_Desc AS Accdesc FROM lannedor_PO_SKU_Master " +
-                " WITH(NOLOCK) WHERE ActiveFlag='Y' AND MatCat_Id='" + MatCat + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+                " WITH(NOLOCK) WHERE ActiveFlag='Y' AND MatCat_Id=@MatCat";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@MatCat", MatCat));
             return dt;
         }
 
         public DataTable Get_StationaryAsset(string MatCat)
         {
             string query = "SELECT SKU_Desc+'~'+SKU_ID AS Acccode,SKU_Desc AS Accdesc FROM lannedor_PO_SKU_Master " +
-                " WITH(NOLOCK) WHERE ActiveFlag='Y' AND MatCat_Id='" + MatCat + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+                " WITH(NOLOCK) WHERE ActiveFlag='Y' AND MatCat_Id=@MatCat";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@MatCat", MatCat));
             return dt;
         }
         public DataTable Get_FixAsset()
@@ -1276,8 +1285,8 @@ namespace GallaVex
         public string WorkOrder_Done(string fin_year, string PONO)
         {
             string tablename = "lannedor_acctrans_" + fin_year;
-            string query = "exec Usp_Show_Doc_Accounting '" + PONO + "','" + tablename + "'";
-            return GF.executeScalerQuery(query);
+            string query = "exec Usp_Show_Doc_Accounting @PONO,@tablename";
+            return GF.executeScalerQuery(query, new SqlParameter("@PONO", PONO), new SqlParameter("@tablename", tablename));
         }
 
         public DataTable POFROMsrno()
@@ -1290,11 +1299,14 @@ namespace GallaVex
 
         public DataTable POGenerationWithSerilaNo(string Xml_POASSET_HDR_Detail, string Xml_PO_Detail, string FinalYear, string terms_condition)
         {
-            string query = "exec usp_POGenerationWithSerilaNo '" + Xml_POASSET_HDR_Detail.Replace("&", "&amp;").Replace("'", "&#39;").Replace("’", "&#39;").Trim() + "','" +
-                 Xml_PO_Detail.Replace("&", "&amp;").Replace("'", "&#39;").Replace("’", "&#39;").Trim() + "','" + FinalYear + "','" + terms_condition + "'";
+            string query = "exec usp_POGenerationWithSerilaNo @Xml_POASSET_HDR_Detail," +
+                 "@Xml_PO_Detail,@FinalYear,@terms_condition";
 
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "POGenerationWithSerilaNo", "", "");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            SqlParameter[] parameters = { new SqlParameter("@Xml_POASSET_HDR_Detail", Xml_POASSET_HDR_Detail.Replace("&", "&amp;").Replace("'", "&#39;").Replace("’", "&#39;").Trim()),
+                new SqlParameter("@Xml_PO_Detail", Xml_PO_Detail.Replace("&", "&amp;").Replace("'", "&#39;").Replace("’", "&#39;").Trim()), new SqlParameter("@FinalYear", FinalYear),
+                new SqlParameter("@terms_condition", terms_condition) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "POGenerationWithSerilaNo", "", "", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
 
@@ -1304,9 +1316,10 @@ namespace GallaVex
         public List<OBLELIN.Models.lannedor_GENERAL_POASSET_HDR> GetPOData(string FilterType, string VendorCode, string FirstDate1, string LastDate1, string POCode, string ManualPO, string BaseLocationCode)
         {
             string query = "";
-            query = "EXEC USP_PO_Listing_For_Approval_NewPortal '" + FilterType + "','" + VendorCode + "','" + FirstDate1 + "'," +
-                    "'" + LastDate1 + "','" + POCode + "','" + ManualPO + "','" + BaseLocationCode + "','1'" ;
-            DataTable dt = GF.GetDataTableFromSP(query);
+            query = "EXEC USP_PO_Listing_For_Approval_NewPortal @FilterType,@VendorCode,@FirstDate1," +
+                    "@LastDate1,@POCode,@ManualPO,@BaseLocationCode,'1'" ;
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@FilterType", FilterType), new SqlParameter("@VendorCode", VendorCode), new SqlParameter("@FirstDate1", FirstDate1),
+                new SqlParameter("@LastDate1", LastDate1), new SqlParameter("@POCode", POCode), new SqlParameter("@ManualPO", ManualPO), new SqlParameter("@BaseLocationCode", BaseLocationCode));
             List<OBLELIN.Models.lannedor_GENERAL_POASSET_HDR> lstLsLannedor_ArivalDetail = DataRowToObject.CreateListFromTable<OBLELIN.Models.lannedor_GENERAL_POASSET_HDR>(dt);
             return lstLsLannedor_ArivalDetail;
         }
@@ -1314,9 +1327,10 @@ namespace GallaVex
         public List<OBLELIN.Models.lannedor_GENERAL_POASSET_HDR> GetWOData(string FilterType, string VendorCode, string FirstDate1, string LastDate1, string POCode, string ManualPO, string BaseLocationCode)
         {
             string query = "";
-            query = "EXEC USP_WO_Listing_For_Approval_NewPortal '" + FilterType + "','" + VendorCode + "','" + FirstDate1 + "'," +
-                    "'" + LastDate1 + "','" + POCode + "','" + ManualPO + "','" + BaseLocationCode + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            query = "EXEC USP_WO_Listing_For_Approval_NewPortal @FilterType,@VendorCode,@FirstDate1," +
+                    "@LastDate1,@POCode,@ManualPO,@BaseLocationCode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@FilterType", FilterType), new SqlParameter("@VendorCode", VendorCode), new SqlParameter("@FirstDate1", FirstDate1),
+                new SqlParameter("@LastDate1", LastDate1), new SqlParameter("@POCode", POCode), new SqlParameter("@ManualPO", ManualPO), new SqlParameter("@BaseLocationCode", BaseLocationCode));
             List<OBLELIN.Models.lannedor_GENERAL_POASSET_HDR> lstLsLannedor_ArivalDetail = DataRowToObject.CreateListFromTable<OBLELIN.Models.lannedor_GENERAL_POASSET_HDR>(dt);
             return lstLsLannedor_ArivalDetail;
         }
@@ -1324,17 +1338,18 @@ namespace GallaVex
         public DataTable GetPOAprovalLimit(string UserName)
         {
             string query = "";
-            query = "EXEC Usp_CheckPOLimit '" + UserName + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            query = "EXEC Usp_CheckPOLimit @UserName";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@UserName", UserName));
             return dt;
         }
 
         public DataTable ApprovePO(string POcodeList, string UserName, string approveDate, string POorWo)
         {
             string query = "";
-            query = "EXEC usp_POApprove_NewPortal '" + POcodeList + "'," +
-                    "'" + UserName + "','" + approveDate + "','" + POorWo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            query = "EXEC usp_POApprove_NewPortal @POcodeList," +
+                    "@UserName,@approveDate,@POorWo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@POcodeList", POcodeList), new SqlParameter("@UserName", UserName), new SqlParameter("@approveDate", approveDate),
+                new SqlParameter("@POorWo", POorWo));
             return dt;
         }
         #endregion
@@ -1343,36 +1358,39 @@ namespace GallaVex
         public List<OBLELIN.Models.lannedor_GENERAL_POASSET_HDR> GetDataForPOEdit(string FilterType, string VendorCode, string FirstDate1, string LastDate1, string POCode, string ManualPONo, string BaseLocationCode)
         {
             string query = "";
-            query = "EXEC USP_PO_Listing_For_POEdit_NewPortal '" + FilterType + "','" + VendorCode + "','" + FirstDate1 + "'," +
-                    "'" + LastDate1 + "','" + POCode + "','" + ManualPONo + "','" + BaseLocationCode + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            query = "EXEC USP_PO_Listing_For_POEdit_NewPortal @FilterType,@VendorCode,@FirstDate1," +
+                    "@LastDate1,@POCode,@ManualPONo,@BaseLocationCode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@FilterType", FilterType), new SqlParameter("@VendorCode", VendorCode), new SqlParameter("@FirstDate1", FirstDate1),
+                new SqlParameter("@LastDate1", LastDate1), new SqlParameter("@POCode", POCode), new SqlParameter("@ManualPONo", ManualPONo), new SqlParameter("@BaseLocationCode", BaseLocationCode));
             List<OBLELIN.Models.lannedor_GENERAL_POASSET_HDR> lstLsLannedor_ArivalDetail = DataRowToObject.CreateListFromTable<OBLELIN.Models.lannedor_GENERAL_POASSET_HDR>(dt);
             return lstLsLannedor_ArivalDetail;
         }
 
         public DataTable GetPODetails(string POCode)
         {
-            string query = "exec Usp_GetPoEditHeaderDetail '" + POCode + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec Usp_GetPoEditHeaderDetail @POCode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@POCode", POCode));
             return dt;
         }
 
         public DataTable GetPODetDetails(string POCode)
         {
             string query = " select srno=ROW_NUMBER() over (order by srno),TyreMFG_Code,qty,UnitType,rate,total,B.SKU_Desc+'~'+assetcd as assetcd,narration,WarrantyInYear from lannedor_GENERAL_POASSET_det A LEFT OUTER join Lannedor_PO_SKU_Master B on A.assetcd=B.SKU_ID " +
-                           " where pocode='" + POCode + "' order by srno";
-            DataTable dt = GF.GetDataTableFromSP(query);
+                           " where pocode=@POCode order by srno";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@POCode", POCode));
             return dt;
         }
 
         public DataTable GetSKUPOUpdate(string XML1, string XML2, string EntryBy, string terms_condition, string remarks, string Specification, string PaymentTerms)
         {
-            string query = "exec Usp_Update_SKUPO_Edit_NewPortal '" + XML1 + "','" + XML2 + "','" + EntryBy + "','" + terms_condition + "'," +
-                         "'" + remarks + "','" + Specification + "','" + PaymentTerms + "'";
+            string query = "exec Usp_Update_SKUPO_Edit_NewPortal @XML1,@XML2,@EntryBy,@terms_condition," +
+                         "@remarks,@Specification,@PaymentTerms";
 
             string CountAPi = "INSERT OBLELIN_Called_GCServices (String,ModuleName,Succes,ErrorMessage,EntryDate)VALUES('" + query.Replace("'", "''") + "','PO EDIT WITHOUT SERIALNO','','',getdate())";
             DataTable dtCountAPi = GF.GetDataTableFromSP(CountAPi);
-            DataTable dt = GF.GetDataTableFromSP(query);
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@XML1", XML1), new SqlParameter("@XML2", XML2), new SqlParameter("@EntryBy", EntryBy),
+                new SqlParameter("@terms_condition", terms_condition), new SqlParameter("@remarks", remarks), new SqlParameter("@Specification", Specification),
+                new SqlParameter("@PaymentTerms", PaymentTerms));
             return dt;
         }
         #endregion

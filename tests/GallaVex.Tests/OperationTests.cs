@@ -174,7 +174,8 @@ namespace GallaVex.Tests
             s.Rows("lannedor_taxrebate", new { stax_rebate_per = 25.0, exceed_amt = 750.0, service_class = "1", trans_type = "2" });
             var d = s.Operation.GetServiceTax(new DocketServiceTax { Date = new DateTime(2024, 3, 5), ServiceType = serviceType, TransMode = "2", StaxPayer = payer, SubTotal = 1000 });
             Assert.Equal(new[] { 14.0, rate, exceed, tax, sbc, sbc, edu, edu / 2 }, new[] { d.StdSTaxRate, d.STaxRate, d.ExceedAmount, d.ServiceTax, d.SBCess, d.KKCAmount, d.EduCess, d.HEduCess });
-            Assert.Contains("WHERE service_class='" + serviceType + "' AND trans_type='2' AND ('05 Mar 2024' BETWEEN startdate AND enddate)", s.Journal());
+            Assert.Contains("WHERE @Date BETWEEN startdate AND enddate -- @Date='05 Mar 2024'", s.Journal());
+            Assert.Contains("WHERE service_class=@ServiceType AND trans_type=@TransMode AND (@Date BETWEEN startdate AND enddate) -- @ServiceType='" + serviceType + "', @TransMode='2', @Date='05 Mar 2024'", s.Journal());
         }
 
         [Fact]
@@ -200,11 +201,12 @@ namespace GallaVex.Tests
             s.Rows("lannedor_master_holiday_daywise", new { cnt = 1, day_name = "SATURDAY" }, new { cnt = 1, day_name = "SUNDAY" });
             Assert.Equal(new DateTime(2024, 3, 11), s.Operation.AddHolidaysToEDD(new DateTime(2024, 3, 9), "PNQ", false));
             Assert.Equal(new DateTime(2024, 3, 8), s.Operation.AddHolidaysToEDD(new DateTime(2024, 3, 8), "PNQ", false));
-            Assert.Contains("WHERE day_name='SUNDAY' AND (hday_loc='ALL' OR PATINDEX('%PNQ%',hday_loc)>0)", s.Journal());
+            Assert.Contains("WHERE day_name=@DayOfWeek AND (hday_loc='ALL' OR PATINDEX('%' + @loccode + '%',hday_loc)>0) -- @DayOfWeek='SUNDAY', @loccode='PNQ'", s.Journal());
             Assert.False(s.Operation.IsDateHoliday(new DateTime(2024, 3, 6), "PNQ"));
             s.Rows("lannedor_master_holiday_datewise", new { cnt = 1 });
             Assert.True(s.Operation.IsDateHoliday(new DateTime(2024, 3, 6), "PNQ"));
-            Assert.Contains("WHERE MONTH(hday_date)=3 AND DAY(hday_date)=6 AND YEAR(hday_date)=2024 AND (hday_loc='ALL'", s.Journal());
+            Assert.Contains("WHERE MONTH(hday_date)=@Month AND DAY(hday_date)=@Day AND YEAR(hday_date)=@Year AND (hday_loc='ALL' OR PATINDEX('%' + @loccode + '%',hday_loc)>0)"
+                + " -- @Month=3, @Day=6, @Year=2024, @loccode='PNQ'", s.Journal());
         }
 
         [Fact]
@@ -220,7 +222,7 @@ namespace GallaVex.Tests
         {
             s.Rows("Usp_GetODAMatrixCharge", new { ODACharge = 275.0 });
             Assert.Equal(275.0, s.Operation.Get_Pincode_Matrix_Rate(12.5m, 40m).Rows[0]["ODACharge"]);
-            Assert.Contains("exec Usp_GetODAMatrixCharge '12.5','40'", s.Journal());
+            Assert.Contains("exec Usp_GetODAMatrixCharge @KM_From_Location,@CHRGWT -- @KM_From_Location=12.5, @CHRGWT=40", s.Journal());
         }
 
         [Fact]
@@ -228,8 +230,10 @@ namespace GallaVex.Tests
         {
             var dept = new DateTime(2024, 3, 5, 14, 30, 0);
             s.Rows("usp_do_THC_Departure_NewPortal", new { Status = "Done" });
-            Assert.Equal("Done", s.Operation.Usp_do_THC_Departure("THC55", dept, "14:30", "SL9", "ok", "E042", "PNQ", "<TC/>").Rows[0]["Status"]);
-            Assert.Contains("EXEC [usp_do_THC_Departure_NewPortal] 'THC55','" + dept + "','14:30','SL9','ok','E042','PNQ','<TC/>'", s.Journal());
+            Assert.Equal("Done", s.Operation.Usp_do_THC_Departure("THC55", dept, "14:30", "SL9", "driver's copy kept", "E042", "PNQ", "<TC/>").Rows[0]["Status"]);
+            string q = "EXEC [usp_do_THC_Departure_NewPortal] @thcno,@deptdt,@depttm,@sealno,@outremark,@empcd,@brcd,@xmlTC";
+            Assert.Contains(q + " -- @thcno='THC55', @deptdt='2024-03-05 14:30:00.000', @depttm='14:30', @sealno='SL9', @outremark='driver''s copy kept', @empcd='E042', @brcd='PNQ', @xmlTC='<TC/>'", s.Journal());
+            Assert.Contains("@Request='" + q + " -- @thcno=''THC55'', @deptdt=''" + dept + "'', @depttm=''14:30'', @sealno=''SL9'', @outremark=''driver''''s copy kept''", s.Journal());
             Assert.Contains("@ServiceName='THC_Departure'", s.Journal());
         }
 
@@ -238,7 +242,7 @@ namespace GallaVex.Tests
         {
             s.Rows("vw_dockets_for_drs_updation_New", new { Delivery_Control_Loc = "AMD", dockno = "D1", dlypdcno = "DRS1" }, new { Delivery_Control_Loc = "BRD", dockno = "D2", dlypdcno = "DRS1" });
             Assert.Equal("AMD", s.Operation.GetUpdateSingleDRSList("D1", "DRS1").Single().Delivery_Control_Loc);
-            Assert.Contains("WHERE dockno= 'D1' and dlypdcno='DRS1'", s.Journal());
+            Assert.Contains("WHERE dockno= @DOCKNO and dlypdcno=@DRSCode -- @DOCKNO='D1', @DRSCode='DRS1'", s.Journal());
         }
 
         [Fact]
@@ -249,9 +253,9 @@ namespace GallaVex.Tests
             Assert.Equal(0, s.Operation.Get_GeneralAsset("M5", "N").Rows.Count);
             s.Operation.Get_GeneralAsset("M4", null);
             string j = s.Journal();
-            Assert.Contains("WHERE MatCat_Id='M4' AND SKU_ID IN('SKU03502','SKU05375','SKU03504')", j);
-            Assert.Contains("WHERE ActiveFlag='Y' AND MatCat_Id='M5' AND SKU_ID NOT IN('SKU03502','SKU05375','SKU03504','SKU00857','SKU09593')", j);
-            Assert.Contains("WHERE MatCat_Id='M4' AND SKU_ID IN('SKU05375')", j);
+            Assert.Contains("WHERE MatCat_Id=@MatCat AND SKU_ID IN('SKU03502','SKU05375','SKU03504') -- @MatCat='M4'", j);
+            Assert.Contains("WHERE ActiveFlag='Y' AND MatCat_Id=@MatCat AND SKU_ID NOT IN('SKU03502','SKU05375','SKU03504','SKU00857','SKU09593') -- @MatCat='M5'", j);
+            Assert.Contains("WHERE MatCat_Id=@MatCat AND SKU_ID IN('SKU05375') -- @MatCat='M4'", j);
         }
 
         [Fact]
@@ -259,17 +263,17 @@ namespace GallaVex.Tests
         {
             s.Rows("usp_POApprove_NewPortal", new { Message = "Approved" });
             Assert.Equal("Approved", s.Operation.ApprovePO("PO1,PO2", "U7", "05 Mar 2024", "PO").Rows[0]["Message"]);
-            Assert.Contains("EXEC usp_POApprove_NewPortal 'PO1,PO2','U7','05 Mar 2024','PO'", s.Journal());
+            Assert.Contains("EXEC usp_POApprove_NewPortal @POcodeList,@UserName,@approveDate,@POorWo -- @POcodeList='PO1,PO2', @UserName='U7', @approveDate='05 Mar 2024', @POorWo='PO'", s.Journal());
         }
 
         [Fact]
         public void O12_SKUPOUpdateLogsCallThenRunsProcedure()
         {
             s.Rows("Usp_Update_SKUPO_Edit_NewPortal", new { PONo = "PO88" });
-            Assert.Equal("PO88", s.Operation.GetSKUPOUpdate("<H/>", "<D/>", "E042", "Net 30", "urgent", "spec", "advance").Rows[0]["PONo"]);
-            string q = "exec Usp_Update_SKUPO_Edit_NewPortal '<H/>','<D/>','E042','Net 30','urgent','spec','advance'";
-            Assert.Contains("INSERT OBLELIN_Called_GCServices (String,ModuleName,Succes,ErrorMessage,EntryDate)VALUES('" + q.Replace("'", "''") + "','PO EDIT WITHOUT SERIALNO'", s.Journal());
-            Assert.Contains(q, s.Journal());
+            Assert.Equal("PO88", s.Operation.GetSKUPOUpdate("<H/>", "<D/>", "E042", "Net 30", "urgent, vendor's quote", "spec", "advance").Rows[0]["PONo"]);
+            string q = "exec Usp_Update_SKUPO_Edit_NewPortal @XML1,@XML2,@EntryBy,@terms_condition,@remarks,@Specification,@PaymentTerms";
+            Assert.Contains("INSERT OBLELIN_Called_GCServices (String,ModuleName,Succes,ErrorMessage,EntryDate)VALUES('" + q + "','PO EDIT WITHOUT SERIALNO'", s.Journal());
+            Assert.Contains(q + " -- @XML1='<H/>', @XML2='<D/>', @EntryBy='E042', @terms_condition='Net 30', @remarks='urgent, vendor''s quote', @Specification='spec', @PaymentTerms='advance'", s.Journal());
         }
     }
 }

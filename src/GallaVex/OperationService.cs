@@ -1381,19 +1381,23 @@ namespace GallaVex
         public List<lannedor_BILLMST> GetBillForSubmission(BillingFilterViewModel model, string Loccode, string CompanyCode,string UserID,string Finyear)
         {
             model.ToDate = Convert.ToDateTime(model.ToDate.ToString("dd MMM yyyy") + " 23:59:59");
-            string query = "exec [lannedor_BillSubmission_NewMVCPortal] '" + model.BillNo + "','" + model.BillingParty + "','" +
-                model.BillType + "','" + model.FromDate.ToString("dd MMM yyyy") + "','" + model.ToDate.ToString("dd MMM yyyy") + "','" +
-                Loccode + "','" + model.ManualBillNo + "','" + CompanyCode +"','" + Finyear +"'    ";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [lannedor_BillSubmission_NewMVCPortal] @BillNo,@BillingParty," +
+                "@BillType,@FromDate,@ToDate," +
+                "@Loccode,@ManualBillNo,@CompanyCode,@Finyear    ";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@BillNo", model.BillNo), new SqlParameter("@BillingParty", model.BillingParty),
+                new SqlParameter("@BillType", model.BillType), new SqlParameter("@FromDate", model.FromDate.ToString("dd MMM yyyy")), new SqlParameter("@ToDate", model.ToDate.ToString("dd MMM yyyy")),
+                new SqlParameter("@Loccode", Loccode), new SqlParameter("@ManualBillNo", model.ManualBillNo), new SqlParameter("@CompanyCode", CompanyCode), new SqlParameter("@Finyear", Finyear));
             List<lannedor_BILLMST> lstwebx_BILLMST = DataRowToObject.CreateListFromTable<lannedor_BILLMST>(dt);
             return lstwebx_BILLMST;
         }
 
         public DataTable SubmissionDone(string XMLStr, string BSUBEMPCD, string BILLSUBTO, string SUBTOTEL, string SubDate, string Location, string CompanyCode)
         {
-            string query = "exec [usp_XML_Bill_Submission_NewPortal] '" + BSUBEMPCD + "','" + XMLStr + "','" + BILLSUBTO + "','" + SUBTOTEL + "','" + SubDate + "','" + Location + "','" + BSUBEMPCD + "','" + CompanyCode + "'   ";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "SubmissionDone", "", "");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [usp_XML_Bill_Submission_NewPortal] @BSUBEMPCD,@XMLStr,@BILLSUBTO,@SUBTOTEL,@SubDate,@Location,@BSUBEMPCD,@CompanyCode   ";
+            SqlParameter[] parameters = { new SqlParameter("@BSUBEMPCD", BSUBEMPCD), new SqlParameter("@XMLStr", XMLStr), new SqlParameter("@BILLSUBTO", BILLSUBTO),
+                new SqlParameter("@SUBTOTEL", SUBTOTEL), new SqlParameter("@SubDate", SubDate), new SqlParameter("@Location", Location), new SqlParameter("@CompanyCode", CompanyCode) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "SubmissionDone", "", "", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
         #endregion
@@ -1401,8 +1405,8 @@ namespace GallaVex
         #region Bill Collection
         public List<lannedor_CUSTHDR> GetCustomerListFromSearch(string Serach)
         {
-            string query = "exec USP_GetCustomerList '" + Serach + "','1'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_GetCustomerList @Serach,'1'";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Serach", Serach));
             List<lannedor_CUSTHDR> lstasset = DataRowToObject.CreateListFromTable<lannedor_CUSTHDR>(dt);
             return lstasset;
         }
@@ -1410,26 +1414,30 @@ namespace GallaVex
         public List<lannedor_BILLMST> GetBillForCollection(BillingFilterViewModel model, string Loccode, string CompanyCode, string UserID)
         {
             model.ToDate = Convert.ToDateTime(model.ToDate.ToString("dd MMM yyyy") + " 23:59:59");
-            string query = "exec [lannedor_BillCollection_Ver2_New] '" + model.BillNo + "','" + model.BillingParty + "','" +
-               model.BillType + "','" + model.FromDate.ToString("dd MMM yyyy") + "','" + model.ToDate.ToString("dd MMM yyyy") + "','" +
-               Loccode + "','" + model.ManualBillNo + "','" + model.BillType +"'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [lannedor_BillCollection_Ver2_New] @BillNo,@BillingParty," +
+               "@BillType,@FromDate,@ToDate," +
+               "@Loccode,@ManualBillNo,@BillType";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@BillNo", model.BillNo), new SqlParameter("@BillingParty", model.BillingParty),
+                new SqlParameter("@BillType", model.BillType), new SqlParameter("@FromDate", model.FromDate.ToString("dd MMM yyyy")), new SqlParameter("@ToDate", model.ToDate.ToString("dd MMM yyyy")),
+                new SqlParameter("@Loccode", Loccode), new SqlParameter("@ManualBillNo", model.ManualBillNo));
             List<lannedor_BILLMST> lstwebx_BILLMST = DataRowToObject.CreateListFromTable<lannedor_BILLMST>(dt);
             return lstwebx_BILLMST;
         }
 
         public DataTable CollectionDone(string GenXml, string Xml_Chq_Det, string Xml_BillMR_DET, string Xml_MRHDR, string BaseFinYear, string Location, string CompanyCode, string UserId)
         {
-            string query = "exec [Usp_BillMR_Generate_NEWMVCPORTAL] '" + Location + "','" + GenXml + "','" + Xml_Chq_Det + "','" + Xml_BillMR_DET + "','" + Xml_MRHDR + "','" + BaseFinYear + "','" + UserId + "'   ";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "CollectionDone", "", "");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [Usp_BillMR_Generate_NEWMVCPORTAL] @Location,@GenXml,@Xml_Chq_Det,@Xml_BillMR_DET,@Xml_MRHDR,@BaseFinYear,@UserId   ";
+            SqlParameter[] parameters = { new SqlParameter("@Location", Location), new SqlParameter("@GenXml", GenXml), new SqlParameter("@Xml_Chq_Det", Xml_Chq_Det),
+                new SqlParameter("@Xml_BillMR_DET", Xml_BillMR_DET), new SqlParameter("@Xml_MRHDR", Xml_MRHDR), new SqlParameter("@BaseFinYear", BaseFinYear), new SqlParameter("@UserId", UserId) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "CollectionDone", "", "", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
 
         public List<lannedor_acctinfo> GetSecurityLedger(string Branch)
         {
-            string query = "exec Usp_Bind_Security_deposite_ledger '" + Branch + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec Usp_Bind_Security_deposite_ledger @Branch";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Branch", Branch));
             List<lannedor_acctinfo> lstasset = DataRowToObject.CreateListFromTable<lannedor_acctinfo>(dt);
             return lstasset;
         }
@@ -1452,8 +1460,8 @@ namespace GallaVex
 
         public List<lannedor_BILLMST> GetBillCollection_FromBillNo(string BillNo)
         {
-            string query = "exec [LANNEDOR_BILLMST_Detail_Ver1_NewPortal] '" + BillNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [LANNEDOR_BILLMST_Detail_Ver1_NewPortal] @BillNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@BillNo", BillNo));
             List<lannedor_BILLMST> lstwebx_BILLMST = DataRowToObject.CreateListFromTable<lannedor_BILLMST>(dt);
             return lstwebx_BILLMST;
         }
@@ -1461,8 +1469,8 @@ namespace GallaVex
         public string Duplicate_BillNO_Check(string BILLNO)
         {
             string retval = "";
-            string query = "EXEC LANNEDOR_Bill_Duplicate_Check_Collection '" + BILLNO + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC LANNEDOR_Bill_Duplicate_Check_Collection @BILLNO";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@BILLNO", BILLNO));
             try { retval = dt.Rows[0][0].ToString(); }
             catch (Exception) { retval = "F"; }
             return retval;
@@ -1471,8 +1479,8 @@ namespace GallaVex
         public string GetLocation(string lococde)
         {
             string query = "",LocName="";
-            query = "exec sp_get_locnm '"+ lococde +"'";            
-            DataTable dt = GF.GetDataTableFromSP(query);
+            query = "exec sp_get_locnm @lococde";            
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@lococde", lococde));
             LocName = dt.Rows[0]["locname"].ToString();
             if (LocName == null) LocName = "";
             return LocName;
@@ -1480,10 +1488,13 @@ namespace GallaVex
 
         public DataTable Collection_Process(string MR_Location, string Xml_Dkt_Bill, string Xml_Chq_Det, string Xml_BillMR_DET, string Xml_MRHDR, string FinYear, string EntryBy, string BillColType)
         {
-            string query = "exec [Usp_BillMR_Generate_Ver2_NewPortal] '" + MR_Location + "','" + Xml_Dkt_Bill + "','" + Xml_Chq_Det +
-                "','" + Xml_BillMR_DET + "','" + Xml_MRHDR + "','" + FinYear + "','" + EntryBy + "','" + BillColType + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "Collection_Process", "", "");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [Usp_BillMR_Generate_Ver2_NewPortal] @MR_Location,@Xml_Dkt_Bill,@Xml_Chq_Det" +
+                ",@Xml_BillMR_DET,@Xml_MRHDR,@FinYear,@EntryBy,@BillColType";
+            SqlParameter[] parameters = { new SqlParameter("@MR_Location", MR_Location), new SqlParameter("@Xml_Dkt_Bill", Xml_Dkt_Bill), new SqlParameter("@Xml_Chq_Det", Xml_Chq_Det),
+                new SqlParameter("@Xml_BillMR_DET", Xml_BillMR_DET), new SqlParameter("@Xml_MRHDR", Xml_MRHDR), new SqlParameter("@FinYear", FinYear), new SqlParameter("@EntryBy", EntryBy),
+                new SqlParameter("@BillColType", BillColType) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "Collection_Process", "", "", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
         #endregion
@@ -1491,9 +1502,10 @@ namespace GallaVex
         #region Voucher Entry
         public DataTable InsertmanualDebitCreditVoucher(string XML, string XMLArticle)
         {
-            string query = "exec usp_Generate_ManualAccountDetails_Ver4_NewPortal '" + XML + "','" + XMLArticle + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "DebitCreditVoucher","","");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec usp_Generate_ManualAccountDetails_Ver4_NewPortal @XML,@XMLArticle";
+            SqlParameter[] parameters = { new SqlParameter("@XML", XML), new SqlParameter("@XMLArticle", XMLArticle) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "DebitCreditVoucher","","", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
         public List<lannedor_acctinfo> GetTDSSectionList()
@@ -1506,92 +1518,97 @@ namespace GallaVex
 
         public List<lannedor_acctinfo> GetTDSSectionList_NewPortal(string BRCD, string UserName, string Type)
         {
-            string query = "exec USP_Get_TDS_Details '" + BRCD + "','" + UserName + "','" + Type + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_Get_TDS_Details @BRCD,@UserName,@Type";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@BRCD", BRCD), new SqlParameter("@UserName", UserName), new SqlParameter("@Type", Type));
             List<lannedor_acctinfo> lstasset = DataRowToObject.CreateListFromTable<lannedor_acctinfo>(dt);
             return lstasset;
         }
 
         public DataTable GetCostTypeFromAccountCode(string AccountCode)
         {
-            string query = "exec Usp_GetCostCodeForDrcrVoucher'" + AccountCode + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec Usp_GetCostCodeForDrcrVoucher @AccountCode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@AccountCode", AccountCode));
             return dt;
         }
 
         public DataTable GetAccountCodeisValidorNot(string AccountCode, string CodeType)//exec [USP_GetAccountCodeIsValidOrNot_New_Portal] 'HDFC2231','PartyCode'
         {
-            string query = "exec [USP_GetAccountCodeIsValidOrNot_New_Portal] '"+ AccountCode + "','"+ CodeType + "' ";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [USP_GetAccountCodeIsValidOrNot_New_Portal] @AccountCode,@CodeType ";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@AccountCode", AccountCode), new SqlParameter("@CodeType", CodeType));
             return dt;
         }
 
         public List<lannedor_CUSTHDR> GetCustomerUserVehicleDriverListFromSearch(string Serach,string Type)
         {
-            string query = "exec USP_GetEmployeeUserDriverVehicleList_New_Portal '" + Serach + "','1','"+ Type + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_GetEmployeeUserDriverVehicleList_New_Portal @Serach,'1',@Type";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Serach", Serach), new SqlParameter("@Type", Type));
             List<lannedor_CUSTHDR> lstasset = DataRowToObject.CreateListFromTable<lannedor_CUSTHDR>(dt);
             return lstasset;
         }
 
         public List<lannedor_acctinfo> GetAccountCodeListFromSearch(string Serach)
         {
-            string query = "exec USP_GetAccountCodeList '" + Serach + "','1'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_GetAccountCodeList @Serach,'1'";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Serach", Serach));
             List<lannedor_acctinfo> lstasset = DataRowToObject.CreateListFromTable<lannedor_acctinfo>(dt);
             return lstasset;
         }
 
         public DataTable GetDR_VR_Trn_Halt(string ToTAMT,string BaseLocationCode, string FIN_Start, string fin_year, string BaseCompanyCode)
         {
-            string query = "exec LANNEDOR_DR_VR_Trn_Halt '" + BaseLocationCode + "','" + System.DateTime.Now.ToString("dd MMM yyyy") + "','" + FIN_Start + "','" + fin_year + "','"+ ToTAMT +"'/*,'"+ BaseCompanyCode .Trim()+ "'*/";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec LANNEDOR_DR_VR_Trn_Halt @BaseLocationCode,@Now,@FIN_Start,@fin_year,@ToTAMT/*,@BaseCompanyCode*/";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@BaseLocationCode", BaseLocationCode), new SqlParameter("@Now", System.DateTime.Now.ToString("dd MMM yyyy")),
+                new SqlParameter("@FIN_Start", FIN_Start), new SqlParameter("@fin_year", fin_year), new SqlParameter("@ToTAMT", ToTAMT), new SqlParameter("@BaseCompanyCode", BaseCompanyCode .Trim()));
             return dt;
         }
 
         public DataTable GetContraVoucherSubmit(string Xml_Acccode_Details, string Xml_Other_Details)
         {
-            string query = "exec usp_Generate_Ins_Up_ContraAccountDetails_Ver3_NewPortal '" + Xml_Acccode_Details + "','" + Xml_Other_Details + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "Contra Voucher","","");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec usp_Generate_Ins_Up_ContraAccountDetails_Ver3_NewPortal @Xml_Acccode_Details,@Xml_Other_Details";
+            SqlParameter[] parameters = { new SqlParameter("@Xml_Acccode_Details", Xml_Acccode_Details), new SqlParameter("@Xml_Other_Details", Xml_Other_Details) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "Contra Voucher","","", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
 
         public DataTable GetLedgerAccountFromPaymode(string Paymode)
         {
-            string query = "exec USP_GetAccoutLedgerForContra '" + Paymode + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_GetAccoutLedgerForContra @Paymode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Paymode", Paymode));
             return dt;
         }
 
         public DataTable InsertJournalVoucher(string XML, string XMLArticle)
         {
-            string query = "exec [usp_Generate_ManualJVAccountDetails_Ver3] '" + XML + "','" + XMLArticle + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "JournalVoucher","","");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [usp_Generate_ManualJVAccountDetails_Ver3] @XML,@XMLArticle";
+            SqlParameter[] parameters = { new SqlParameter("@XML", XML), new SqlParameter("@XMLArticle", XMLArticle) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "JournalVoucher","","", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
 
         public DataTable InsertMJV(string XML, string XMLArticle)
         {
-            string query = "exec [usp_Generate_ManualJVAccountDetails_Ver3] '" + XML + "','" + XMLArticle + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "InsertMJV","","");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [usp_Generate_ManualJVAccountDetails_Ver3] @XML,@XMLArticle";
+            SqlParameter[] parameters = { new SqlParameter("@XML", XML), new SqlParameter("@XMLArticle", XMLArticle) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "InsertMJV","","", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
 
         public DataTable InsertSpecialCostVoucher(string XML, string XMLArticle)
         {
-            string query = "exec usp_Generate_ManualAccountDetails_Ver4_NewPortal '" + XML + "','" + XMLArticle + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "SpecialCostVoucher","","");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec usp_Generate_ManualAccountDetails_Ver4_NewPortal @XML,@XMLArticle";
+            SqlParameter[] parameters = { new SqlParameter("@XML", XML), new SqlParameter("@XMLArticle", XMLArticle) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "SpecialCostVoucher","","", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
 
         public DataTable GetChequeNoDuplicateorNot(string ChequeNo, string ChequeDate)
         {
-            string query = "exec [LANNEDOR_Chq_Duplicate_Check] '" + ChequeNo + "','" + ChequeDate + "' ";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [LANNEDOR_Chq_Duplicate_Check] @ChequeNo,@ChequeDate ";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@ChequeNo", ChequeNo), new SqlParameter("@ChequeDate", ChequeDate));
             return dt;
         }
         #endregion
@@ -1600,12 +1617,16 @@ namespace GallaVex
 
         public DataTable GetAdviceGenerationSubmit(string AdviceDt, string AdviceType, string RaisedOn, string RaisedBy, decimal PaymentAmount, string reason, string PayMode, string enclosed, string BaseFinYear, string AdvGenByCd, string fromAcccode, string ChequeNo, string ChequeDate, string ChqueEntry_YN_14, string COMPANY_CODE,string Adviceno)
         {
-            string query = "exec usp_Insert_lannedor_Advice_hdr_ChqDetail_NewPortal '" + AdviceDt + "','" + AdviceType + "','" + RaisedOn + "','" + RaisedBy + 
-                "','" + PaymentAmount + "','" + reason + "','" + PayMode + "','" + enclosed + "','" + BaseFinYear + 
-                "','" + AdvGenByCd + "','" + fromAcccode + "','" + ChequeNo + "','" + ChequeDate + "','" + ChqueEntry_YN_14 + 
-                "','" + COMPANY_CODE + "','" + Adviceno + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "Advice Generation","","");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec usp_Insert_lannedor_Advice_hdr_ChqDetail_NewPortal @AdviceDt,@AdviceType,@RaisedOn,@RaisedBy" + 
+                ",@PaymentAmount,@reason,@PayMode,@enclosed,@BaseFinYear" + 
+                ",@AdvGenByCd,@fromAcccode,@ChequeNo,@ChequeDate,@ChqueEntry_YN_14" + 
+                ",@COMPANY_CODE,@Adviceno";
+            SqlParameter[] parameters = { new SqlParameter("@AdviceDt", AdviceDt), new SqlParameter("@AdviceType", AdviceType), new SqlParameter("@RaisedOn", RaisedOn), new SqlParameter("@RaisedBy", RaisedBy),
+                new SqlParameter("@PaymentAmount", PaymentAmount), new SqlParameter("@reason", reason), new SqlParameter("@PayMode", PayMode), new SqlParameter("@enclosed", enclosed), new SqlParameter("@BaseFinYear", BaseFinYear),
+                new SqlParameter("@AdvGenByCd", AdvGenByCd), new SqlParameter("@fromAcccode", fromAcccode), new SqlParameter("@ChequeNo", ChequeNo), new SqlParameter("@ChequeDate", ChequeDate), new SqlParameter("@ChqueEntry_YN_14", ChqueEntry_YN_14),
+                new SqlParameter("@COMPANY_CODE", COMPANY_CODE), new SqlParameter("@Adviceno", Adviceno) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "Advice Generation","","", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
         #endregion
@@ -1617,18 +1638,22 @@ namespace GallaVex
             string query = "";
             string Fromdate = datefrom.ToString("dd MMM yyyy");
             string ToDate = dateto.ToString("dd MMM yyyy");
-            query = "exec usp_Advice_Acknowledge_NewPortal '" + Fromdate + "','" + ToDate + "','" + Adviceno + "','"+ raisedon +"','" + transtable + "','" + CompanyCode +"'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            query = "exec usp_Advice_Acknowledge_NewPortal @Fromdate,@ToDate,@Adviceno,@raisedon,@transtable,@CompanyCode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Fromdate", Fromdate), new SqlParameter("@ToDate", ToDate), new SqlParameter("@Adviceno", Adviceno),
+                new SqlParameter("@raisedon", raisedon), new SqlParameter("@transtable", transtable), new SqlParameter("@CompanyCode", CompanyCode));
             List<OBLELIN.Models.LANNEDOR_Advice_Hdr> lstasset = DataRowToObject.CreateListFromTable<OBLELIN.Models.LANNEDOR_Advice_Hdr>(dt);
             return lstasset;
         }
 
         public DataTable GetAdviceAcknowledgementSubmit(string Adviceno, string  EntryBy, string  accdate1, string BaseLocationCode, string BaseLocationCode1, string EntryBy1, string Toacccode, string accdatedp, string Year)
         {
-            string query = "exec usp_Advice_updateData_NewPortal '" + Adviceno + "','" + EntryBy + "','" + accdate1 + "','" + BaseLocationCode + "','" + BaseLocationCode1 + 
-                "','" + EntryBy1 + "','" + Toacccode + "','" + accdatedp + "','" + Year + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "Advice Acknowledgement","","");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec usp_Advice_updateData_NewPortal @Adviceno,@EntryBy,@accdate1,@BaseLocationCode,@BaseLocationCode1" + 
+                ",@EntryBy1,@Toacccode,@accdatedp,@Year";
+            SqlParameter[] parameters = { new SqlParameter("@Adviceno", Adviceno), new SqlParameter("@EntryBy", EntryBy), new SqlParameter("@accdate1", accdate1), new SqlParameter("@BaseLocationCode", BaseLocationCode),
+                new SqlParameter("@BaseLocationCode1", BaseLocationCode1), new SqlParameter("@EntryBy1", EntryBy1), new SqlParameter("@Toacccode", Toacccode), new SqlParameter("@accdatedp", accdatedp),
+                new SqlParameter("@Year", Year) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "Advice Acknowledgement","","", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
 
@@ -1640,9 +1665,9 @@ namespace GallaVex
             string query = "";
             string Fromdate = FromDate.ToString("dd MMM yyyy");
             string ToDate1 = ToDate.ToString("dd MMM yyyy");
-            query = "exec USP_New_Advice_Cancellation_Listing_NewPortal '" + Fromdate + "','" + ToDate1 + "','" + VoucherNo + "'";
+            query = "exec USP_New_Advice_Cancellation_Listing_NewPortal @Fromdate,@ToDate1,@VoucherNo";
 
-            DataTable dt = GF.GetDataTableFromSP(query);
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Fromdate", Fromdate), new SqlParameter("@ToDate1", ToDate1), new SqlParameter("@VoucherNo", VoucherNo));
             List<OBLELIN.Models.LANNEDOR_Advice_Hdr> lstasset = DataRowToObject.CreateListFromTable<OBLELIN.Models.LANNEDOR_Advice_Hdr>(dt);
             return lstasset;
         }
@@ -1661,11 +1686,11 @@ namespace GallaVex
       public double GetRebateRate(DateTime date)
         {
             string query = "SELECT TOP 1 Cast((100-stax_rebate_per)/100 as Numeric(18,2)) AS stax_rebate_per FROM LanneDor_taxrebate ";
-            query += " WHERE '" + date.ToString("dd MMM yyyy") + "' BETWEEN startdate AND enddate and stax_rebate_per>0";
+            query += " WHERE @date BETWEEN startdate AND enddate and stax_rebate_per>0";
             double paidby;
             try
             {
-                paidby = Convert.ToDouble(GF.executeScalerQuery(query));
+                paidby = Convert.ToDouble(GF.executeScalerQuery(query, new SqlParameter("@date", date.ToString("dd MMM yyyy"))));
             }
             catch (Exception e)
             {
@@ -1690,8 +1715,8 @@ namespace GallaVex
         #region Chq Bounce
         public DataTable GetChequeDetail(string Chqno, string ChqDate)
         {
-            string query = "EXEC USP_GetChequeDetails '" + Chqno + "','" + ChqDate + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC USP_GetChequeDetails @Chqno,@ChqDate";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Chqno", Chqno), new SqlParameter("@ChqDate", ChqDate));
             return dt;
         }
 
@@ -1699,23 +1724,23 @@ namespace GallaVex
         {
             DateTime dt1 = Convert.ToDateTime(ChqDate);
             string ChqDate1 = dt1.ToString("dd MMM yyyy");
-            string query = "select Availabe_FOR_USE_YN from lannedor_Chq_Bounce_Reoffer_Details where chqno='" + Chqno + "' and convert(varchar,chqdt,106)=convert(datetime,'" + ChqDate + "',106) and Availabe_FOR_USE_YN='U'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "select Availabe_FOR_USE_YN from lannedor_Chq_Bounce_Reoffer_Details where chqno=@Chqno and convert(varchar,chqdt,106)=convert(datetime,@ChqDate,106) and Availabe_FOR_USE_YN='U'";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Chqno", Chqno), new SqlParameter("@ChqDate", ChqDate));
             return dt;
         }
 
         public List<Cheque_det> ListChqBounceDocument(string Chqno, string ChqDate)
         {
-            string query = "exec USP_Chq_Bounce_SHOW_Document '" + Chqno + "','" + ChqDate + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_Chq_Bounce_SHOW_Document @Chqno,@ChqDate";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Chqno", Chqno), new SqlParameter("@ChqDate", ChqDate));
             List<Cheque_det> lstasset = DataRowToObject.CreateListFromTable<Cheque_det>(dt);           
             return lstasset;
         }
         
         public List<Cheque_det> ListChqDetail(string Chqno, string ChqDate)
         {
-            string query = "exec USP_Chq_Details '" + Chqno + "','" + ChqDate + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_Chq_Details @Chqno,@ChqDate";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Chqno", Chqno), new SqlParameter("@ChqDate", ChqDate));
             List<Cheque_det> lstasset = DataRowToObject.CreateListFromTable<Cheque_det>(dt);
             return lstasset;
         }
@@ -1723,8 +1748,8 @@ namespace GallaVex
         public List<Cheque_det> ListChqDeposit(string Chqno, string ChqDate, string fin_year )
         {
             string tablename = "Lannedor_acctrans_" + fin_year + "";
-            string query = "exec USP_Chq_Deposit_Details '" + Chqno + "','" + ChqDate + "','" + tablename + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_Chq_Deposit_Details @Chqno,@ChqDate,@tablename";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Chqno", Chqno), new SqlParameter("@ChqDate", ChqDate), new SqlParameter("@tablename", tablename));
             List<Cheque_det> lstasset = DataRowToObject.CreateListFromTable<Cheque_det>(dt);
             return lstasset;
         }
@@ -1733,9 +1758,11 @@ namespace GallaVex
         {
             try
             {
-                string query = "Exec USP_ChequeBounceProcess '" + Chqno + "','" + ChqDate + "','" + BounceDate + "','" + UserName + "','" + FinYear + "','" + SubYear + "'";
-                int id = GF.SaveRequestServices(query.Replace("'", "''"), "Chq_Bounce_Updation","","");
-                DataTable dt = GF.GetDataTableFromSP(query);
+                string query = "Exec USP_ChequeBounceProcess @Chqno,@ChqDate,@BounceDate,@UserName,@FinYear,@SubYear";
+                SqlParameter[] parameters = { new SqlParameter("@Chqno", Chqno), new SqlParameter("@ChqDate", ChqDate), new SqlParameter("@BounceDate", BounceDate),
+                    new SqlParameter("@UserName", UserName), new SqlParameter("@FinYear", FinYear), new SqlParameter("@SubYear", SubYear) };
+                int id = GF.SaveRequestServices(query.Replace("'", "''"), "Chq_Bounce_Updation","","", parameters);
+                DataTable dt = GF.GetDataTableFromSP(query, parameters);
                 return "Sucess";
             }
             catch (Exception ex) { return ex.Message.ToString(); }
@@ -1743,8 +1770,9 @@ namespace GallaVex
 
         public string Chq_Reoffer_Updation1(string Chqno, string ChqDate, string BounceDate, string UserName, string FinYear, string SubYear)
         {
-            string query = "Exec USP_Chq_Bounce_Updation 1,'" + Chqno + "','" + ChqDate + "','" + BounceDate + "','" + UserName + "','" + FinYear + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "Exec USP_Chq_Bounce_Updation 1,@Chqno,@ChqDate,@BounceDate,@UserName,@FinYear";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Chqno", Chqno), new SqlParameter("@ChqDate", ChqDate), new SqlParameter("@BounceDate", BounceDate),
+                new SqlParameter("@UserName", UserName), new SqlParameter("@FinYear", FinYear));
             return "Sucess";
         }
         #endregion
@@ -1755,21 +1783,21 @@ namespace GallaVex
             string query = "";
             if (branchCode != "")
             {
-                query = "select loccode as LocCode,loccode + ' : '+ locname as LocName from lannedor_location where  loccode='" + branchCode + "'";
+                query = "select loccode as LocCode,loccode + ' : '+ locname as LocName from lannedor_location where  loccode=@branchCode";
             }
             else
             {
                 query = "select loccode as LocCode,loccode + ' : '+ locname as LocName from lannedor_location where LOC_LEVEL='2' or loccode in (select loccode from lannedor_location where loc_level='1') order by locname";
             }
-            DataTable dt = GF.GetDataTableFromSP(query);
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@branchCode", branchCode));
             List<lannedor_location> lstasset = DataRowToObject.CreateListFromTable<lannedor_location>(dt);
             return lstasset;
         }
 
         public List<lannedor_location> RoLocationList(string Ro)
         {
-            string query = " select loccode as LocCode,loccode + ' : '+ locname as LocName from lannedor_location where   (report_loc='" + Ro + "' or loccode='" + Ro + "' or report_loc in (select loccode  from lannedor_location where report_loc='" + Ro + "')) order by loccode";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = " select loccode as LocCode,loccode + ' : '+ locname as LocName from lannedor_location where   (report_loc=@Ro or loccode=@Ro or report_loc in (select loccode  from lannedor_location where report_loc=@Ro)) order by loccode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Ro", Ro));
             List<lannedor_location> lstasset = DataRowToObject.CreateListFromTable<lannedor_location>(dt);
             return lstasset;
         }
@@ -1777,8 +1805,8 @@ namespace GallaVex
         public List<lannedor_location> LocationROWiseBANKList(string Code, string branchCode)
         {
             string query = "";
-            query = "exec USP_Location_RO_Wise_BANK_Listing '" + Code + "','" + branchCode + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            query = "exec USP_Location_RO_Wise_BANK_Listing @Code,@branchCode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Code", Code), new SqlParameter("@branchCode", branchCode));
             List<lannedor_location> lstasset = DataRowToObject.CreateListFromTable<lannedor_location>(dt);
             return lstasset;
         }
@@ -1859,16 +1887,17 @@ namespace GallaVex
 
         public List<lannedor_acctrans_TDS_Model> GetTDSReconlicationList(string VR, string MR, string Fromdate, string Todate, string CustNo)
         {
-            string query = "exec USP_TDS_RECO_ACKNOWLEDGEMENT '" + Fromdate + "','" + Todate + "','" + VR + "','" + MR + "','" + CustNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_TDS_RECO_ACKNOWLEDGEMENT @Fromdate,@Todate,@VR,@MR,@CustNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Fromdate", Fromdate), new SqlParameter("@Todate", Todate), new SqlParameter("@VR", VR),
+                new SqlParameter("@MR", MR), new SqlParameter("@CustNo", CustNo));
             List<lannedor_acctrans_TDS_Model> lstasset = DataRowToObject.CreateListFromTable<lannedor_acctrans_TDS_Model>(dt);
             return lstasset;
         }
 
         public DataTable AddTDSReclocation(string FileName, string ReceiveDate, string SRNO)
         {
-            string query = "UPDATE LANNEDOR_TDS_HDR SET FORM16_RCV_STATUS='Y',FORM16_RCV_COPYNM='" + FileName + "',FORM16_RCV_DT='" + ReceiveDate + "' WHERE Srno='" + SRNO + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "UPDATE LANNEDOR_TDS_HDR SET FORM16_RCV_STATUS='Y',FORM16_RCV_COPYNM=@FileName,FORM16_RCV_DT=@ReceiveDate WHERE Srno=@SRNO";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@FileName", FileName), new SqlParameter("@ReceiveDate", ReceiveDate), new SqlParameter("@SRNO", SRNO));
             return dt;
         }
         #endregion
@@ -1886,9 +1915,11 @@ namespace GallaVex
             }
 
 
-            string query = "EXEC USP_OCTROI_BILL_FOR_FINALIZATION_NewPortal 'Octroi','" + GF.FormateDate(FromDate) + "','" + GF.FormateDate(ToDate) +
-                "','" + PartyCode + "','" + DocketNo + "','" + FinYear + "','" + hidType + "','" + RO + "','" + LO + "','" + BillType + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC USP_OCTROI_BILL_FOR_FINALIZATION_NewPortal 'Octroi',@FromDate,@ToDate" +
+                ",@PartyCode,@DocketNo,@FinYear,@hidType,@RO,@LO,@BillType";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@FromDate", GF.FormateDate(FromDate)), new SqlParameter("@ToDate", GF.FormateDate(ToDate)),
+                new SqlParameter("@PartyCode", PartyCode), new SqlParameter("@DocketNo", DocketNo), new SqlParameter("@FinYear", FinYear), new SqlParameter("@hidType", hidType),
+                new SqlParameter("@RO", RO), new SqlParameter("@LO", LO), new SqlParameter("@BillType", BillType));
             List<OctroiFinalizationBill> lstasset = DataRowToObject.CreateListFromTable<OctroiFinalizationBill>(dt);
             return lstasset;
         }
@@ -1901,22 +1932,23 @@ namespace GallaVex
             string Finalized = "";
             if (BillType == "1")
             {
-                string Query = "SELECT ISNULL(finalized,'N') as Finalized FROM lannedor_BILLMST WHERE BillNo='" + OctroiBill + "'";                
-                dt = GF.GetDataTableFromSP(Query);
+                string Query = "SELECT ISNULL(finalized,'N') as Finalized FROM lannedor_BILLMST WHERE BillNo=@OctroiBill";                
+                dt = GF.GetDataTableFromSP(Query, new SqlParameter("@OctroiBill", OctroiBill));
                 Finalized = dt.Rows[0]["finalized"].ToString();
                 if (Finalized == "N")
                 {
                     query = "UPDATE dbo.lannedor_BILLMST WITH(ROWLOCK) SET finalized ='Y'";
-                    query = query + " WHERE BillNo='" + OctroiBill + "';";
-                    query = query + " exec usp_octroibill_transaction '1','" + OctroiBill + "','" + Finyear + "','06','E'";
-                    dt1 = GF.GetDataTableFromSP(query);
+                    query = query + " WHERE BillNo=@OctroiBill;";
+                    query = query + " exec usp_octroibill_transaction '1',@OctroiBill,@Finyear,'06','E'";
+                    dt1 = GF.GetDataTableFromSP(query, new SqlParameter("@OctroiBill", OctroiBill), new SqlParameter("@Finyear", Finyear));
                 }
             }
             else
             {
-                string query1 = "exec USP_Octroi_Bill_Finalized '" + OctroiBill + "','" + Finyear + "'";
-                int id = GF.SaveRequestServices(query1.Replace("'", "''"), "Octroi_Bill_Finalized", "", "");
-                dt1 = GF.GetDataTableFromSP(query1);
+                string query1 = "exec USP_Octroi_Bill_Finalized @OctroiBill,@Finyear";
+                SqlParameter[] parameters = { new SqlParameter("@OctroiBill", OctroiBill), new SqlParameter("@Finyear", Finyear) };
+                int id = GF.SaveRequestServices(query1.Replace("'", "''"), "Octroi_Bill_Finalized", "", "", parameters);
+                dt1 = GF.GetDataTableFromSP(query1, parameters);
             }
             return dt1;
         }
@@ -1926,11 +1958,11 @@ namespace GallaVex
 
         public string Tracking_Report_Name(string Type)
         {
-            string query = "exec Tracking_Report_Name '" + Type + "'";
+            string query = "exec Tracking_Report_Name @Type";
             string Value;
             try
             {                
-                Value = Convert.ToString(GF.executeScalerQuery(query));
+                Value = Convert.ToString(GF.executeScalerQuery(query, new SqlParameter("@Type", Type)));
             }
             catch (Exception)
             {
@@ -1948,13 +1980,13 @@ namespace GallaVex
             string query = "";
             if (TYP == "PRS")
             {
-                query = "SELECT PDCNO,PDCTY,CONVERT(varchar,PDCDT,6) AS PRSDate,Manualpdcno FROM lannedor_pdchdr WHERE PDCNO='" + PRSNo + "'";
+                query = "SELECT PDCNO,PDCTY,CONVERT(varchar,PDCDT,6) AS PRSDate,Manualpdcno FROM lannedor_pdchdr WHERE PDCNO=@PRSNo";
             }
             else if (TYP == "DRS")
             {
-                query = "SELECT PDCNO,PDCTY,CONVERT(varchar,PDCDT,6) AS PRSDate,Manualpdcno FROM lannedor_pdchdr WHERE PDCNO='" + PRSNo + "'";
+                query = "SELECT PDCNO,PDCTY,CONVERT(varchar,PDCDT,6) AS PRSDate,Manualpdcno FROM lannedor_pdchdr WHERE PDCNO=@PRSNo";
             }
-            DataTable dt = GF.GetDataTableFromSP(query);
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@PRSNo", PRSNo));
             List<lannedor_pdchdr> lstwebx_pdchdr = DataRowToObject.CreateListFromTable<lannedor_pdchdr>(dt);
             return lstwebx_pdchdr;
         }
@@ -1975,8 +2007,8 @@ namespace GallaVex
         public DataTable Duplicate_ChqNO(string Chqno, string ChqDate)
         {
             DataTable Dt = new DataTable();
-            string query = "EXEC LANNEDOR_Chq_Duplicate_Check '" + Chqno + "','" + ChqDate + "'";
-            Dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC LANNEDOR_Chq_Duplicate_Check @Chqno,@ChqDate";
+            Dt = GF.GetDataTableFromSP(query, new SqlParameter("@Chqno", Chqno), new SqlParameter("@ChqDate", ChqDate));
             return Dt;
         }
         #endregion
@@ -1985,8 +2017,9 @@ namespace GallaVex
         public DataTable DR_VR_Trn_Halt(string Brcd, string Trn_date, string FIN_Start, string fin_year, string Netamt)
         {
             DataTable Dt = new DataTable();
-            string query = "exec LANNEDOR_DR_VR_Trn_Halt '" + Brcd + "','" + Trn_date + "','" + FIN_Start + "','" + fin_year + "','" + Netamt + "'";
-            Dt = GF.GetDataTableFromSP(query);
+            string query = "exec LANNEDOR_DR_VR_Trn_Halt @Brcd,@Trn_date,@FIN_Start,@fin_year,@Netamt";
+            Dt = GF.GetDataTableFromSP(query, new SqlParameter("@Brcd", Brcd), new SqlParameter("@Trn_date", Trn_date), new SqlParameter("@FIN_Start", FIN_Start),
+                new SqlParameter("@fin_year", fin_year), new SqlParameter("@Netamt", Netamt));
             return Dt;
         }
         #endregion
@@ -1994,15 +2027,15 @@ namespace GallaVex
         #region Customer Type
         public List<lannedor_CUSTHDR> GetCustmer_Type(string CUSTCD, string CUSTType)
         {
-            string query = "exec USP_GetName '" + CUSTType + "','" + CUSTCD + "' ";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_GetName @CUSTType,@CUSTCD ";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@CUSTType", CUSTType), new SqlParameter("@CUSTCD", CUSTCD));
             List<lannedor_CUSTHDR> lstCusthdr = DataRowToObject.CreateListFromTable<lannedor_CUSTHDR>(dt);
             return lstCusthdr;
         }
         public List<lannedor_CUSTHDR> GetCustmer(string CUSTCD)
         {
-            string query = "select * from lannedor_CUSTHDR where CUSTCD='" + CUSTCD + "' ";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "select * from lannedor_CUSTHDR where CUSTCD=@CUSTCD ";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@CUSTCD", CUSTCD));
             List<lannedor_CUSTHDR> lstCusthdr = DataRowToObject.CreateListFromTable<lannedor_CUSTHDR>(dt);
             return lstCusthdr;
         }
@@ -2127,9 +2160,11 @@ namespace GallaVex
             string retval = "";string query = "";
             try
             {
-                query = "exec usp_Generate_ManualAccountDetail_Ver4GST '" + NORBERIO.Classes.ExtensionMethods.ReplaceSpecialCharacters(Xml_Acccode_Details) + "','" + NORBERIO.Classes.ExtensionMethods.ReplaceSpecialCharacters(Xml_Other_Details) + "','" + NORBERIO.Classes.ExtensionMethods.ReplaceSpecialCharacters(xmlDocGSTCha) + "'";
-                int id = GF.SaveRequestServices(query.Replace("'", "''"), "InsertVoucherDetails","","");
-                retval = GF.GetDataTableFromSP(query).Rows[0][0].ToString();
+                query = "exec usp_Generate_ManualAccountDetail_Ver4GST @Xml_Acccode_Details,@Xml_Other_Details,@xmlDocGSTCha";
+                SqlParameter[] parameters = { new SqlParameter("@Xml_Acccode_Details", Xml_Acccode_Details), new SqlParameter("@Xml_Other_Details", Xml_Other_Details),
+                    new SqlParameter("@xmlDocGSTCha", xmlDocGSTCha) };
+                int id = GF.SaveRequestServices(query.Replace("'", "''"), "InsertVoucherDetails","","", parameters);
+                retval = GF.GetDataTableFromSP(query, parameters).Rows[0][0].ToString();
             }
             catch (Exception ex)
             {
@@ -2140,7 +2175,7 @@ namespace GallaVex
 
         public double VoucherDiff(string Voucherno, string Fin_Year, SqlTransaction trans)
         {
-            string query = "select sum(debit) - sum(credit) as Differance from lannedor_acctrans_" + Fin_Year + " where voucher_cancel='N' and voucherno=@Voucherno";
+            string query = "select sum(debit) - sum(credit) as Differance from " + new SqlCommandBuilder().QuoteIdentifier("lannedor_acctrans_" + Fin_Year) + " where voucher_cancel='N' and voucherno=@Voucherno";
             double Value = 0;
             try
             {

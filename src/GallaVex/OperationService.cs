@@ -2198,15 +2198,15 @@ namespace GallaVex
         #region Customer/Produce/Route/Vehicle/Driver Search
         public List<lannedor_CUSTHDR> GetCustomerListFromSearch_BranchWise(string Serach,string Location)
         {
-            string query = "exec USP_GetCustomer_BranchWise_List '" + Serach + "','1','"+ Location + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_GetCustomer_BranchWise_List @Serach,'1',@Location";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Serach", Serach), new SqlParameter("@Location", Location));
             List<lannedor_CUSTHDR> lstasset = DataRowToObject.CreateListFromTable<lannedor_CUSTHDR>(dt);
             return lstasset;
         }
         public List<lannedor_CUSTHDR> GetCustomerUserVehicleDriverListFromSearch_BranchWise(string Serach, string Type, string Location)
         {
-            string query = "exec USP_GetEmployeeUserDriverVehicleList_New_Portal_BranchWise '" + Serach + "','1','"+ Type + "','"+ Location + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_GetEmployeeUserDriverVehicleList_New_Portal_BranchWise @Serach,'1',@Type,@Location";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Serach", Serach), new SqlParameter("@Type", Type), new SqlParameter("@Location", Location));
             List<lannedor_CUSTHDR> lstasset = DataRowToObject.CreateListFromTable<lannedor_CUSTHDR>(dt);
             return lstasset;
         }
@@ -2218,8 +2218,8 @@ namespace GallaVex
             {
                 DataTable dt = new DataTable();
                 string XMLDocketCANCEL = "<root></root>";
-                string query = "EXEC USP_DOCKET_EDIT_ELIGIBLE '" + XMLDocket + "','" + XMLDocketCANCEL + "'";
-                dt = GF.GetDataTableFromSP(query);
+                string query = "EXEC USP_DOCKET_EDIT_ELIGIBLE @XMLDocket,'" + XMLDocketCANCEL + "'";
+                dt = GF.GetDataTableFromSP(query, new SqlParameter("@XMLDocket", XMLDocket));
                 retval = "Done";
                 return retval;
             }
@@ -2244,8 +2244,8 @@ namespace GallaVex
             selMasterQuery += "sourcedockno,multidelivery_yn AS flagmultidelivery,hday_appl_yn AS flaghdayadded,chrgwt as CHRGWT,ACTUWT,PKGSNO,fincmplbr,cdeldt as CDELDT,csgeaddr as CSGEADDR,CSGECD,CSGENM,CSGECity,CSGEPinCode,csgemobile,";
             selMasterQuery += "CSGNCD,CSGNNM,CSGNADDR,CSGNCity,CSGNPinCode,csgnmobile,";
             selMasterQuery += "insupl,insupldt,tot_modvat,tot_covers,ctr_no,privatemark,tpnumber";
-            selMasterQuery = selMasterQuery + " FROM lannedor_master_docket a WHERE dockno='" + dockno + "' AND docksf='.'";
-            DataTable dt = GF.GetDataTableFromSP(selMasterQuery);
+            selMasterQuery = selMasterQuery + " FROM lannedor_master_docket a WHERE dockno=@dockno AND docksf='.'";
+            DataTable dt = GF.GetDataTableFromSP(selMasterQuery, new SqlParameter("@dockno", dockno));
             List<OBLELIN.Models.LanneDor_Master_Docket> lstcyg_docket = DataRowToObject.CreateListFromTable<OBLELIN.Models.LanneDor_Master_Docket>(dt);
             return lstcyg_docket;
         }
@@ -2255,8 +2255,8 @@ namespace GallaVex
             string selInvDet;
             selInvDet = "SELECT srno,invno as INVNO,invdt AS INVDT,CONVERT(NUMERIC(12),declval) AS DECLVAL,";
             selInvDet += "CONVERT(NUMERIC(12),pkgsno) AS PKGSNO,CONVERT(NUMERIC(12),actuwt) AS ACTUWT,vol_l as VOL_L,";
-            selInvDet = selInvDet + "vol_b as VOL_B,vol_h as VOL_H,tot_cft as vol_cft,Part_No FROM lannedor_master_docket_invoice WHERE dockno='" + dockno + "'";
-            DataTable dt = GF.GetDataTableFromSP(selInvDet);
+            selInvDet = selInvDet + "vol_b as VOL_B,vol_h as VOL_H,tot_cft as vol_cft,Part_No FROM lannedor_master_docket_invoice WHERE dockno=@dockno";
+            DataTable dt = GF.GetDataTableFromSP(selInvDet, new SqlParameter("@dockno", dockno));
             List<OBLELIN.Models.LanneDor_Master_Docket_Invoice> lstcyg_dockInvoice = DataRowToObject.CreateListFromTable<OBLELIN.Models.LanneDor_Master_Docket_Invoice>(dt);
             return lstcyg_dockInvoice;
         }
@@ -2265,12 +2265,12 @@ namespace GallaVex
         {
             string selectquerycharges;
             selectquerycharges = "SELECT edd='',billedat='',staxregno='',stax_paidby='',codamt=0,FOV as FOVCalculated,KKCessRate as KKCRate,ISNULL(KKCess,0) as KKCAmount,* FROM lannedor_master_docket_charges";
-            selectquerycharges = selectquerycharges + " WHERE dockno='" + dockno + "'";
-            DataTable dtcharges =GF.GetDataTableFromSP(selectquerycharges);
+            selectquerycharges = selectquerycharges + " WHERE dockno=@dockno";
+            DataTable dtcharges =GF.GetDataTableFromSP(selectquerycharges, new SqlParameter("@dockno", dockno));
 
             selectquerycharges = "SELECT CONVERT(VARCHAR,cdeldt,103) AS edd,fincmplbr AS billedat,stax_regno AS staxregno,stax_paidby,";
-            selectquerycharges = selectquerycharges + "codamt FROM lannedor_master_docket WHERE dockno='" + dockno + "' AND docksf='.'";            
-            DataRow dtrcharges = GF.GetDataTableFromSP(selectquerycharges).Rows[0];
+            selectquerycharges = selectquerycharges + "codamt FROM lannedor_master_docket WHERE dockno=@dockno AND docksf='.'";            
+            DataRow dtrcharges = GF.GetDataTableFromSP(selectquerycharges, new SqlParameter("@dockno", dockno)).Rows[0];
 
             dtcharges.Rows[0]["codamt"] = dtrcharges["codamt"].ToString();
             dtcharges.Rows[0]["edd"] = dtrcharges["edd"].ToString();
@@ -2302,16 +2302,18 @@ namespace GallaVex
 
         public List<lannedor_THC_SUMMARY> GetTHCEditList(string FromDate, string ToDate, string THCNo, string FinYear, string Type)
         {
-            string query = "EXEC USP_THC_Financial_Edit_Data '" + FromDate + "','" + ToDate + "','" + THCNo + "','" + FinYear + "','"+ Type + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC USP_THC_Financial_Edit_Data @FromDate,@ToDate,@THCNo,@FinYear,@Type";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@FromDate", FromDate), new SqlParameter("@ToDate", ToDate), new SqlParameter("@THCNo", THCNo),
+                new SqlParameter("@FinYear", FinYear), new SqlParameter("@Type", Type));
             List<lannedor_THC_SUMMARY> lstThcSummary = DataRowToObject.CreateListFromTable<lannedor_THC_SUMMARY>(dt);
             return lstThcSummary;
         }
 
         public List<lannedor_THC_SUMMARY> GetPDCEditList(string FromDate, string ToDate, string THCNo, string FinYear, string Type, string BaseLocationCode)
         {
-            string query = "EXEC USP_PDC_Financial_Edit_Data_NewPortal '" + FromDate + "','" + ToDate + "','" + THCNo + "','" + FinYear + "','" + Type + "','"+ BaseLocationCode + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC USP_PDC_Financial_Edit_Data_NewPortal @FromDate,@ToDate,@THCNo,@FinYear,@Type,@BaseLocationCode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@FromDate", FromDate), new SqlParameter("@ToDate", ToDate), new SqlParameter("@THCNo", THCNo),
+                new SqlParameter("@FinYear", FinYear), new SqlParameter("@Type", Type), new SqlParameter("@BaseLocationCode", BaseLocationCode));
             List<lannedor_THC_SUMMARY> lstThcSummary = DataRowToObject.CreateListFromTable<lannedor_THC_SUMMARY>(dt);
             return lstThcSummary;
         }
@@ -2319,8 +2321,8 @@ namespace GallaVex
         public List<lannedor_THC_SUMMARY> GetTHCEditDetail(string THCNo)
         {
             string query = "select thcno as THCNO,pcamt,ADVAMT,fincmplbr,balamtbrcd,FinStatus,routecd,Isnull(Financial_Edit,'') AS Financial_Edit,CONTTYP,CONTTYP_Name =Isnull((select CodeId+' : '+CodeDesc ";
-            query = query + " from Lannedor_Master_General where CodeType='VCTYP' and CodeID=CONTTYP),'') from lannedor_THC_SUMMARY where thcno='" + THCNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            query = query + " from Lannedor_Master_General where CodeType='VCTYP' and CodeID=CONTTYP),'') from lannedor_THC_SUMMARY where thcno=@THCNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@THCNo", THCNo));
             List<lannedor_THC_SUMMARY> lstThcSummary = DataRowToObject.CreateListFromTable<lannedor_THC_SUMMARY>(dt);
             return lstThcSummary;
         }
@@ -2329,8 +2331,8 @@ namespace GallaVex
         {
             string query = "Select PDCNo as THCNO,fincmplbr,balamtbrcd,isnull(PDC_AMT,0) as pcamt,ISNULL(ADVAMT,0) as ADVAMT,isnull(BALAMT,0) as BALAMT,FinStatus,Isnull(Financial_Edit,'') AS Financial_Edit,";
             query += " CONTTYP,CONTTYP_Name =Isnull((select CodeId+' : '+CodeDesc from Lannedor_Master_General where CodeType='VCTYP' and CodeID=CONTTYP),''),vehno ";
-            query = query + " from lannedor_PDCHDR where pdcno='" + THCNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            query = query + " from lannedor_PDCHDR where pdcno=@THCNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@THCNo", THCNo));
             List<lannedor_THC_SUMMARY> lstThcSummary = DataRowToObject.CreateListFromTable<lannedor_THC_SUMMARY>(dt);
             return lstThcSummary;
         }
@@ -2339,8 +2341,8 @@ namespace GallaVex
         {
             string C = "0.00";
             string Query;
-            Query = "select top 1 STDAMT=isnull(std_contamt,0.00) from lannedor_rutmas With(NOLOCK) where rutcd='" + RouteCode + "'";
-            DataTable dt = GF.GetDataTableFromSP(Query);
+            Query = "select top 1 STDAMT=isnull(std_contamt,0.00) from lannedor_rutmas With(NOLOCK) where rutcd=@RouteCode";
+            DataTable dt = GF.GetDataTableFromSP(Query, new SqlParameter("@RouteCode", RouteCode));
             if (dt.Rows.Count > 0)
             {
                 C = dt.Rows[0]["STDAMT"].ToString();
@@ -2351,8 +2353,8 @@ namespace GallaVex
 
         public List<lannedor_THC_SUMMARY> GetTHCCharge(string THCNo)
         {
-            string query = "EXEC LannedorNet_THC_ChargeDET_Edit 'GE','" + THCNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC LannedorNet_THC_ChargeDET_Edit 'GE',@THCNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@THCNo", THCNo));
             List<lannedor_THC_SUMMARY> lstThcSummary = DataRowToObject.CreateListFromTable<lannedor_THC_SUMMARY>(dt);
             return lstThcSummary;
         }
@@ -2398,14 +2400,16 @@ namespace GallaVex
 
         public DataTable PRSArrivalList(string fromdt, string todt, string DocNo, string UnloadBy, string RateType, string BaseLocationCode)
         {
-            string query = "EXEC Usp_Get_PRSArrivalList '" + DocNo + "','" + fromdt + "','" + todt + "','" + UnloadBy + "','" + RateType + "','" + BaseLocationCode + "'";
-            return GF.GetDataTableFromSP(query);
+            string query = "EXEC Usp_Get_PRSArrivalList @DocNo,@fromdt,@todt,@UnloadBy,@RateType,@BaseLocationCode";
+            return GF.GetDataTableFromSP(query, new SqlParameter("@DocNo", DocNo), new SqlParameter("@fromdt", fromdt), new SqlParameter("@todt", todt),
+                new SqlParameter("@UnloadBy", UnloadBy), new SqlParameter("@RateType", RateType), new SqlParameter("@BaseLocationCode", BaseLocationCode));
         }
 
         public List<PRSArrivalsDetailViewModel> GetPDCDetailsObject(string PDCNO, string RateType, string UnloadBy, string BaseLocationCode)
         {
-            string query = "exec USP_GetPDC_Details '" + PDCNO + "','" + RateType + "','"+ UnloadBy + "','"+ BaseLocationCode + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_GetPDC_Details @PDCNO,@RateType,@UnloadBy,@BaseLocationCode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@PDCNO", PDCNO), new SqlParameter("@RateType", RateType), new SqlParameter("@UnloadBy", UnloadBy),
+                new SqlParameter("@BaseLocationCode", BaseLocationCode));
             List<PRSArrivalsDetailViewModel> lstPRSArrivalsDetailViewModel = DataRowToObject.CreateListFromTable<PRSArrivalsDetailViewModel>(dt);
             return lstPRSArrivalsDetailViewModel;
         }
@@ -2422,34 +2426,40 @@ namespace GallaVex
                     PRSAVM.PAVM.LoadingCharge = PRSAVM.PAVM.MaxLimit;
                 }
             }
-            string query = "exec USP_UpdatePDC_Details '" + PRS_DETAILS + "','" + PRSAVM.PAVM.PDCNO + "','" + PRSAVM.PAVM.RateType + "','" + PRSAVM.PAVM.UnloadBy + "','" + PRSAVM.PAVM.LoadingCharge + "','" + PRSAVM.PAVM.Rate + "','" + PRSAVM.PAVM.ArrivalDT + "','"+ UserId + "','"+PRSAVM.PAVM.VendorCode_new+"','"+PRSAVM.PAVM.VendorName_new+"'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "UpdatePRSArrival", "", "");
-            return GF.GetDataSetFromSP(query);
+            string query = "exec USP_UpdatePDC_Details @PRS_DETAILS,@PDCNO,@RateType,@UnloadBy,@LoadingCharge,@Rate,@ArrivalDT,@UserId,@VendorCode_new,@VendorName_new";
+            SqlParameter[] parameters = { new SqlParameter("@PRS_DETAILS", PRS_DETAILS), new SqlParameter("@PDCNO", PRSAVM.PAVM.PDCNO), new SqlParameter("@RateType", PRSAVM.PAVM.RateType),
+                new SqlParameter("@UnloadBy", PRSAVM.PAVM.UnloadBy), new SqlParameter("@LoadingCharge", PRSAVM.PAVM.LoadingCharge), new SqlParameter("@Rate", PRSAVM.PAVM.Rate),
+                new SqlParameter("@ArrivalDT", PRSAVM.PAVM.ArrivalDT), new SqlParameter("@UserId", UserId), new SqlParameter("@VendorCode_new", PRSAVM.PAVM.VendorCode_new),
+                new SqlParameter("@VendorName_new", PRSAVM.PAVM.VendorName_new) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "UpdatePRSArrival", "", "", parameters);
+            return GF.GetDataSetFromSP(query, parameters);
         }
         #endregion
 
         #region PO GRN GENERATION
         public List<GallaVex.ViewModels.POGRNGenerationDetails> GetPOGRNGeneration(FuelBillEntyQuery FBE, string CompanyCode)
         {
-            string query = "EXEC USP_DOCUMENT_FOR_GRN_GENERATION '" + GF.FormateDate(FBE.FromDate) + "','" + GF.FormateDate(FBE.ToDate) + "','" + FBE.RegionCode + "'," +
-                "'" + FBE.LocationCode + "','" + FBE.VehicleNo + "','" + "" + "','" + FBE.VendorCode + "','" + FBE.MatCat + "','" + CompanyCode.ToString() + "','PO'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC USP_DOCUMENT_FOR_GRN_GENERATION @FromDate,@ToDate,@RegionCode," +
+                "@LocationCode,@VehicleNo,'" + "" + "',@VendorCode,@MatCat,@CompanyCode,'PO'";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@FromDate", GF.FormateDate(FBE.FromDate)), new SqlParameter("@ToDate", GF.FormateDate(FBE.ToDate)),
+                new SqlParameter("@RegionCode", FBE.RegionCode), new SqlParameter("@LocationCode", FBE.LocationCode), new SqlParameter("@VehicleNo", FBE.VehicleNo),
+                new SqlParameter("@VendorCode", FBE.VendorCode), new SqlParameter("@MatCat", FBE.MatCat), new SqlParameter("@CompanyCode", CompanyCode.ToString()));
             List<GallaVex.ViewModels.POGRNGenerationDetails> lstFuelBillEntry = DataRowToObject.CreateListFromTable<GallaVex.ViewModels.POGRNGenerationDetails>(dt);
             return lstFuelBillEntry;
         }
 
         public List<GallaVex.ViewModels.POGRNGenerationDetails> GetGRNGenerationDetails(string PONo)
         {
-            string query = "EXEC USP_GENERAL_PO_LIST_FOR_GRN_Ver1 '" + PONo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC USP_GENERAL_PO_LIST_FOR_GRN_Ver1 @PONo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@PONo", PONo));
             List<GallaVex.ViewModels.POGRNGenerationDetails> lstFuelBillEntry = DataRowToObject.CreateListFromTable<GallaVex.ViewModels.POGRNGenerationDetails>(dt);
             return lstFuelBillEntry;
         }
 
         public string CheckTyreNowithManufacturer(string TyreNo,string MFGID)
         {
-            string query = "EXEC USP_CheckTyreNowithManufacturer '" + TyreNo + "','"+ MFGID + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC USP_CheckTyreNowithManufacturer @TyreNo,@MFGID";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@TyreNo", TyreNo), new SqlParameter("@MFGID", MFGID));
             return dt.Rows[0][0].ToString();
         }
         #endregion
@@ -2465,42 +2475,49 @@ namespace GallaVex
 
         public List<GallaVex.ViewModels.POBillEntry> GRNGenerationReAssignList(FuelBillEntyQuery FBE)
         {
-            string query = "exec Usp_GRN_GenerationReAssignList '" + FBE.DocumentNo + "','" + FBE.ITEMCODE + "','" + GF.FormateDate(FBE.FromDate) +
-                "','" + GF.FormateDate(FBE.ToDate) +"','"+ FBE.LocCode +  "'";
-            DataTable dt = GF.getdatetablefromQuery(query);
+            string query = "exec Usp_GRN_GenerationReAssignList @DocumentNo,@ITEMCODE,@FromDate," +
+                "@ToDate,@LocCode";
+            DataTable dt = GF.getdatetablefromQuery(query, new SqlParameter("@DocumentNo", FBE.DocumentNo), new SqlParameter("@ITEMCODE", FBE.ITEMCODE),
+                new SqlParameter("@FromDate", GF.FormateDate(FBE.FromDate)), new SqlParameter("@ToDate", GF.FormateDate(FBE.ToDate)), new SqlParameter("@LocCode", FBE.LocCode));
             List<GallaVex.ViewModels.POBillEntry> lstFuelBillEntry = DataRowToObject.CreateListFromTable<GallaVex.ViewModels.POBillEntry>(dt);
             return lstFuelBillEntry;
         }
 
         public DataTable InsertGRNGenerationReAssign(string XML1,string BaseLocationCode,string UserName,string Baseyear,string SKUID)
         {
-            string query = "exec Usp_Insert_GRNGenerationReAssign '" + XML1 + "','" + BaseLocationCode + "','" + UserName + "','" + Baseyear + "','" + SKUID + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "InsertGRNGenerationReAssign", "", "");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec Usp_Insert_GRNGenerationReAssign @XML1,@BaseLocationCode,@UserName,@Baseyear,@SKUID";
+            SqlParameter[] parameters = { new SqlParameter("@XML1", XML1), new SqlParameter("@BaseLocationCode", BaseLocationCode), new SqlParameter("@UserName", UserName),
+                new SqlParameter("@Baseyear", Baseyear), new SqlParameter("@SKUID", SKUID) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "InsertGRNGenerationReAssign", "", "", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
 
         public List<GallaVex.ViewModels.POBillEntry> GetGRNGenerationList(FuelBillEntyQuery FBE)
         {
-            string query = "EXEC Usp_GRN_GenerationAssignList '"+ FBE.VehicleNo +"', '"+ FBE.VendorCode  +"',  '" + GF.FormateDate(FBE.FromDate) +
-                "','" + GF.FormateDate(FBE.ToDate) +"','"+ FBE.Location + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC Usp_GRN_GenerationAssignList @VehicleNo, @VendorCode,  @FromDate," +
+                "@ToDate,@Location";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@VehicleNo", FBE.VehicleNo), new SqlParameter("@VendorCode", FBE.VendorCode),
+                new SqlParameter("@FromDate", GF.FormateDate(FBE.FromDate)), new SqlParameter("@ToDate", GF.FormateDate(FBE.ToDate)), new SqlParameter("@Location", FBE.Location));
             List<GallaVex.ViewModels.POBillEntry> lstFuelBillEntry = DataRowToObject.CreateListFromTable<GallaVex.ViewModels.POBillEntry>(dt);
             return lstFuelBillEntry;
         }
 
         public DataTable InsertGRNGenerationAssign(string XML1, string BaseLocationCode, string UserName, string Baseyear, string SKUID)
         {
-            string query = "exec Usp_Insert_GRNGenerationAssign '" + XML1 + "','" + BaseLocationCode + "','" + UserName + "','" + Baseyear + "','" + SKUID + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "InsertGRNGenerationAssign", "", "");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec Usp_Insert_GRNGenerationAssign @XML1,@BaseLocationCode,@UserName,@Baseyear,@SKUID";
+            SqlParameter[] parameters = { new SqlParameter("@XML1", XML1), new SqlParameter("@BaseLocationCode", BaseLocationCode), new SqlParameter("@UserName", UserName),
+                new SqlParameter("@Baseyear", Baseyear), new SqlParameter("@SKUID", SKUID) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "InsertGRNGenerationAssign", "", "", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
 
         public List<OBLELIN_FixAssetType> Get_GRNASSIGNREASSIGNVIEWPRINPrintListView(string DocumentNo,string FromDate,string ToDate,string TYPE)
         {
-            string query = "exec USP_GetGRNASSIGNREASSIGNVIEWPRINT '" + DocumentNo + "','" + FromDate + "','" + ToDate +"','"+TYPE+"'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_GetGRNASSIGNREASSIGNVIEWPRINT @DocumentNo,@FromDate,@ToDate,@TYPE";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@DocumentNo", DocumentNo), new SqlParameter("@FromDate", FromDate), new SqlParameter("@ToDate", ToDate),
+                new SqlParameter("@TYPE", TYPE));
             List<OBLELIN_FixAssetType> lstcyg_dockassest = DataRowToObject.CreateListFromTable<OBLELIN_FixAssetType>(dt);
             return lstcyg_dockassest;
         }
@@ -2512,16 +2529,16 @@ namespace GallaVex
         {
 
             DataTable dt = new DataTable();
-            string query = "EXEC USP_FixAsset_PO_AdvancePayment_List '" + FromDate + "','" + ToDate + "','" + PONo + "'";
-            dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC USP_FixAsset_PO_AdvancePayment_List @FromDate,@ToDate,@PONo";
+            dt = GF.GetDataTableFromSP(query, new SqlParameter("@FromDate", FromDate), new SqlParameter("@ToDate", ToDate), new SqlParameter("@PONo", PONo));
             return dt;
 
         }
 
         public DataTable ChecPONo(string PoNo)
         {
-            string query = "exec USP_CheckPONo_For_Advance_Payment '" + PoNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_CheckPONo_For_Advance_Payment @PoNo";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@PoNo", PoNo));
             return dt;
         }
 
@@ -2531,11 +2548,16 @@ namespace GallaVex
                                                                        string BankLedger, string CashLedger, string BaseUserName, string BaseFinYear, string XML_Chq_Det)
         {
 
-            string query = "exec sp_Insert_PurchseOrderDetail_For_Advance_Payment '" + pocode + "','" + PO_AMOUNT + "','" + PO_advamt + "','" + pendamt + "','" +
-                        ChequeAmount + "','" + CashAmount + "','" + ChequeDate + "','" + PaymentMode + "','" + ChequeNo + "','" + BankLedger + "','" +
-                        CashLedger + "','" + BaseUserName + "','" + BaseFinYear + "','" + XML_Chq_Det + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "sp_Insert_PurchseOrderDetail_For_Advance_Payment", "", "");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec sp_Insert_PurchseOrderDetail_For_Advance_Payment @pocode,@PO_AMOUNT,@PO_advamt,@pendamt," +
+                        "@ChequeAmount,@CashAmount,@ChequeDate,@PaymentMode,@ChequeNo,@BankLedger," +
+                        "@CashLedger,@BaseUserName,@BaseFinYear,@XML_Chq_Det";
+            SqlParameter[] parameters = { new SqlParameter("@pocode", pocode), new SqlParameter("@PO_AMOUNT", PO_AMOUNT), new SqlParameter("@PO_advamt", PO_advamt),
+                new SqlParameter("@pendamt", pendamt), new SqlParameter("@ChequeAmount", ChequeAmount), new SqlParameter("@CashAmount", CashAmount),
+                new SqlParameter("@ChequeDate", ChequeDate), new SqlParameter("@PaymentMode", PaymentMode), new SqlParameter("@ChequeNo", ChequeNo),
+                new SqlParameter("@BankLedger", BankLedger), new SqlParameter("@CashLedger", CashLedger), new SqlParameter("@BaseUserName", BaseUserName),
+                new SqlParameter("@BaseFinYear", BaseFinYear), new SqlParameter("@XML_Chq_Det", XML_Chq_Det) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "sp_Insert_PurchseOrderDetail_For_Advance_Payment", "", "", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
 
         }
@@ -2545,8 +2567,9 @@ namespace GallaVex
         #region PDC Rate Per Gram
         public DataTable GetPDCRatePerGram(string BranchCode, string VehicleType, string UserName, string PDCType)
         {
-            string query = "EXEC USP_GetPDCRatePerGram  '" + BranchCode + "','" + VehicleType + "','" + UserName + "','" + PDCType + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC USP_GetPDCRatePerGram  @BranchCode,@VehicleType,@UserName,@PDCType";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@BranchCode", BranchCode), new SqlParameter("@VehicleType", VehicleType), new SqlParameter("@UserName", UserName),
+                new SqlParameter("@PDCType", PDCType));
             return dt;
         }
         #endregion
@@ -2555,19 +2578,23 @@ namespace GallaVex
 
         public DataTable GetPRQHistoryDT(string FromDate, string ToDate, string PRQNo, string CustCode, string Driver, string Super, string LocCode, string Status, string CompanyCode, string Type)
         {
-            string query = "exec [USP_GetStatusList] '" + FromDate + "','" + ToDate + "','" + PRQNo + "','" + CustCode + "','"
-               + Driver + "','" + Super + "','" + LocCode + "','" + Status + "','" + CompanyCode + "','"+ Type + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [USP_GetStatusList] @FromDate,@ToDate,@PRQNo,@CustCode,"
+               + "@Driver,@Super,@LocCode,@Status,@CompanyCode,@Type";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@FromDate", FromDate), new SqlParameter("@ToDate", ToDate), new SqlParameter("@PRQNo", PRQNo),
+                new SqlParameter("@CustCode", CustCode), new SqlParameter("@Driver", Driver), new SqlParameter("@Super", Super), new SqlParameter("@LocCode", LocCode),
+                new SqlParameter("@Status", Status), new SqlParameter("@CompanyCode", CompanyCode), new SqlParameter("@Type", Type));
             return dt;
 
         }
 
         public DataTable SubmitPRQ(string XML, string FinYear, string UserName, string CompanyCode, string BRCD, string Type)
         {
-            string query = "exec USP_QUICK_DOCKET_ENTRY_NewPortal '" + XML + "','" + FinYear + "','" + UserName + "','" + CompanyCode +
-                "','" + BRCD + "','"+ Type + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "SubmitPRQ", "", "");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_QUICK_DOCKET_ENTRY_NewPortal @XML,@FinYear,@UserName,@CompanyCode," +
+                "@BRCD,@Type";
+            SqlParameter[] parameters = { new SqlParameter("@XML", XML), new SqlParameter("@FinYear", FinYear), new SqlParameter("@UserName", UserName),
+                new SqlParameter("@CompanyCode", CompanyCode), new SqlParameter("@BRCD", BRCD), new SqlParameter("@Type", Type) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "SubmitPRQ", "", "", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
 
@@ -2576,16 +2603,19 @@ namespace GallaVex
         #region
         public DataTable SubmitPRQRequest(string xmlDoc1, string BRCD, string UserName, string FinYear,string Type)
         {
-            string query = "EXEC Usp_Submit_Pickup_Request_FromPortal '"+ xmlDoc1 +"','"+BRCD+"','"+ UserName + "','"+ FinYear + "','"+ Type + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "SubmitPRQRequest", "", "");
-            DataTable dt = GF.GetDataSetFromSP(query).Tables[0];
+            string query = "EXEC Usp_Submit_Pickup_Request_FromPortal @xmlDoc1,@BRCD,@UserName,@FinYear,@Type";
+            SqlParameter[] parameters = { new SqlParameter("@xmlDoc1", xmlDoc1), new SqlParameter("@BRCD", BRCD), new SqlParameter("@UserName", UserName),
+                new SqlParameter("@FinYear", FinYear), new SqlParameter("@Type", Type) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "SubmitPRQRequest", "", "", parameters);
+            DataTable dt = GF.GetDataSetFromSP(query, parameters).Tables[0];
             return dt;
         }
 
         public DataTable GetOriginStateCodeDocket(string Paybase, string ORGNCD, string PartyCode, string DestCD, string UserName ,string Location)
         {
-            string query = "EXEC USP_GetOrigineStateCode_docket '" + Paybase + "','"+ ORGNCD + "','"+ PartyCode + "','"+ DestCD + "','"+ UserName + "','"+ Location + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC USP_GetOrigineStateCode_docket @Paybase,@ORGNCD,@PartyCode,@DestCD,@UserName,@Location";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@Paybase", Paybase), new SqlParameter("@ORGNCD", ORGNCD), new SqlParameter("@PartyCode", PartyCode),
+                new SqlParameter("@DestCD", DestCD), new SqlParameter("@UserName", UserName), new SqlParameter("@Location", Location));
             return dt;
         }
         #endregion
@@ -2593,8 +2623,8 @@ namespace GallaVex
         #region Debit Note
         public List<GallaVex.Models.lannedor_BILLMST> GetBillForDebitNote(string vendorCode)
         {
-            string query = "exec usp_GetListOfBill_Generate_DebitNote '" + vendorCode + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec usp_GetListOfBill_Generate_DebitNote @vendorCode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@vendorCode", vendorCode));
             List<GallaVex.Models.lannedor_BILLMST> lstwebx_BILLMST = DataRowToObject.CreateListFromTable<GallaVex.Models.lannedor_BILLMST>(dt);
             return lstwebx_BILLMST;
         }
@@ -2605,9 +2635,11 @@ namespace GallaVex
             string retval = ""; string query = "";
             try
             {
-                query = "exec usp_OBLELIN_CRDR_Insert '" + NORBERIO.Classes.ExtensionMethods.ReplaceSpecialCharacters(Xml_Mst_Details) + "','" + NORBERIO.Classes.ExtensionMethods.ReplaceSpecialCharacters(Xml_Det_Details) + "','" + NORBERIO.Classes.ExtensionMethods.ReplaceSpecialCharacters(xmlDocGSTCha) + "'";
-                int id = GF.SaveRequestServices(query.Replace("'", "''"), "InsertDebitNoteDetails","","");
-                retval = GF.GetDataTableFromSP(query).Rows[0][0].ToString();
+                query = "exec usp_OBLELIN_CRDR_Insert @Xml_Mst_Details,@Xml_Det_Details,@xmlDocGSTCha";
+                SqlParameter[] parameters = { new SqlParameter("@Xml_Mst_Details", Xml_Mst_Details), new SqlParameter("@Xml_Det_Details", Xml_Det_Details),
+                    new SqlParameter("@xmlDocGSTCha", xmlDocGSTCha) };
+                int id = GF.SaveRequestServices(query.Replace("'", "''"), "InsertDebitNoteDetails","","", parameters);
+                retval = GF.GetDataTableFromSP(query, parameters).Rows[0][0].ToString();
             }
             catch (Exception ex)
             {
@@ -2624,9 +2656,10 @@ namespace GallaVex
             string query = "";
             try
             {
-                query = "EXEC USP_DocketHOVerify '"+ DocumentNo +"','"+ BaseUserName +"'";
-                int id = GF.SaveRequestServices(query.Replace("'", "''"), "DocketHOVerifyDetails", "", "");
-                DataTable dt = GF.GetDataTableFromSP(query);
+                query = "EXEC USP_DocketHOVerify @DocumentNo,@BaseUserName";
+                SqlParameter[] parameters = { new SqlParameter("@DocumentNo", DocumentNo), new SqlParameter("@BaseUserName", BaseUserName) };
+                int id = GF.SaveRequestServices(query.Replace("'", "''"), "DocketHOVerifyDetails", "", "", parameters);
+                DataTable dt = GF.GetDataTableFromSP(query, parameters);
                 return dt;
             }
             catch (Exception ex)
@@ -2637,9 +2670,10 @@ namespace GallaVex
 
         public List<OBLELIN.Models.LanneDor_Master_Docket> GetDocketForHOVerification(BillingFilterViewModel model)
         {
-            string query = "EXEC USP_GetCustomerWiseDocketForVerification '" + model.FromDate.ToString("dd MMM yyyy") + "','" + model.ToDate.ToString("dd MMM yyyy") +
-                "','" + model.BillingParty + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "EXEC USP_GetCustomerWiseDocketForVerification @FromDate,@ToDate" +
+                ",@BillingParty";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@FromDate", model.FromDate.ToString("dd MMM yyyy")), new SqlParameter("@ToDate", model.ToDate.ToString("dd MMM yyyy")),
+                new SqlParameter("@BillingParty", model.BillingParty));
             List<OBLELIN.Models.LanneDor_Master_Docket> lstasset = DataRowToObject.CreateListFromTable<OBLELIN.Models.LanneDor_Master_Docket>(dt);
             return lstasset;
         }
@@ -2650,9 +2684,11 @@ namespace GallaVex
 
         public DataTable Internal_Movement_Insert(string XML1, string BRCD,string UserName, string basefinyear, string BaseCompanyCode)
         {
-            string query = "exec Usp_Internal_Movement_Insert '" + XML1 + "','"+ BRCD + "','"+ UserName + "','"+ basefinyear + "','"+ BaseCompanyCode + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "Internal_Movement", "", "");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec Usp_Internal_Movement_Insert @XML1,@BRCD,@UserName,@basefinyear,@BaseCompanyCode";
+            SqlParameter[] parameters = { new SqlParameter("@XML1", XML1), new SqlParameter("@BRCD", BRCD), new SqlParameter("@UserName", UserName),
+                new SqlParameter("@basefinyear", basefinyear), new SqlParameter("@BaseCompanyCode", BaseCompanyCode) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "Internal_Movement", "", "", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
 
@@ -2662,17 +2698,20 @@ namespace GallaVex
 
         public DataSet SubmitHoldDocketSeries(string PRQXML, string QuickDocketXML, string BRCD, string UserName, string FinYear, string CompanyCode, string Type)
         {
-            string query = "EXEC Usp_Submit_Hold_Docket_Series_FromPortal '" + PRQXML + "','"+ QuickDocketXML + "','"+ BRCD + "','"+ UserName + "','"+ FinYear + "','"+ CompanyCode + "','"+ Type + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "SubmitHoldDocketSeries", "", "");
-            DataSet ds = GF.GetDataSetFromSP(query);
+            string query = "EXEC Usp_Submit_Hold_Docket_Series_FromPortal @PRQXML,@QuickDocketXML,@BRCD,@UserName,@FinYear,@CompanyCode,@Type";
+            SqlParameter[] parameters = { new SqlParameter("@PRQXML", PRQXML), new SqlParameter("@QuickDocketXML", QuickDocketXML), new SqlParameter("@BRCD", BRCD),
+                new SqlParameter("@UserName", UserName), new SqlParameter("@FinYear", FinYear), new SqlParameter("@CompanyCode", CompanyCode), new SqlParameter("@Type", Type) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "SubmitHoldDocketSeries", "", "", parameters);
+            DataSet ds = GF.GetDataSetFromSP(query, parameters);
             return ds;
         }
 
         public DataSet GetRebookDocketDetails(string DockNo, string BranchType)
         {
-            string query = "EXEC USP_GetRebookDocketDetails '" + DockNo + "','" + BranchType + "'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "GetRebookDocketDetails", "", "");
-            DataSet ds = GF.GetDataSetFromSP(query);
+            string query = "EXEC USP_GetRebookDocketDetails @DockNo,@BranchType";
+            SqlParameter[] parameters = { new SqlParameter("@DockNo", DockNo), new SqlParameter("@BranchType", BranchType) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "GetRebookDocketDetails", "", "", parameters);
+            DataSet ds = GF.GetDataSetFromSP(query, parameters);
             return ds;
         }
         #endregion
@@ -2717,10 +2756,12 @@ namespace GallaVex
 
         public List<LanneDor_Master_Docket_List> GetEDocketApprovedList(LanneDor_Master_Docket_List WMD, string Location,string BaseUserName)
         {
-            string query = "exec USP_EDocketApprovedList '" + GF.FormateDate(Convert.ToDateTime(WMD.FromDate)) +
-                "','" + GF.FormateDate(Convert.ToDateTime(WMD.ToDate)) + "','" + WMD.DOCKNO + "','" + WMD.PARTY_CODE + "','"+ Location
-                +"','"+ BaseUserName +"'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_EDocketApprovedList @FromDate," +
+                "@ToDate,@DOCKNO,@PARTY_CODE,@Location"
+                +",@BaseUserName";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@FromDate", GF.FormateDate(Convert.ToDateTime(WMD.FromDate))),
+                new SqlParameter("@ToDate", GF.FormateDate(Convert.ToDateTime(WMD.ToDate))), new SqlParameter("@DOCKNO", WMD.DOCKNO), new SqlParameter("@PARTY_CODE", WMD.PARTY_CODE),
+                new SqlParameter("@Location", Location), new SqlParameter("@BaseUserName", BaseUserName));
             List<LanneDor_Master_Docket_List> lstguid = DataRowToObject.CreateListFromTable<LanneDor_Master_Docket_List>(dt);
             return lstguid;
         }
@@ -2728,8 +2769,9 @@ namespace GallaVex
         public string EDocketApprovedNO(string dockno, string Username, string type, string CancelComment)
         {
             string res = "";
-            string query = "exec USP_Update_EDocketApproved '" + dockno + "','" + Username + "','" + CancelComment + "','" + type + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_Update_EDocketApproved @dockno,@Username,@CancelComment,@type";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@dockno", dockno), new SqlParameter("@Username", Username), new SqlParameter("@CancelComment", CancelComment),
+                new SqlParameter("@type", type));
             res = dt.Rows[0][0].ToString();
             return res;
         }
@@ -2739,9 +2781,10 @@ namespace GallaVex
 
         public DataTable GetEDocketCompletionListDT(string FromDate, string ToDate, string DOCKNO, string PARTY_CODE, string BaseLocationCode, string BaseCompanyCode)
         {
-            string query = "exec [USP_GetEDocketStatusList] '" + FromDate + "','" + ToDate + "','" + DOCKNO + "','" + PARTY_CODE +
-                "','" + BaseLocationCode +"','" + BaseCompanyCode + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec [USP_GetEDocketStatusList] @FromDate,@ToDate,@DOCKNO,@PARTY_CODE," +
+                "@BaseLocationCode,@BaseCompanyCode";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@FromDate", FromDate), new SqlParameter("@ToDate", ToDate), new SqlParameter("@DOCKNO", DOCKNO),
+                new SqlParameter("@PARTY_CODE", PARTY_CODE), new SqlParameter("@BaseLocationCode", BaseLocationCode), new SqlParameter("@BaseCompanyCode", BaseCompanyCode));
             return dt;
         }
         #endregion
@@ -2750,9 +2793,10 @@ namespace GallaVex
 
         public List<LanneDor_Master_Docket_List> EDocketViewList(LanneDor_Master_Docket_List WMD, string Location)
         {
-            string query = "exec USP_EDocketViewPrintList '" + GF.FormateDate(Convert.ToDateTime(WMD.FromDate)) +
-                "','" + GF.FormateDate(Convert.ToDateTime(WMD.ToDate)) + "','" + WMD.DOCKNO + "'";
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "exec USP_EDocketViewPrintList @FromDate," +
+                "@ToDate,@DOCKNO";
+            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@FromDate", GF.FormateDate(Convert.ToDateTime(WMD.FromDate))),
+                new SqlParameter("@ToDate", GF.FormateDate(Convert.ToDateTime(WMD.ToDate))), new SqlParameter("@DOCKNO", WMD.DOCKNO));
             List<LanneDor_Master_Docket_List> lstguid = DataRowToObject.CreateListFromTable<LanneDor_Master_Docket_List>(dt);
             return lstguid;
         }

@@ -1421,11 +1421,12 @@ namespace GallaVex
             string query = "exec Usp_Update_SKUPO_Edit_NewPortal @XML1,@XML2,@EntryBy,@terms_condition," +
                          "@remarks,@Specification,@PaymentTerms";
 
-            string CountAPi = "INSERT OBLELIN_Called_GCServices (String,ModuleName,Succes,ErrorMessage,EntryDate)VALUES('" + query.Replace("'", "''") + "','PO EDIT WITHOUT SERIALNO','','',getdate())";
-            DataTable dtCountAPi = GF.GetDataTableFromSP(CountAPi);
-            DataTable dt = GF.GetDataTableFromSP(query, new SqlParameter("@XML1", XML1), new SqlParameter("@XML2", XML2), new SqlParameter("@EntryBy", EntryBy),
+            SqlParameter[] parameters = { new SqlParameter("@XML1", XML1), new SqlParameter("@XML2", XML2), new SqlParameter("@EntryBy", EntryBy),
                 new SqlParameter("@terms_condition", terms_condition), new SqlParameter("@remarks", remarks), new SqlParameter("@Specification", Specification),
-                new SqlParameter("@PaymentTerms", PaymentTerms));
+                new SqlParameter("@PaymentTerms", PaymentTerms) };
+            string CountAPi = "INSERT OBLELIN_Called_GCServices (String,ModuleName,Succes,ErrorMessage,EntryDate)VALUES(@String,'PO EDIT WITHOUT SERIALNO','','',getdate())";
+            DataTable dtCountAPi = GF.GetDataTableFromSP(CountAPi, new SqlParameter("@String", GF.WithValues(query, parameters)));
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
         #endregion
@@ -1728,9 +1729,11 @@ namespace GallaVex
         public DataTable GetAdviceCancellationSubmit(string entryby,DateTime Cancel_Date,string Cancel_Reason,string Adviceno,string BaseFinancialYear)
         {
             string Fromdate = Cancel_Date.ToString("dd MMM yyyy");
-            string query = "usp_Advice_Cancellation_NewPortal '" + entryby + "','" + Fromdate + "','" + Cancel_Reason + "','"+ Adviceno + "','"+ BaseFinancialYear +"'";
-            int id = GF.SaveRequestServices(query.Replace("'", "''"), "AdviceCancellation", "", "");
-            DataTable dt = GF.GetDataTableFromSP(query);
+            string query = "usp_Advice_Cancellation_NewPortal @entryby,@Fromdate,@Cancel_Reason,@Adviceno,@BaseFinancialYear";
+            SqlParameter[] parameters = { new SqlParameter("@entryby", entryby), new SqlParameter("@Fromdate", Fromdate), new SqlParameter("@Cancel_Reason", Cancel_Reason),
+                new SqlParameter("@Adviceno", Adviceno), new SqlParameter("@BaseFinancialYear", BaseFinancialYear) };
+            int id = GF.SaveRequestServices(query.Replace("'", "''"), "AdviceCancellation", "", "", parameters);
+            DataTable dt = GF.GetDataTableFromSP(query, parameters);
             return dt;
         }
         #endregion

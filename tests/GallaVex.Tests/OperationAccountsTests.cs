@@ -69,9 +69,10 @@ namespace GallaVex.Tests
         public void O18_AdviceCancellationCallsTheProcedure()
         {
             s.Rows("usp_Advice_Cancellation_NewPortal", new { Msg = "Cancelled" });
-            DataTable dt = s.Operation.GetAdviceCancellationSubmit("EMP2", new DateTime(2024, 3, 9), "Wrong party", "ADV9", "2023_24");
+            DataTable dt = s.Operation.GetAdviceCancellationSubmit("EMP2", new DateTime(2024, 3, 9), "Party's name wrong", "ADV9", "2023_24");
             Assert.Equal("Cancelled", dt.Rows[0]["Msg"]);
-            Assert.Contains("usp_Advice_Cancellation_NewPortal 'EMP2','09 Mar 2024','Wrong party','ADV9','2023_24'", s.Journal());
+            Assert.Contains("usp_Advice_Cancellation_NewPortal @entryby,@Fromdate,@Cancel_Reason,@Adviceno,@BaseFinancialYear"
+                + " -- @entryby='EMP2', @Fromdate='09 Mar 2024', @Cancel_Reason='Party''s name wrong', @Adviceno='ADV9', @BaseFinancialYear='2023_24'", s.Journal());
         }
 
         [Fact]

@@ -282,8 +282,9 @@ namespace GallaVex.Tests
             s.Rows("Usp_Update_SKUPO_Edit_NewPortal", new { PONo = "PO88" });
             Assert.Equal("PO88", s.Operation.GetSKUPOUpdate("<H/>", "<D/>", "E042", "Net 30", "urgent, vendor's quote", "spec", "advance").Rows[0]["PONo"]);
             string q = "exec Usp_Update_SKUPO_Edit_NewPortal @XML1,@XML2,@EntryBy,@terms_condition,@remarks,@Specification,@PaymentTerms";
-            Assert.Contains("INSERT OBLELIN_Called_GCServices (String,ModuleName,Succes,ErrorMessage,EntryDate)VALUES('" + q + "','PO EDIT WITHOUT SERIALNO'", s.Journal());
-            Assert.Contains(q + " -- @XML1='<H/>', @XML2='<D/>', @EntryBy='E042', @terms_condition='Net 30', @remarks='urgent, vendor''s quote', @Specification='spec', @PaymentTerms='advance'", s.Journal());
+            string values = " -- @XML1='<H/>', @XML2='<D/>', @EntryBy='E042', @terms_condition='Net 30', @remarks='urgent, vendor''s quote', @Specification='spec', @PaymentTerms='advance'";
+            Assert.Contains("VALUES(@String,'PO EDIT WITHOUT SERIALNO','','',getdate()) -- @String='" + (q + values).Replace("'", "''") + "'", s.Journal());
+            Assert.Contains(q + values, s.Journal());
         }
     }
 }

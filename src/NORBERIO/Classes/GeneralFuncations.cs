@@ -86,9 +86,7 @@ namespace NORBERIO.Classes
         /// </summary>
         public int SaveRequestServices(string Request, string ServiceName, string UserName, string LocCode, params SqlParameter[] parameters)
         {
-            Request = Request.Replace("''", "'");
-            if (parameters.Length > 0)
-                Request += " -- " + string.Join(", ", parameters.Select(p => p.ParameterName + "='" + Convert.ToString(p.Value).Replace("'", "''") + "'"));
+            Request = WithValues(Request.Replace("''", "'"), parameters);
             using (SqlConnection con = new SqlConnection(GetConnstr()))
             using (SqlCommand cmd = new SqlCommand("INSERT INTO RequestServices (Request, ServiceName, UserName, LocCode, EntryDate) VALUES (@Request, @ServiceName, @UserName, @LocCode, GETDATE())", con))
             {
@@ -99,6 +97,16 @@ namespace NORBERIO.Classes
                 con.Open();
                 return cmd.ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// The SQL text with the values of its parameters after it, as the request logs keep it.
+        /// </summary>
+        public string WithValues(string query, params SqlParameter[] parameters)
+        {
+            if (parameters.Length == 0)
+                return query;
+            return query + " -- " + string.Join(", ", parameters.Select(p => p.ParameterName + "='" + Convert.ToString(p.Value).Replace("'", "''") + "'"));
         }
 
         /// <summary>

@@ -358,8 +358,8 @@ namespace GallaVex
         public List<lannedor_VEHICLE_HDR> Get_Vehicles_List(string searchTerm)
         {
             string str = "";
-            str = "exec USP_Get_VehicleWithStatus '" + searchTerm + "'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            str = "exec USP_Get_VehicleWithStatus @searchTerm";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@searchTerm", searchTerm));
             List<lannedor_VEHICLE_HDR> _Vehicles = DataRowToObject.CreateListFromTable<lannedor_VEHICLE_HDR>(dt);
             return _Vehicles;
         }
@@ -384,8 +384,8 @@ namespace GallaVex
 
         public DataTable GetValid_Vehicle_NO(string Vehicle_NO)
         {
-            string str = "exec USP_Get_VehicleDetails '" + Vehicle_NO + "' ";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "exec USP_Get_VehicleDetails @Vehicle_NO ";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@Vehicle_NO", Vehicle_NO));
             return dt;
         }
 
@@ -660,8 +660,8 @@ namespace GallaVex
 
         public List<lannedor_VEHICLE_HDR> GetVEHICLE(string VehNo)
         {
-            string str = "exec usp_Tyre_Odometer_List '" + VehNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "exec usp_Tyre_Odometer_List @VehNo";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@VehNo", VehNo));
             List<lannedor_VEHICLE_HDR> store = DataRowToObject.CreateListFromTable<lannedor_VEHICLE_HDR>(dt);
             return store;
         }
@@ -676,8 +676,8 @@ namespace GallaVex
 
         public DataTable GetVEHNOCUKM(string VehNo)
         {
-            string str = "exec USP_GetVEHOKM '" + VehNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "exec USP_GetVEHOKM @VehNo";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@VehNo", VehNo));
             return dt;
         }
 
@@ -703,8 +703,8 @@ namespace GallaVex
 
         public string CheckDuplicatePartName(string CodeDesc)
         {
-            string str = "SELECT COUNT(*) FROM LANNEDOR_FLEET_PARTMST WITH(NOLOCK) WHERE PartName=LTRIM(RTRIM('" + CodeDesc + "'))";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "SELECT COUNT(*) FROM LANNEDOR_FLEET_PARTMST WITH(NOLOCK) WHERE PartName=LTRIM(RTRIM(@CodeDesc))";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@CodeDesc", CodeDesc));
             return dt.Rows[0][0].ToString();
         }
 
@@ -758,8 +758,8 @@ namespace GallaVex
 
         public List<Lannedor_Master_General> GetFuelBrandFromType(string Serach)
         {
-            string str = "Select Fuel_Brand_ID as Id, Fuel_Brand_Name as CodeDesc From LANNEDOR_FLEET_FUELBRAND Where Fuel_Type_ID = '" + Serach + "' Order By Fuel_Brand_Name";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "Select Fuel_Brand_ID as Id, Fuel_Brand_Name as CodeDesc From LANNEDOR_FLEET_FUELBRAND Where Fuel_Type_ID = @Serach Order By Fuel_Brand_Name";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@Serach", Serach));
             List<Lannedor_Master_General> store = DataRowToObject.CreateListFromTable<Lannedor_Master_General>(dt);
             store = store.ToList();
             return store;
@@ -1168,34 +1168,37 @@ namespace GallaVex
         }
         public DataTable EditTyreRemoval(string TrucNo, decimal Removal_KM, string TYRE_ID, string UserName, decimal Distance, decimal Per_KM_Cost, string LocCode, DateTime RemovalDt, decimal LifeOfTyre)
         {
-            string str = "EXEC USP_UpdateDismountTyreDtl_New_NewPortal'" + TrucNo + "','" + Removal_KM + "','"
-                + TYRE_ID + "','" + UserName + "','" + Distance + "','" + Per_KM_Cost + "','" + LocCode + "'" +
-                ",'" + RemovalDt + "','" + LifeOfTyre + "'";
-            int count = GF.SaveRequestServices(str.Replace("'", "''"), "EditTyreRemoval");
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "EXEC USP_UpdateDismountTyreDtl_New_NewPortal @TrucNo,@Removal_KM,"
+                + "@TYRE_ID,@UserName,@Distance,@Per_KM_Cost,@LocCode" +
+                ",@RemovalDt,@LifeOfTyre";
+            SqlParameter[] parameters = { new SqlParameter("@TrucNo", TrucNo), new SqlParameter("@Removal_KM", Removal_KM), new SqlParameter("@TYRE_ID", TYRE_ID), new SqlParameter("@UserName", UserName), new SqlParameter("@Distance", Distance),
+                new SqlParameter("@Per_KM_Cost", Per_KM_Cost), new SqlParameter("@LocCode", LocCode), new SqlParameter("@RemovalDt", RemovalDt), new SqlParameter("@LifeOfTyre", LifeOfTyre) };
+            int count = GF.SaveRequestServices(str.Replace("'", "''"), "EditTyreRemoval", parameters);
+            DataTable dt = GF.GetDataTableFromSP(str, parameters);
             return dt;
         }
 
         public List<TyreDetail> GetTyreDetailByTruck(string Id)
         {
-            string str = "EXEC USP_GetTyreModel_VH_Wise_NewPortal'" + Id + "'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "EXEC USP_GetTyreModel_VH_Wise_NewPortal @Id";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@Id", Id));
             List<TyreDetail> store = DataRowToObject.CreateListFromTable<TyreDetail>(dt);
             return store;
         }
 
         public DataTable EditTyreInterchange(string TyreId, string VEHNO, string NEWVEHNO, decimal ODO, string CmpCode, string UserName)
         {
-            string str = "EXEC USP_INTERCHANGE_TYRE_NewPortal'" + TyreId + "','" + VEHNO + "','" + NEWVEHNO + "'" +
-                ",'" + ODO + "','" + CmpCode + "','" + UserName + "'";
-            int count = GF.SaveRequestServices(str.Replace("'", "''"), "EditTyreInterchange");
-            return GF.GetDataTableFromSP(str);
+            string str = "EXEC USP_INTERCHANGE_TYRE_NewPortal @TyreId,@VEHNO,@NEWVEHNO" +
+                ",@ODO,@CmpCode,@UserName";
+            SqlParameter[] parameters = { new SqlParameter("@TyreId", TyreId), new SqlParameter("@VEHNO", VEHNO), new SqlParameter("@NEWVEHNO", NEWVEHNO), new SqlParameter("@ODO", ODO), new SqlParameter("@CmpCode", CmpCode), new SqlParameter("@UserName", UserName) };
+            int count = GF.SaveRequestServices(str.Replace("'", "''"), "EditTyreInterchange", parameters);
+            return GF.GetDataTableFromSP(str, parameters);
         }
 
         public List<lannedor_VEHICLE_HDR> GetVehicleBasedonTyreSize(string VehicleNo)
         {
-            string str = "SELECT * FROM lannedor_VEHICLE_HDR A WHERE A.TyreSize = (SELECT B.TyreSize FROM lannedor_VEHICLE_HDR B WHERE B.VEHNO = '" + VehicleNo + "') and A.VEHNO NOT IN ('" + VehicleNo + "') AND A. ACTIVEFLAG='Y'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "SELECT * FROM lannedor_VEHICLE_HDR A WHERE A.TyreSize = (SELECT B.TyreSize FROM lannedor_VEHICLE_HDR B WHERE B.VEHNO = @VehicleNo) and A.VEHNO NOT IN (@VehicleNo) AND A. ACTIVEFLAG='Y'";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@VehicleNo", VehicleNo));
             List<lannedor_VEHICLE_HDR> _vehicle = DataRowToObject.CreateListFromTable<lannedor_VEHICLE_HDR>(dt);
             return _vehicle;
         }
@@ -1206,8 +1209,8 @@ namespace GallaVex
         #region TyreUpdation
         public List<VW_TyreDetails_New> GetTyreDetailVehicleWIse(string CheckVhNo)
         {
-            string str = "exec USP_Get_TyreDetail_VehicleWIse_New'" + CheckVhNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "exec USP_Get_TyreDetail_VehicleWIse_New @CheckVhNo";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@CheckVhNo", CheckVhNo));
             List<VW_TyreDetails_New> store = DataRowToObject.CreateListFromTable<VW_TyreDetails_New>(dt);
             return store;
         }
@@ -1222,35 +1225,39 @@ namespace GallaVex
 
         public List<VW_TyreDetails_New> GetTyreDetailBranchWIseBasedonVehicle(string BaseLocation, string VehicelNo)
         {
-            string str = "exec USP_Get_TyreDetail_BranchWIse_BasedonVehicle_NEW_NewPortal'" + BaseLocation + "','" + VehicelNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "exec USP_Get_TyreDetail_BranchWIse_BasedonVehicle_NEW_NewPortal @BaseLocation,@VehicelNo";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@BaseLocation", BaseLocation), new SqlParameter("@VehicelNo", VehicelNo));
             List<VW_TyreDetails_New> store = DataRowToObject.CreateListFromTable<VW_TyreDetails_New>(dt);
             return store;
         }
 
         public DataTable UpdateDismountTyre(string CheckVhNo, decimal RemovalKM, string TYRE_ID, string BaseUserName, decimal DistanceCovered, decimal PerKMCost, string BaseLocationCode, string ChkDate, decimal LifeOfTyre)
         {
-            string StrSql = "exec USP_UpdateDismountTyreDtl_New_NewPortal '" + CheckVhNo + "','" + RemovalKM + "'" +
-                         ",'" + TYRE_ID + "','" + BaseUserName + "','" + DistanceCovered + "','" + PerKMCost + "'" +
-                         ",'" + BaseLocationCode + "','" + ChkDate + "','" + LifeOfTyre + "'";
-            int count = GF.SaveRequestServices(StrSql.Replace("'", "''"), "UpdateDismountTyre");
-            DataTable dt = GF.GetDataTableFromSP(StrSql);
+            string StrSql = "exec USP_UpdateDismountTyreDtl_New_NewPortal @CheckVhNo,@RemovalKM" +
+                         ",@TYRE_ID,@BaseUserName,@DistanceCovered,@PerKMCost" +
+                         ",@BaseLocationCode,@ChkDate,@LifeOfTyre";
+            SqlParameter[] parameters = { new SqlParameter("@CheckVhNo", CheckVhNo), new SqlParameter("@RemovalKM", RemovalKM), new SqlParameter("@TYRE_ID", TYRE_ID), new SqlParameter("@BaseUserName", BaseUserName), new SqlParameter("@DistanceCovered", DistanceCovered),
+                new SqlParameter("@PerKMCost", PerKMCost), new SqlParameter("@BaseLocationCode", BaseLocationCode), new SqlParameter("@ChkDate", ChkDate), new SqlParameter("@LifeOfTyre", LifeOfTyre) };
+            int count = GF.SaveRequestServices(StrSql.Replace("'", "''"), "UpdateDismountTyre", parameters);
+            DataTable dt = GF.GetDataTableFromSP(StrSql, parameters);
             return dt;
         }
         public DataTable UpdateTyre(string CheckVhNo, string ChkDate, decimal RemovalKM, string TYRE_ID, string BaseUserName, string BaseLocationCode, decimal LifeOfTyre)
         {
-            string StrSql = "exec USP_UpdateTyreDtl_NewPortal '" + CheckVhNo + "'" +
-                        ",'" + ChkDate + "','" + RemovalKM + "','" + TYRE_ID + "','" + BaseUserName + "'" +
-                        ",'" + BaseLocationCode + "','" + LifeOfTyre + "'";
-            int count = GF.SaveRequestServices(StrSql.Replace("'", "''"), "UpdateTyre");
-            DataTable dt = GF.GetDataTableFromSP(StrSql);
+            string StrSql = "exec USP_UpdateTyreDtl_NewPortal @CheckVhNo" +
+                        ",@ChkDate,@RemovalKM,@TYRE_ID,@BaseUserName" +
+                        ",@BaseLocationCode,@LifeOfTyre";
+            SqlParameter[] parameters = { new SqlParameter("@CheckVhNo", CheckVhNo), new SqlParameter("@ChkDate", ChkDate), new SqlParameter("@RemovalKM", RemovalKM), new SqlParameter("@TYRE_ID", TYRE_ID),
+                new SqlParameter("@BaseUserName", BaseUserName), new SqlParameter("@BaseLocationCode", BaseLocationCode), new SqlParameter("@LifeOfTyre", LifeOfTyre) };
+            int count = GF.SaveRequestServices(StrSql.Replace("'", "''"), "UpdateTyre", parameters);
+            DataTable dt = GF.GetDataTableFromSP(StrSql, parameters);
             return dt;
         }
 
         public DataTable GetValid_Fitment(string TruckNo)
         {
-            string str = "exec USP_CHEAKFITMENTTIME '" + TruckNo + "'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "exec USP_CHEAKFITMENTTIME @TruckNo";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@TruckNo", TruckNo));
             return dt;
         }
         #endregion
@@ -1484,8 +1491,9 @@ namespace GallaVex
 
         public List<LANNEDOR_FLEET_VEHICLE_ISSUE> Get_TripSheetView_List_By_Id(string TreepId, string Type, string FromDate, string ToDate, string TripSheetStatus, string Branch, string Driverwise, string Vehiclewise)
         {
-            string str = "USP_VEHICLEISSUEVIEWPRINT_Query_NewPortal'" + TreepId + "','" + FromDate + "','" + ToDate + "','" + TripSheetStatus + "','" + Type + "','" + Branch + "','" + Driverwise + "','" + Vehiclewise + "'";
-            DataTable dt = GF.GetDataTableFromSP(str);
+            string str = "USP_VEHICLEISSUEVIEWPRINT_Query_NewPortal @TreepId,@FromDate,@ToDate,@TripSheetStatus,@Type,@Branch,@Driverwise,@Vehiclewise";
+            DataTable dt = GF.GetDataTableFromSP(str, new SqlParameter("@TreepId", TreepId), new SqlParameter("@FromDate", FromDate), new SqlParameter("@ToDate", ToDate), new SqlParameter("@TripSheetStatus", TripSheetStatus),
+                new SqlParameter("@Type", Type), new SqlParameter("@Branch", Branch), new SqlParameter("@Driverwise", Driverwise), new SqlParameter("@Vehiclewise", Vehiclewise));
             List<LANNEDOR_FLEET_VEHICLE_ISSUE> store = DataRowToObject.CreateListFromTable<LANNEDOR_FLEET_VEHICLE_ISSUE>(dt);
             return store;
         }

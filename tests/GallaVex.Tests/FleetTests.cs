@@ -164,7 +164,7 @@ namespace GallaVex.Tests
             s.Rows("USP_INS_UP_TYREODOMETER", new { Tran_No = 88 });
             Assert.Equal(88, s.Fleet.TyreOdometersubmit(0, veh.VEH_INTERNAL_NO, veh.Last_Km_Reading, 400.25m, "05 Mar 2024", veh.Odometer_Reason).Rows[0][0]);
             string journal = s.Journal();
-            Assert.Contains("exec usp_Tyre_Odometer_List 'MH04AB1234'", journal);
+            Assert.Contains("exec usp_Tyre_Odometer_List @VehNo -- @VehNo='MH04AB1234'", journal);
             Assert.Contains("exec USP_INS_UP_TYREODOMETER '0', '17','15230.5','400.25','05 Mar 2024','Meter replaced'", journal);
         }
 
@@ -278,7 +278,8 @@ namespace GallaVex.Tests
             var dt = s.Fleet.EditTyreInterchange("TYR-881", "MH04AB1234", "MH12XY9876", 15400.5m, "C001", "ravi");
             Assert.Equal("Interchanged", dt.Rows[0]["Message"]);
             string journal = s.Journal();
-            Assert.Contains("EXEC USP_INTERCHANGE_TYRE_NewPortal'TYR-881','MH04AB1234','MH12XY9876','15400.5','C001','ravi'", journal);
+            Assert.Contains("EXEC USP_INTERCHANGE_TYRE_NewPortal @TyreId,@VEHNO,@NEWVEHNO,@ODO,@CmpCode,@UserName"
+                + " -- @TyreId='TYR-881', @VEHNO='MH04AB1234', @NEWVEHNO='MH12XY9876', @ODO=15400.5, @CmpCode='C001', @UserName='ravi'", journal);
             Assert.Contains("@ServiceName='EditTyreInterchange'", journal);
         }
 

@@ -203,6 +203,8 @@ namespace GallaVex.Tests
         [Fact]
         public void F11_DocumentTypeUpdateRunsUpdateStatement()
         {
+            s.Fleet.Insert_Docu_Type("Permit", "Owner's national permit", "MH", 2, "Y", "N");
+            Assert.Contains("exec usp_Insert_Docu_Type '',@DOCU_TYPE,@DECS,@APPLICABLE_STATE,@RENEW_AUTH_ID,@COST_CAPTURED,@ACTIVE_FLAG  -- @DOCU_TYPE='Permit', @DECS='Owner''s national permit',", s.Journal());
             var dt = s.Fleet.Update_Docu_Type(6, "Permit", "Owner's national permit", "MH", 2, "Y", "N");
             Assert.Equal(0, dt.Rows.Count);
             Assert.Contains("UPDATE LANNEDOR_FLEET_DOCU_TYPE_MST SET DOCU_TYPE=@DOCU_TYPE,DECS=@DECS,APPLICABLE_STATE=@APPLICABLE_STATE,RENEW_AUTH_ID=@RENEW_AUTH_ID,COST_CAPTURED=@COST_CAPTURED,ACTIVE_FLAG=@ACTIVE_FLAG WHERE DOCU_TYPE_ID=@DOCU_TYPE_ID"
@@ -299,7 +301,9 @@ namespace GallaVex.Tests
             Assert.Equal("VR/MUM/0091", s.Fleet.Remold_Tyre_Bill_payments("<Bill Vendor=\"Kumar's Tyre & Co\" Amt=\"1200\"/>  "));
             Assert.Contains("exec USP_RemoldTyreBill_payments @Xml_Other_Details -- @Xml_Other_Details='<Bill Vendor=\"Kumar''s Tyre &amp; Co\" Amt=\"1200\"/>'", s.Journal());
             s.Fleet.UpdateVendorbill_det(1200m, "05 Mar 2024", "VR/MUM/0091", "BL/0007");
+            s.Fleet.InsertInToLANNEDOR_VENDORBILL_PAYDET("VR/MUM/0091", 1200m, 300.5, "BL/0007");
             Assert.Contains("update LANNEDOR_vendorbill_det set voucherNo=@voucherNo,PAYDT=@selectDate where BillNo=@BILLNO -- @CurrentAmt=1200, @selectDate='05 Mar 2024', @voucherNo='VR/MUM/0091', @BILLNO='BL/0007'", s.Journal());
+            Assert.Contains("[PAYDT],@voucherNo,[NETAMT],@CurrentAmt,@pendamt  FROM  LANNEDOR_vendorbill_hdr WHERE BILLNO=@BILLNO -- @voucherNo='VR/MUM/0091', @CurrentAmt=1200, @pendamt=300.5, @BILLNO='BL/0007'", s.Journal());
             s.Rows("USP_RemoldTyreBill_payments");
             Assert.Throws<FaultException>(() => s.Fleet.Remold_Tyre_Bill_payments("<Bill/>"));
         }
